@@ -1,0 +1,10 @@
+namespace LANRAREL.Common
+{
+	public interface Observer
+	{
+		/// <summary>
+		/// Called with the observed object and an optional argument.
+		/// </summary>
+		void update(Observable o, object arg);
+	}
+}
