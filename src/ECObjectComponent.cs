@@ -656,7 +656,9 @@ public class ECObjectComponent : MonoBehaviour
         LuaInterface.LuaDLL.lua_pop(l, 1);
     }
 
-    public void SetObjStopJump(bool bMoveEnd)
+    // Mended: ECHPAutoMoveBehavior calls this with no argument when a blocked line ends the move,
+    // so bMoveEnd defaults to true.
+    public void SetObjStopJump(bool bMoveEnd = true)
     {
         bool bGround = false;
         if (!bMoveEnd)
@@ -671,7 +673,9 @@ public class ECObjectComponent : MonoBehaviour
         LuaInterface.LuaDLL.lua_pop(l, 1);
     }
 
-    public void SetObjAnimFlyUpDown(float fDirY, bool bReplayAnim)
+    // Mended: the per-frame callers pass only the direction, so the animation is not replayed by
+    // default.
+    public void SetObjAnimFlyUpDown(float fDirY, bool bReplayAnim = false)
     {
         IntPtr l = wLua.L.L;
         LuaInterface.LuaDLL.lua_rawgeti(l, (int)LuaInterface.LuaIndexes.LUA_REGISTRYINDEX, m_LuaECObject);

@@ -134,7 +134,8 @@ public class ExpansionPackManager
 				{
 					return false;
 				}
-				SecurityElement securityElement = SecurityElement.FromString(xmlString);
+				// Mended: SecurityElement.FromString always returns null on .NET; SecurityXml parses.
+				SecurityElement securityElement = SecurityXml.FromString(xmlString);
 				var rootElement = securityElement;
 				if (rootElement != null && rootElement.Children != null)
 				{

@@ -167,7 +167,8 @@ public static class ProgramUpdate
         var versionParam = new VersionParam();
         try
         {
-            var securityNode = SecurityElement.FromString(newestVersionInfo);
+            // Mended: SecurityElement.FromString always returns null on .NET; SecurityXml parses.
+            var securityNode = SecurityXml.FromString(newestVersionInfo);
             var verNode = securityNode;
             versionParam.newestVersion = Convert.ToInt32(verNode.Attributes["value"].ToString());
             int.TryParse(verNode.Attributes["compatible_version"].ToString(), out versionParam.compatibleVersion);
@@ -363,13 +364,15 @@ public static class ProgramUpdate
 
     public static int GetProgramCurrentVersion()
     {
-        var verNode = SecurityElement.FromString(StreamingAssetHelper.ReadFileText(Path.Combine("config", "local_version.xml")));
+        // Mended: SecurityElement.FromString always returns null on .NET; SecurityXml parses.
+        var verNode = SecurityXml.FromString(StreamingAssetHelper.ReadFileText(Path.Combine("config", "local_version.xml")));
         return Convert.ToInt32(verNode.Attributes["value"].ToString());
     }
 
     public static ProgramVersionInfo GetProgramCurrentVersionInfo()
     {
-        var verNode = SecurityElement.FromString(StreamingAssetHelper.ReadFileText(Path.Combine("config", "local_version.xml")));
+        // Mended: SecurityElement.FromString always returns null on .NET; SecurityXml parses.
+        var verNode = SecurityXml.FromString(StreamingAssetHelper.ReadFileText(Path.Combine("config", "local_version.xml")));
         var ret = new ProgramVersionInfo(
             Convert.ToInt32(verNode.Attributes["value"].ToString()),
             verNode.SearchForChildByTag("description").Attributes["name"].ToString(),

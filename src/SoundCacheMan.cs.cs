@@ -128,14 +128,15 @@ public class SoundCacheMan : MonoBehaviour
         for (int i = 0; i < typeChildCount; i++)
         {
             Transform child = trType.GetChild(i);
-            SoundOne soundOne = child.GetComponent<SoundOne>();
-            if (soundOne.IsPlaying)
+            // Mended: this local was also named soundOne, like the one declared below (CS0136).
+            SoundOne typeOne = child.GetComponent<SoundOne>();
+            if (typeOne.IsPlaying)
             {
-                activeList.Add(soundOne);
-                if (soundOne.GetComponent<AudioSource>().priority > highestPriority)
+                activeList.Add(typeOne);
+                if (typeOne.GetComponent<AudioSource>().priority > highestPriority)
                 {
-                    highestPriority = soundOne.GetComponent<AudioSource>().priority;
-                    priorityOne = soundOne;
+                    highestPriority = typeOne.GetComponent<AudioSource>().priority;
+                    priorityOne = typeOne;
                 }
             }
         }

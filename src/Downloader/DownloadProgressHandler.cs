@@ -15,6 +15,8 @@ namespace Downloader
 
 	public enum DownloadTaskStatus
 	{
+		// Mended: NotStarted was missing (DownloadTaskStatusExtension.CanStart uses it).
+		NotStarted,
 		Paused,
 		Waiting,
 		Downloading,

@@ -56,7 +56,8 @@ public class ECSkill
     
     public bool InDamageClass()
 	{
-		return Class == e_SkillClass.TYPE_DAMAGE || Class == e_SkillClass.TYPE_CURSE;
+		// Mended: e_SkillClass names its damage class TYPE_ATTACK (there is no TYPE_DAMAGE).
+		return Class == e_SkillClass.TYPE_ATTACK || Class == e_SkillClass.TYPE_CURSE;
 	}
 
 	public bool InBlessClass()

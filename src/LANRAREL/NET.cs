@@ -20,6 +20,9 @@ namespace LANRAREL
 		PROTOCOL_KEEPALIVE = 0x5A,
 		PROTOCOL_CHALLENGE = 0x01,
 		PROTOCOL_KEYEXCHANGE = 0x02,	
+		// Added (missing from the first commit): the server's KeepAlive echo and the MarshalData wrapper.
+		PROTOCOL_PING = 0x5A,
+		PROTOCOL_DATATRANSFER = 0x38,
 	}
 	
 	public enum EVENT
@@ -35,5 +38,8 @@ namespace LANRAREL
 		/// 0x64 is 100, kept apart from the session events 1 to 6.
 		/// </summary>
 		EVENT_DISCONNECT_ACTIVE = 0x64,
+
+		// Added (missing from the first commit): a received protocol, kept apart from the events above.
+		EVENT_RECVPROTOCOL = 0x7,
 	}
 }

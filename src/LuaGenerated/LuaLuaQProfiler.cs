@@ -60,7 +60,8 @@ namespace LuaGenerated
                 return LuaInterface.LuaDLL.wlua_error(L, e, null);
             }
         }
-        public static void Initialize(System.IntPtr L, LuaInterface.LuaInitializeType initializeType)
+        // Mended: the enum lives in LuaGenerated, not LuaInterface.
+        public static void Initialize(System.IntPtr L, LuaGenerated.LuaInitializeType initializeType)
         {
             // The host calls this once per phase. SetMtLink looks up the class table that Register
             // creates, so registration must come first.

@@ -236,7 +236,9 @@ namespace LANRAREL.IO
 	    				    } finally {
 	    						// This runs on every exit from the try, including the successful
 	    						// return above, so any bytes that were not sent are dropped.
-	    						obuffer.clear ();
+	    						// Mended: clearing here dropped the unsent tail of a partial (or
+	    						// would-block) send; obuffer now keeps it for PollOut.
+	    						// obuffer.clear ();
 	    					}
 	    				}
 	    			} else {

@@ -1,0 +1,4 @@
+// ExpansionPackManager.cs opens this namespace; nothing in it is used.
+namespace Resource
+{
+}

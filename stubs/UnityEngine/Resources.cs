@@ -1,0 +1,187 @@
+// Stand-in for UnityEngine (engine not rebuilt): Resources reads files under Resources.Root; AssetBundle is a folder or a zip of loose files; async operations finish at once.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Text;
+
+namespace UnityEngine
+{
+    public enum ThreadPriority { Low = 0, BelowNormal = 1, Normal = 2, High = 4 }
+
+    // The stand-in's coroutine runner waits on isDone.
+    public class AsyncOperation : YieldInstruction
+    {
+        public bool isDone { get; internal set; } = true;
+        public float progress { get { return isDone ? 1f : 0f; } }
+        public int priority { get; set; }
+        public bool allowSceneActivation { get; set; } = true;
+    }
+
+    public class ResourceRequest : AsyncOperation
+    {
+        public Object asset { get; internal set; }
+    }
+
+    public class AssetBundleRequest : AsyncOperation
+    {
+        public Object asset { get { return allAssets.Length > 0 ? allAssets[0] : null; } }
+        public Object[] allAssets { get; internal set; } = new Object[0];
+    }
+
+    public class AssetBundleCreateRequest : AsyncOperation
+    {
+        public AssetBundle assetBundle { get; internal set; }
+    }
+
+    public class TextAsset : Object
+    {
+        readonly byte[] m_bytes;
+        public TextAsset() : this("") { }
+        public TextAsset(string text) { m_bytes = Encoding.UTF8.GetBytes(text ?? ""); }
+        internal TextAsset(byte[] bytes) { m_bytes = bytes; }
+        public string text { get { return Encoding.UTF8.GetString(m_bytes); } }
+        public byte[] bytes { get { return m_bytes; } }
+        public override string ToString() { return text; }
+    }
+
+    public static class Resources
+    {
+        public static string Root { get; set; } = Path.Combine(AppContext.BaseDirectory, "Resources");
+
+        // Turns the bytes of a file into the asset its extension names: text -> TextAsset, image -> Texture2D.
+        internal static Object FromBytes(string name, string ext, byte[] data, Type systemTypeInstance)
+        {
+            Object o;
+            ext = ext.ToLowerInvariant();
+            if (ext == ".png" || ext == ".jpg" || ext == ".jpeg" || ext == ".tga")
+            {
+                Texture2D t = new Texture2D(2, 2);
+                t.LoadImage(data);
+                o = t;
+            }
+            else o = new TextAsset(data);
+            o.name = name;
+            return systemTypeInstance == null || systemTypeInstance.IsInstanceOfType(o) ? o : null;
+        }
+
+        static string Find(string path)
+        {
+            string full = Path.Combine(Root, path.Replace('\\', '/'));
+            string dir = Path.GetDirectoryName(full), file = Path.GetFileName(full);
+            if (!Directory.Exists(dir)) return null;
+            foreach (string f in Directory.GetFiles(dir, file + ".*"))
+                if (Path.GetFileNameWithoutExtension(f) == file && !f.EndsWith(".meta")) return f;
+            return null;
+        }
+
+        public static Object Load(string path) { return Load(path, typeof(Object)); }
+        public static Object Load(string path, Type systemTypeInstance)
+        {
+            string f = Find(path);
+            if (f == null) return null;
+            return FromBytes(Path.GetFileNameWithoutExtension(f), Path.GetExtension(f), File.ReadAllBytes(f), systemTypeInstance);
+        }
+        public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
+        public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
+        public static ResourceRequest LoadAsync(string path, Type type) { return new ResourceRequest { asset = Load(path, type) }; }
+        public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
+        public static Object[] LoadAll(string path, Type systemTypeInstance)
+        {
+            string dir = Path.Combine(Root, path);
+            List<Object> l = new List<Object>();
+            if (Directory.Exists(dir))
+                foreach (string f in Directory.GetFiles(dir))
+                {
+                    if (f.EndsWith(".meta")) continue;
+                    Object o = FromBytes(Path.GetFileNameWithoutExtension(f), Path.GetExtension(f), File.ReadAllBytes(f), systemTypeInstance);
+                    if (o != null) l.Add(o);
+                }
+            return l.ToArray();
+        }
+        public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
+        public static void UnloadAsset(Object assetToUnload) { }
+        public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
+    }
+
+    public class AssetBundle : Object
+    {
+        // File name (without folder) -> bytes.
+        readonly Dictionary<string, byte[]> m_files = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
+        static readonly List<AssetBundle> s_loaded = new List<AssetBundle>();
+
+        public bool isStreamedSceneAssetBundle { get; private set; }
+        public Object mainAsset { get { string[] n = GetAllAssetNames(); return n.Length > 0 ? LoadAsset(n[0]) : null; } }
+
+        static AssetBundle Open(string path, byte[] data)
+        {
+            AssetBundle b = new AssetBundle();
+            if (path != null && Directory.Exists(path))
+            {
+                foreach (string f in Directory.GetFiles(path, "*", SearchOption.AllDirectories))
+                    b.m_files[Path.GetRelativePath(path, f).Replace('\\', '/')] = File.ReadAllBytes(f);
+            }
+            else
+            {
+                if (data == null) { if (path == null || !File.Exists(path)) return null; data = File.ReadAllBytes(path); }
+                try
+                {
+                    using (ZipArchive z = new ZipArchive(new MemoryStream(data)))
+                        foreach (ZipArchiveEntry e in z.Entries)
+                        {
+                            if (e.FullName.EndsWith("/")) continue;
+                            MemoryStream m = new MemoryStream();
+                            using (Stream s = e.Open()) s.CopyTo(m);
+                            b.m_files[e.FullName] = m.ToArray();
+                        }
+                }
+                catch (InvalidDataException)
+                {
+                    // Not a zip: the whole file is one asset named after the file.
+                    b.m_files[path != null ? Path.GetFileName(path) : "asset"] = data;
+                }
+            }
+            b.name = path != null ? Path.GetFileName(path) : "";
+            s_loaded.Add(b);
+            return b;
+        }
+
+        public static AssetBundle LoadFromFile(string path, uint crc = 0, ulong offset = 0) { return Open(path, null); }
+        public static AssetBundleCreateRequest LoadFromFileAsync(string path, uint crc = 0, ulong offset = 0) { return new AssetBundleCreateRequest { assetBundle = LoadFromFile(path) }; }
+        public static AssetBundle LoadFromMemory(byte[] binary, uint crc = 0) { return binary == null ? null : Open(null, binary); }
+        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary, uint crc = 0) { return new AssetBundleCreateRequest { assetBundle = LoadFromMemory(binary) }; }
+        public static AssetBundle CreateFromFile(string path) { return LoadFromFile(path); }
+        public static AssetBundleCreateRequest CreateFromMemory(byte[] binary) { return LoadFromMemoryAsync(binary); }
+        public static AssetBundle CreateFromMemoryImmediate(byte[] binary) { return LoadFromMemory(binary); }
+
+        public bool Contains(string name) { return Key(name) != null; }
+        public string[] GetAllAssetNames() { return new List<string>(m_files.Keys).ToArray(); }
+        string Key(string name)
+        {
+            if (m_files.ContainsKey(name)) return name;
+            foreach (string k in m_files.Keys)
+                if (string.Equals(Path.GetFileNameWithoutExtension(k), name, StringComparison.OrdinalIgnoreCase) || string.Equals(Path.GetFileName(k), name, StringComparison.OrdinalIgnoreCase)) return k;
+            return null;
+        }
+        public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
+        public Object LoadAsset(string name, Type type)
+        {
+            string k = Key(name);
+            return k == null ? null : Resources.FromBytes(Path.GetFileNameWithoutExtension(k), Path.GetExtension(k), m_files[k], type);
+        }
+        public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name, typeof(T)) as T; }
+        public Object Load(string name) { return LoadAsset(name); }
+        public Object Load(string name, Type type) { return LoadAsset(name, type); }
+        public AssetBundleRequest LoadAssetAsync(string name) { return LoadAssetAsync(name, typeof(Object)); }
+        public AssetBundleRequest LoadAssetAsync(string name, Type type) { Object o = LoadAsset(name, type); return new AssetBundleRequest { allAssets = o != null ? new[] { o } : new Object[0] }; }
+        public Object[] LoadAllAssets() { return LoadAllAssets(typeof(Object)); }
+        public Object[] LoadAllAssets(Type type)
+        {
+            List<Object> l = new List<Object>();
+            foreach (string k in m_files.Keys) { Object o = LoadAsset(k, type); if (o != null) l.Add(o); }
+            return l.ToArray();
+        }
+        public AssetBundleRequest LoadAllAssetsAsync() { return new AssetBundleRequest { allAssets = LoadAllAssets() }; }
+        public void Unload(bool unloadAllLoadedObjects) { m_files.Clear(); s_loaded.Remove(this); }
+    }
+}

@@ -1,0 +1,231 @@
+using System;
+using LuaGenerated;
+using LuaGenerated.LuaTALBELOR;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+// Cutscenes (CGLuaDrama with CGLuaEvent* children), camera paths (CGCameraMove, WEventMove, WPath)
+// and regions (RegionList through ECObjectComponent), run frame by frame with a Lua side that the
+// test defines.
+[Collection("Lua")]
+public class DramaTests
+{
+    const string Callbacks =
+        "log = {}\n" +
+        "function Drama_Init(drama, id) log[#log+1] = 'Init:'..id end\n" +
+        "function DramaEvent_Start(data, kind, id, ev)\n" +
+        "  log[#log+1] = 'Start:'..data.id\n" +
+        "  if kind == 'CGLuaEventMove' then ev.mDriver = camTrans end\n" +
+        "  if kind == 'CGLuaEventShake' then ev:Shake(actor, 1, 5, 0.5) end\n" +
+        "end\n" +
+        "function DramaEvent_Release(data, kind, id, ev) log[#log+1] = 'Release:'..data.id end\n" +
+        "function Drama_Finish(id, drama) log[#log+1] = 'Finish:'..id; drama:ReleaseResource() end\n";
+
+    static LuaState NewLua(string script)
+    {
+        EngineLoop.Reset();
+        LuaState lua = new LuaState();
+        IntPtr L = lua.L;
+        LuaStatic.MakeObjectReferenceTable(L);
+        foreach (LuaInitializeType pass in new[] { LuaInitializeType.LUA_ADD_TYPE_NAME, LuaInitializeType.LUA_REGISTER, LuaInitializeType.LUA_SET_MTLINK })
+        {
+            // Parents before children, as Lua_Register does.
+            LuaWEvent.Initialize(L, pass);
+            LuaCGLuaEvent.Initialize(L, pass);
+            LuaCGLuaEventMove.Initialize(L, pass);
+            LuaWDrama.Initialize(L, pass);
+            LuaCGLuaEventShake.Initialize(L, pass);
+            LuaCGLuaEventScale.Initialize(L, pass);
+            LuaCGCameraMove.Initialize(L, pass);
+            LuaCGLuaDrama.Initialize(L, pass);
+        }
+        wLua.L = lua;
+        Assert.True(lua.DoString(script));
+        return lua;
+    }
+
+    static void SetGlobal(LuaState lua, string name, object obj)
+    {
+        LuaStatic.AddGameObject2Lua(lua.L, obj);
+        LuaDLL.lua_setglobal(lua.L, name);
+    }
+
+    static string Eval(LuaState lua, string expr)
+    {
+        IntPtr L = lua.L;
+        int top = LuaDLL.lua_gettop(L);
+        Assert.Equal(0, LuaDLL.luaL_dostring(L, "return " + expr));
+        string s = LuaDLL.lua_tostring(L, -1);
+        LuaDLL.lua_settop(L, top);
+        return s;
+    }
+
+    static string Log(LuaState lua) { return Eval(lua, "table.concat(log, ',')"); }
+
+    static void Close(LuaState lua)
+    {
+        wLua.L = null;
+        lua.Close();
+    }
+
+    static Camera NewMainCamera(Vector3 pos)
+    {
+        GameObject go = new GameObject("cam");
+        go.tag = "MainCamera";
+        go.transform.position = pos;
+        return go.AddComponent<Camera>();
+    }
+
+    // A path object with one point per position, each reached 1 s after the one before.
+    static GameObject NewPath(string name, Transform parent, params Vector3[] points)
+    {
+        GameObject path = new GameObject(name);
+        if (parent != null) path.transform.parent = parent;
+        for (int i = 0; i < points.Length; i++)
+        {
+            GameObject pt = new GameObject("p" + i);
+            pt.transform.parent = path.transform;
+            pt.transform.position = points[i];
+            pt.AddComponent<CGPathPoint>();
+        }
+        path.AddComponent<CGPath>();
+        return path;
+    }
+
+    static T NewEvent<T>(string name, Transform parent) where T : Component
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent;
+        return go.AddComponent<T>();
+    }
+
+    static void AssertNear(Vector3 expected, Vector3 actual)
+    {
+        Assert.True((expected - actual).magnitude < 0.05f, "expected " + expected + " got " + actual);
+    }
+
+    [Fact]
+    public void Drama_MoveAndShake_LuaHearsInitStartsFinishReleases_CameraEndsOnLastPoint()
+    {
+        LuaState lua = NewLua(Callbacks);
+        try
+        {
+            Camera cam = NewMainCamera(new Vector3(5, 5, 5));
+            GameObject actor = new GameObject("actor");
+            actor.transform.localPosition = new Vector3(1, 2, 3);
+            SetGlobal(lua, "camTrans", cam.transform);
+            SetGlobal(lua, "actor", actor);
+            GameObject path = NewPath("path", null, new Vector3(0, 0, 0), new Vector3(10, 0, 0), new Vector3(20, 0, 0));
+
+            GameObject root = new GameObject("drama1");
+            CGLuaEventMove move = NewEvent<CGLuaEventMove>("move", root.transform);
+            move.id = "m1";
+            move.mPath = path.transform;
+            CGLuaEventShake shake = NewEvent<CGLuaEventShake>("shake", root.transform);
+            shake.m_id = "s1";
+            shake.mDelayTime = 0.2f;
+            shake.m_IntencityCurve = new AnimationCurve(new Keyframe(0, 1), new Keyframe(1, 1));
+            shake.m_FrequencyCurve = new AnimationCurve(new Keyframe(0, 5), new Keyframe(1, 5));
+            root.AddComponent<CGLuaDrama>();
+            Assert.Equal("Init:drama1", Log(lua));
+
+            EngineLoop.Step();
+            Assert.Equal("Init:drama1,Start:m1", Log(lua));
+            AssertNear(new Vector3(0, 0, 0), cam.transform.position);
+
+            EngineLoop.Run(4);   // the shake waits out its 0.2 s delay
+            Assert.Equal("Init:drama1,Start:m1", Log(lua));
+            EngineLoop.Run(5);
+            Assert.Equal("Init:drama1,Start:m1,Start:s1", Log(lua));
+            Assert.NotEqual(new Vector3(1, 2, 3), actor.transform.localPosition);
+
+            EngineLoop.Run(80);
+            Assert.Equal("Init:drama1,Start:m1,Start:s1,Finish:drama1,Release:s1,Release:m1", Log(lua));
+            AssertNear(new Vector3(20, 0, 0), cam.transform.position);
+            Assert.Equal(new Vector3(1, 2, 3), actor.transform.localPosition);
+        }
+        finally { Close(lua); }
+    }
+
+    [Fact]
+    public void NestedEvent_WaitsForParentToFinish_ThenForItsOwnDelay()
+    {
+        LuaState lua = NewLua(Callbacks);
+        try
+        {
+            GameObject root = new GameObject("drama2");
+            CGLuaEventScale parent = NewEvent<CGLuaEventScale>("parent", root.transform);
+            parent.id = "p";
+            parent.time = 0.3f;
+            CGLuaEventScale child = NewEvent<CGLuaEventScale>("child", parent.transform);
+            child.id = "c";
+            child.time = 0.1f;
+            child.mDelayTime = 0.1f;
+            root.AddComponent<CGLuaDrama>();
+
+            int childStart = -1;
+            for (int frame = 1; frame <= 30 && childStart < 0; frame++)
+            {
+                EngineLoop.Step();
+                if (Log(lua).Contains("Start:c")) childStart = frame;
+            }
+            // The parent runs 0.3 s from frame 1 (about 9 frames), then the child waits 0.1 s more.
+            Assert.InRange(childStart, 12, 14);
+            EngineLoop.Run(10);
+            Assert.Equal("Init:drama2,Start:p,Start:c,Finish:drama2,Release:c,Release:p", Log(lua));
+        }
+        finally { Close(lua); }
+    }
+
+    [Fact]
+    public void CameraMove_FollowsNamedPath_StartMiddleEnd_ThenCallsBackWithPathName()
+    {
+        LuaState lua = NewLua("done = nil");
+        try
+        {
+            Camera cam = NewMainCamera(new Vector3(0, 50, 0));
+            GameObject cg = new GameObject("cg");
+            NewPath("campath", cg.transform, new Vector3(0, 0, 0), new Vector3(0, 0, 10), new Vector3(0, 0, 20));
+            CGCameraMove mover = new GameObject("mover").AddComponent<CGCameraMove>();
+            SetGlobal(lua, "mover", mover);
+            SetGlobal(lua, "cg", cg);
+            Assert.True(lua.DoString("mover:SetGameObject(cg); mover:MoveOnPath('campath', function(name) done = name end)"));
+
+            EngineLoop.Step();   // Start, then the first update puts the camera on the first point
+            AssertNear(new Vector3(0, 0, 0), cam.transform.position);
+            EngineLoop.Run(30);   // 1 s: the middle point
+            AssertNear(new Vector3(0, 0, 10), cam.transform.position);
+            Assert.Equal("nil", Eval(lua, "tostring(done)"));
+            EngineLoop.Run(40);
+            AssertNear(new Vector3(0, 0, 20), cam.transform.position);
+            Assert.Equal("campath", Eval(lua, "tostring(done)"));
+        }
+        finally { Close(lua); }
+    }
+
+    [Fact]
+    public void ObjectWalkingAcrossTwoRegions_LuaHearsEachIdThenLeaving()
+    {
+        LuaState lua = NewLua("ids = {}; obj = { OnChangeRegion = function(self, id) ids[#ids+1] = id end }");
+        try
+        {
+            LuaDLL.lua_getglobal(lua.L, "obj");
+            int objRef = LuaDLL.luaL_ref(lua.L, LuaIndexes.LUA_REGISTRYINDEX);
+            GameObject go = new GameObject("walker");
+            ECObjectComponent obj = go.AddComponent<ECObjectComponent>();
+            obj.InitObjRef(objRef, true);
+            obj.AddRegion(1, 0, 0, 10, 10);
+            obj.AddRegion(2, 10, 0, 20, 10);
+
+            // Walks along x at z = 5 (the ground plane's y), from outside, through 1 and 2, out.
+            for (int x = -5; x <= 25; x++)
+            {
+                go.transform.position = new Vector3(x + 0.5f, 0, 5);
+                EngineLoop.Step();
+            }
+            Assert.Equal("1,2,-1", Eval(lua, "table.concat(ids, ',')"));
+        }
+        finally { Close(lua); }
+    }
+}

@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
+using LuaGenerated;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+// Lua_Register.Initialize as LuaState.RegisterCSFuncs runs it: every bound class reachable from Lua.
+[Collection("Lua")]
+public class RegisterTests
+{
+    static string SourceDir([CallerFilePath] string path = "") { return Path.GetDirectoryName(path); }
+
+    static LuaState NewState()
+    {
+        EngineLoop.Reset();
+        LuaState state = new LuaState();
+        wLua.L = state;
+        LuaStatic.MakeObjectReferenceTable(state.L);
+        state.RegisterCSFuncs();
+        return state;
+    }
+
+    static string Run(LuaState state, string chunk)
+    {
+        IntPtr L = state.L;
+        int top = LuaDLL.lua_gettop(L);
+        int status = LuaDLL.luaL_dostring(L, chunk);
+        string s = LuaDLL.lua_tostring(L, -1);
+        LuaDLL.lua_settop(L, top);
+        Assert.True(status == 0, s);
+        return s;
+    }
+
+    [Fact]
+    public void RegisterCSFuncs_MakesEveryRegisteredClassReachable()
+    {
+        // LuaGenerated.LuaUnityEngine.LuaTransform binds UnityEngine.Transform, and so on.
+        string src = File.ReadAllText(Path.Combine(SourceDir(), "../../src/LuaGenerated/Lua_Register.cs"));
+        string[] names = Regex.Matches(src, @"^\s*([\w.]+)\.Initialize\(L, initializeType\)", RegexOptions.Multiline)
+            .Select(m => string.Join(".", m.Groups[1].Value.Replace("LuaGenerated.", "").Split('.').Select(p => p.Substring(3))))
+            .Distinct().ToArray();
+        Assert.Equal(255, names.Length);
+
+        LuaState state = NewState();
+        string list = string.Join(",", names.Select(n => "'" + n + "'"));
+        string valid = string.Join(",", names.Where(n => LuaStringToTypeMapper.Instance.IsValidTypeShortName(n.Split('.').Last())).Select(n => "'" + n + "'"));
+        string missing = Run(state,
+            "local miss = {}\n" +
+            "local valid = {} for _, n in ipairs({" + valid + "}) do valid[n] = true end\n" +
+            "for _, n in ipairs({" + list + "}) do\n" +
+            "  local t = package.loaded[n]\n" +
+            "  local short = n:match('[^.]+$')\n" +
+            "  if type(t) ~= 'table' or (valid[n] and _G[short] ~= t) then miss[#miss + 1] = n end\n" +
+            "end\n" +
+            "return table.concat(miss, ',')");
+        Assert.Equal("", missing);
+        state.Close();
+    }
+
+    [Fact]
+    public void LinearMotor_FliesToEndThenTarget_AndCallsLuaOnArrival()
+    {
+        LuaState state = NewState();
+        GameObject go = new GameObject("coin");
+        LinearMotor motor = go.AddComponent<LinearMotor>();
+        LuaStatic.AddGameObject2Lua(state.L, motor);
+        LuaDLL.lua_setglobal(state.L, "motor");
+        Run(state, "arrived = 0\n" +
+            "motor:Fly({x = 0, y = 3, z = 0}, {x = 4, y = 3, z = 0}, 30, 0, 1.5, function() arrived = arrived + 1 end)\n" +
+            "return 0");
+
+        EngineLoop.Run(3);   // 1 unit per frame at 30/s: up to the end point first
+        Assert.True(Vector3.Distance(new Vector3(0, 3, 0), go.transform.position) < 1e-3f);
+        EngineLoop.Run(2);   // then towards the target: 2 units left, outside inner
+        Assert.Equal("0", Run(state, "return arrived"));
+        EngineLoop.Run(3);   // 1 unit left is within inner: one call, and the motor stops there
+        Assert.Equal("1", Run(state, "return arrived"));
+        Assert.True(Vector3.Distance(new Vector3(3, 3, 0), go.transform.position) < 1e-3f);
+        state.Close();
+    }
+}

@@ -1,0 +1,189 @@
+using System;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+// UI glue run through the game's own scripts on the NGUI stand-in: Lua click routing
+// (GUIMsgHandler), cooldown fill (CoolDownComponet), scratch card (GuaGuaLe), list layout (UIList)
+// and head text (ECPateTextComponent/HUDText2).
+public class UiTests
+{
+    static GameObject NewSprite(string name, Transform parent = null)
+    {
+        GameObject go = new GameObject(name);
+        if (parent != null) go.transform.parent = parent;
+        go.AddComponent<UISprite>();
+        return go;
+    }
+
+    [Fact]
+    public void Click_RoutedThroughGUIMsgHandler_ReachesLuaHandlerWithWidget()
+    {
+        EngineLoop.Reset();
+        LuaState lua = new LuaState();
+        wLua.L = lua;
+        try
+        {
+            IntPtr L = lua.L;
+            Assert.True(lua.DoString("clicked = nil; msg = { onClickObj = function(self, go) clicked = go end }; inst = {}"));
+            LuaDLL.lua_getglobal(L, "msg");
+            int msgRef = LuaDLL.luaL_ref(L, -10000);
+            LuaDLL.lua_getglobal(L, "inst");
+            int instRef = LuaDLL.luaL_ref(L, -10000);
+
+            GameObject panel = new GameObject("panel");
+            GUIMsgHandler handler = panel.AddComponent<GUIMsgHandler>();
+            handler.SetMsgTable(msgRef, instRef);
+            GameObject button = NewSprite("btn_ok", panel.transform);
+            button.AddComponent<BoxCollider>();
+            handler.Touch(button);
+
+            UICamera.Notify(button, "OnClick", null);
+
+            LuaDLL.lua_getglobal(L, "clicked");
+            Assert.Same(button, Funcs.GetObj(L, -1));
+            LuaDLL.lua_pop(L, 1);
+        }
+        finally
+        {
+            wLua.L = null;
+            lua.Close();
+        }
+    }
+
+    static (CoolDownComponet, UISprite) NewCoolDown(int index, float max, float left)
+    {
+        EngineLoop.Reset();
+        ECGameInst.Instance.TimeMgr.SetCoolDownData(index, max, left);
+        GameObject go = NewSprite("skill");
+        CoolDownComponet cd = go.AddComponent<CoolDownComponet>();
+        cd.isCD = true;
+        cd.CDIndex = index;
+        return (cd, go.GetComponent<UISprite>());
+    }
+
+    static void Frames(int n)
+    {
+        for (int i = 0; i < n; ++i)
+        {
+            EngineLoop.Step();
+            ECGameInst.Instance.TimeMgr.Tick(EngineLoop.FrameTime);
+        }
+    }
+
+    [Fact]
+    public void CoolDown_FillsRadiallyFromItsData_AsFramesPass()
+    {
+        var (cd, sprite) = NewCoolDown(7, 1f, 1f);
+        Frames(1);
+        Assert.Equal(UIBasicSprite.Type.Filled, sprite.type);
+        Assert.Equal(UIBasicSprite.FillDirection.Radial360, sprite.fillDirection);
+        float first = sprite.fillAmount;
+        Frames(14);
+        Assert.True(sprite.fillAmount > first);
+        Assert.InRange(sprite.fillAmount, 0.4f, 0.6f);
+    }
+
+    [Fact]
+    public void CoolDown_Fraction_StartMiddleEnd()
+    {
+        // Forward fill is 1 - left/max: empty at the start, half way in the middle; once the time
+        // is used up the sprite stays full and the gray mask goes back to white.
+        var (cd, sprite) = NewCoolDown(8, 2f, 2f);
+        GameObject gray = NewSprite("gray");
+        cd.GraySprite = gray.GetComponent<UISprite>();
+        EngineLoop.Step();
+        Assert.Equal(0f, sprite.fillAmount, 3);
+        Assert.NotEqual(Color.white, cd.GraySprite.color);
+
+        ECGameInst.Instance.TimeMgr.SetCoolDownData(8, 2f, 1f);
+        EngineLoop.Step();
+        Assert.Equal(0.5f, sprite.fillAmount, 3);
+
+        ECGameInst.Instance.TimeMgr.SetCoolDownData(8, 2f, 0f);
+        EngineLoop.Step();
+        Assert.Equal(0.5f, sprite.fillAmount, 3);
+        Assert.Equal(Color.white, cd.GraySprite.color);
+    }
+
+    [Fact]
+    public void UIList_RepositionsItsChildren()
+    {
+        // The list clones its template itemCount times and lays the clones out in one row, each
+        // moved right by the width of the one before.
+        EngineLoop.Reset();
+        GameObject root = new GameObject("root");
+        root.AddComponent<UIPanel>();
+        GameObject listGo = new GameObject("list");
+        listGo.transform.parent = root.transform;
+        UIList list = listGo.AddComponent<UIList>();
+        GameObject template = NewSprite("tpl", listGo.transform);
+        template.GetComponent<UISprite>().width = 50;
+        list.template = template;
+        list.itemCount = 3;
+
+        EngineLoop.Step();
+
+        Assert.Equal(3, list.children.Count);
+        float x0 = list.children[0].transform.localPosition.x;
+        Assert.Equal(x0 + 50f, list.children[1].transform.localPosition.x, 3);
+        Assert.Equal(x0 + 100f, list.children[2].transform.localPosition.x, 3);
+    }
+
+    static GuaGuaLe NewScratchCard()
+    {
+        EngineLoop.Reset();
+        GameObject camGo = new GameObject("cam");
+        camGo.transform.position = new Vector3(0, 0, -10);
+        Camera cam = camGo.AddComponent<Camera>();
+        GameObject card = new GameObject("card");
+        card.AddComponent<MeshRenderer>().material = new Material(Shader.Find("Custom/GuaGuaLe/Mask_GuaGuaLe"));
+        card.AddComponent<MeshCollider>();
+        Texture2D brush = new Texture2D(8, 8);
+        Color[] px = new Color[64];
+        for (int i = 0; i < px.Length; ++i) px[i] = Color.white;
+        brush.SetPixels(px);
+        GuaGuaLe g = card.AddComponent<GuaGuaLe>();
+        g.cam = cam;
+        g.width = 32;
+        g.height = 32;
+        g.brushTexture = brush;
+        EngineLoop.Step();
+        return g;
+    }
+
+    [Fact]
+    public void ScratchCard_PaintingRaisesRemovedRate()
+    {
+        GuaGuaLe g = NewScratchCard();
+        Assert.Equal(0f, g.removedRate);
+        g.PaintAt(g.cam.WorldToScreenPoint(g.transform.position), Vector2.zero, true);
+        Assert.True(g.removedRate > 0f);
+    }
+
+    [Fact]
+    public void ScratchCard_RateBounds_MaskAllZero_ShowAllOne()
+    {
+        GuaGuaLe g = NewScratchCard();
+        g.ShowAll();
+        Assert.Equal(1f, g.removedRate);
+        g.MaskAll();
+        Assert.Equal(0f, g.removedRate);
+    }
+
+    [Fact]
+    public void HeadText_SetOnPateComponent_ShowsOnLabel()
+    {
+        EngineLoop.Reset();
+        ECPateTextComponent.hudRoot = new GameObject("HudRoot").transform;
+        GameObject npc = new GameObject("npc");
+        ECPateTextComponent pate = npc.AddComponent<ECPateTextComponent>();
+
+        pate.SetHudTextString2("-250", "dmg", 24, 1f, Vector3.up, 0f, true);
+
+        UILabel label = ECPateTextComponent.hudRoot.GetComponentInChildren<UILabel>(true);
+        Assert.NotNull(label);
+        Assert.Equal("-250", label.text);
+        Assert.Equal(24, label.fontSize);
+    }
+}

@@ -1,0 +1,292 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Threading;
+using Downloader;
+using LANRAREL;
+using LANRAREL.Common;
+using PatcherSpace;
+using UnityEngine;
+using Xunit;
+
+public class UpdateTests : IDisposable
+{
+    readonly string m_dir = Path.Combine(Path.GetTempPath(), "updatetests-" + Guid.NewGuid().ToString("N"));
+    readonly List<IDisposable> m_servers = new List<IDisposable>();
+
+    public UpdateTests()
+    {
+        EngineLoop.Reset();
+        MainThreadTask.Init();
+        Directory.CreateDirectory(m_dir);
+        var ep = (EntryPoint)RuntimeHelpers.GetUninitializedObject(typeof(EntryPoint));
+        ep.AssetsPath = Path.Combine(m_dir, "assets");
+        typeof(EntryPoint).GetField("m_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, ep);
+    }
+
+    public void Dispose()
+    {
+        foreach (var s in m_servers) s.Dispose();
+        try { Directory.Delete(m_dir, true); } catch (IOException) { }
+    }
+
+    static string Md5(byte[] data) { return Convert.ToHexString(System.Security.Cryptography.MD5.HashData(data)); }
+
+    static byte[] Zlib(string text)
+    {
+        var ms = new MemoryStream();
+        using (var z = new ZLibStream(ms, CompressionLevel.Optimal, true)) z.Write(Encoding.UTF8.GetBytes(text));
+        return ms.ToArray();
+    }
+
+    // Directory server on 127.0.0.1 that answers every connection with one DirInfo built by the project's code.
+    int StartDirServer(string versionXml)
+    {
+        var info = new DirInfo();
+        info.version = new Octets(Zlib(versionXml));
+        info.versionLength = (uint)Encoding.UTF8.GetByteCount(versionXml);
+        info.serverList = info.patchList = info.patchExp = info.patchSwitch = new Octets(Zlib("<list/>"));
+        info.serverListLength = info.patchListLength = info.patchExpLength = info.patchSwitchLength = 7;
+        byte[] frame = info.Encode().getBytes();
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        m_servers.Add(new Stopper(listener.Stop));
+        new Thread(() =>
+        {
+            try
+            {
+                while (true)
+                {
+                    Socket s = listener.AcceptSocket();
+                    s.Send(frame);
+                    try { while (s.Receive(new byte[256]) > 0) { } } catch (SocketException) { }
+                    s.Close();
+                }
+            }
+            catch (Exception) { }
+        }) { IsBackground = true }.Start();
+        return ((IPEndPoint)listener.LocalEndpoint).Port;
+    }
+
+    // HTTP server on 127.0.0.1 serving files; honours Range only when asked to. Records each request's Range header.
+    class FileServer : IDisposable
+    {
+        public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
+        public readonly List<string> Requests = new List<string>();
+        public bool HonorRange = true;
+        public readonly string Url;
+        readonly HttpListener m_listener = new HttpListener();
+
+        public FileServer()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Url = "http://127.0.0.1:" + port;
+            m_listener.Prefixes.Add(Url + "/");
+            m_listener.Start();
+            new Thread(Serve) { IsBackground = true }.Start();
+        }
+
+        void Serve()
+        {
+            try
+            {
+                while (true)
+                {
+                    var ctx = m_listener.GetContext();
+                    string range = ctx.Request.Headers["Range"];
+                    lock (Requests) Requests.Add(ctx.Request.Url.AbsolutePath + " " + range);
+                    byte[] data;
+                    if (!Files.TryGetValue(ctx.Request.Url.AbsolutePath, out data)) { ctx.Response.StatusCode = 404; ctx.Response.Close(); continue; }
+                    int from = 0;
+                    if (HonorRange && range != null)
+                    {
+                        from = int.Parse(range.Substring("bytes=".Length).TrimEnd('-'));
+                        ctx.Response.StatusCode = 206;
+                        ctx.Response.AddHeader("Content-Range", string.Format("bytes {0}-{1}/{2}", from, data.Length - 1, data.Length));
+                    }
+                    ctx.Response.ContentLength64 = data.Length - from;
+                    ctx.Response.OutputStream.Write(data, from, data.Length - from);
+                    ctx.Response.Close();
+                }
+            }
+            catch (Exception) { }
+        }
+
+        public void Dispose() { m_listener.Close(); }
+    }
+
+    class Stopper : IDisposable
+    {
+        readonly Action m_stop;
+        public Stopper(Action stop) { m_stop = stop; }
+        public void Dispose() { m_stop(); }
+    }
+
+    enum Ran { Finished, Waiting, Stopped }
+
+    // Steps a coroutine like the frame loop would; Stopped means it threw (e.g. a dialog it could not create).
+    static Ran Drive(IEnumerator e, int steps)
+    {
+        try
+        {
+            for (int i = 0; i < steps; i++)
+            {
+                if (!e.MoveNext()) return Ran.Finished;
+                Thread.Sleep(5);
+            }
+            return Ran.Waiting;
+        }
+        catch (Exception) { return Ran.Stopped; }
+    }
+
+    void WriteSettings(int dirPort)
+    {
+        string res = Path.Combine(m_dir, "Resources", "config");
+        Directory.CreateDirectory(res);
+        File.WriteAllText(Path.Combine(res, "platform_config.xml"),
+            "<platform_config platform=\"linux\"><dir_server address=\"127.0.0.1\" port=\"" + dirPort + "\"/></platform_config>");
+        Resources.Root = Path.Combine(m_dir, "Resources");
+        string sa = Path.Combine(m_dir, "StreamingAssets", "config");
+        Directory.CreateDirectory(sa);
+        File.WriteAllText(Path.Combine(sa, "local_version.xml"), "<version value=\"2\"><description name=\"2.0\" content=\"\"/></version>");
+        Application.streamingAssetsPath = Path.Combine(m_dir, "StreamingAssets");
+    }
+
+    // Local program version is 2.
+    [Theory]
+    [InlineData(2, 2, false, "same")]
+    [InlineData(3, 2, false, "offer")]
+    [InlineData(2, 2, true, "maintenance")]
+    public void ProgramVersionCheck_TakesTheBranchForTheServerVersion(int newest, int compatible, bool maintenance, string expected)
+    {
+        string versionXml = string.Format(
+            "<version value=\"{0}\" compatible_version=\"{1}\" minimum_resource_version=\"1\">" +
+            "<update method=\"install\" url=\"http://127.0.0.1:1/game.apk\"/><description name=\"{0}.0\" content=\"news\"/>" +
+            "<maintenance status=\"{2}\" reason=\"back soon\"/>" +
+            "<resource_update packprefix=\"patch\" packext=\".pck\" project=\"game\" address=\"http://127.0.0.1:1\"/></version>",
+            newest, compatible, maintenance ? "true" : "false");
+        WriteSettings(StartDirServer(versionXml));
+        var logs = new List<string>();
+        Application.logMessageReceived += (msg, stack, type) => { lock (logs) logs.Add(msg); };
+        UIPanelUpdate panel = new GameObject("panel_update").AddComponent<UIPanelUpdate>();
+
+        var dirResult = new ReturnTuple<ProgramUpdate.ProgramsUpdateRetcode>();
+        var dir = ProgramUpdate.GetDirInfoCoroutine(panel, dirResult).GetEnumerator();
+        for (int i = 0; i < 1000 && dir.MoveNext(); i++) Thread.Sleep(5);
+        Assert.Equal(ProgramUpdate.ProgramsUpdateRetcode.Success, dirResult.value_0);
+
+        var result = new ReturnTuple<ProgramUpdate.ProgramsUpdateRetcode>();
+        var maint = new ReturnTuple<ProgramUpdate.MaintenanceInfo>();
+        Ran ran = Drive(ProgramUpdate.UpdateCoroutine(panel, result, maint).GetEnumerator(), 50);
+        bool offered;
+        lock (logs) offered = logs.Contains("has new version: " + newest);
+        Assert.Equal("http://127.0.0.1:1", GameUpdateManager.Instance.Address);
+        Assert.Equal(newest + ".0", panel.sub_programNewestVersion.text);
+        if (expected == "offer")
+        {
+            Assert.True(offered);
+            Assert.NotEqual(Ran.Finished, ran);
+            return;
+        }
+        Assert.False(offered);
+        Assert.Equal(Ran.Finished, ran);
+        Assert.Equal(maintenance, maint.value_0.status);
+        if (maintenance)
+        {
+            Assert.Equal("back soon", maint.value_0.reason);
+            Assert.NotEqual(Ran.Finished, Drive(ResourceUpdate.ShowMaintenanceInfo(panel, maint.value_0).GetEnumerator(), 5));
+            Assert.False(panel.gameObject.activeSelf);
+        }
+    }
+
+    // The native patcher stage downloads the patch chain through Patcher's resumable download with its MD5 check.
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void ResourceAutoUpdate_LandsAMatchingPatchAndRetriesThenReportsAMismatch(bool md5Matches)
+    {
+        using (var server = new FileServer())
+        {
+            byte[] patch = Encoding.UTF8.GetBytes("patch 1 to 2");
+            server.Files["/game/patch1-2.pck"] = patch;
+            string assets = Path.Combine(m_dir, "assets");
+            Directory.CreateDirectory(assets);
+            File.WriteAllText(Path.Combine(assets, "res_version.txt"), "1 1");
+            Patcher.PatcherConfig config = new Patcher.PatcherConfig();
+            config.minimumVersion = new Patcher.VersionInfo(1);
+            config.resBaseVersion = new Patcher.VersionInfo(1);
+            config.resBasePath = assets;
+            config.resourcePath = assets;
+            config.cachePath = assets + "/cache";
+            config.stringTableContent = "";
+            config.packprefix = "patch";
+            config.packext = ".pck";
+            config.project = "game";
+            config.address = server.Url;
+            config.backup_address = "";
+            config.backup_ip = "";
+            config.newVersionFromDirInfo = "<patchlist><patch from=\"1\" to=\"2\" md5=\"" + (md5Matches ? Md5(patch) : Md5(new byte[1])) + "\"/></patchlist>";
+            Patcher patcher = Patcher.instance();
+            patcher.setup(config, "res_base");
+
+            Assert.True(patcher.startAutoUpdate());
+            for (int i = 0; i < 1000 && patcher.isBusy(); i++) { EngineLoop.Step(); Thread.Sleep(5); }
+
+            string landed = Path.Combine(assets, "cache", "patch1-2.pck");
+            if (md5Matches)
+            {
+                Assert.Equal(Patcher.ErrorCode.OK, patcher.getErrorCode());
+                Assert.Equal(patch, File.ReadAllBytes(landed));
+                Assert.Equal(2, patcher.getServerVersion().ver);
+                Assert.Equal(2, patcher.loadLocalVersion().ver);
+                Assert.Single(server.Requests);
+            }
+            else
+            {
+                Assert.Equal(Patcher.ErrorCode.Fail, patcher.getErrorCode());
+                Assert.False(File.Exists(landed));
+                Assert.Equal(2, server.Requests.Count);
+                Assert.Contains("failed to download", patcher.getErrorText());
+                Assert.Equal(1, patcher.loadLocalVersion().ver);
+            }
+        }
+    }
+
+    // A partial file (marked in progress) is resumed with a Range request; a server that ignores Range gets the file again whole.
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void FileDownloader_ResumesAPartialDownload(bool honorRange)
+    {
+        using (var server = new FileServer { HonorRange = honorRange })
+        {
+            byte[] data = new byte[200000];
+            new System.Random(1).NextBytes(data);
+            server.Files["/pack.bin"] = data;
+            string path = Path.Combine(m_dir, "pack.bin");
+            File.WriteAllBytes(path, data[..50000]);
+            File.WriteAllText(path + ".downloading", server.Url + "/pack.bin");
+            Assert.True(FileDownloader.IsFileInProgress(path));
+
+            var downloader = new FileDownloader();
+            long firstReported = -1;
+            downloader.ProgressChanged += (s, e) => { if (firstReported < 0) firstReported = e.CurrentFileSize; };
+            downloader.Download(server.Url + "/pack.bin", path);
+
+            Assert.Equal("/pack.bin bytes=50000-", server.Requests[0]);
+            Assert.Equal(data, File.ReadAllBytes(path));
+            Assert.False(FileDownloader.IsFileInProgress(path));
+            Assert.True(honorRange ? firstReported > 50000 : firstReported <= 65536);
+        }
+    }
+}
