@@ -45,9 +45,17 @@ static class Program
         Application.persistentDataPath = ep.AssetsPath;
 
         go.SetActive(true);
+        // Frames are paced to real time, as a player runs them, so network and download waits
+        // measured in game time match the wall clock.
+        System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
         for (int f = 0; f < frames && !EngineLoop.QuitRequested; f++)
         {
             EngineLoop.Step();
+            int ahead = (int)((f + 1) * EngineLoop.FrameTime * 1000 - clock.ElapsedMilliseconds);
+            if (ahead > 0)
+            {
+                System.Threading.Thread.Sleep(ahead);
+            }
         }
         Console.WriteLine(string.Format("host: ran {0} frames, game started: {1}", Time.frameCount, ep.IsInited));
         return ep.IsInited ? 0 : 1;

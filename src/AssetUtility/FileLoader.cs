@@ -10,6 +10,11 @@ namespace AssetUtility
     public static class FileLoader
     {
         private static bool s_bEnableLog = false;
+
+        /// <summary>
+        /// Background file reads run at a lower thread priority.
+        /// </summary>
+        public static bool LowPriority = false;
         private static StringBuilder s_logs = new StringBuilder();
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
 using UnityEngine;
 
@@ -16,6 +17,11 @@ namespace AssetUtility
     public static class ResourceLoader
     {
         public static int CreateImmidiateThreshold = 100 * 1024;
+
+        /// <summary>
+        /// Microseconds of queued loading work run per frame (0 or less: no limit).
+        /// </summary>
+        public static int LoadTimeLimit = 0;
 
         private static TaskQueue s_taskQueue;
 
@@ -59,7 +65,12 @@ namespace AssetUtility
             }
             else
             {
-                Task<byte[]> read = Task.Run(() => ReadFile(path));
+                Task<byte[]> read = Task.Run(() =>
+                {
+                    // Low priority reads yield the processor to the game's own threads.
+                    Thread.CurrentThread.Priority = FileLoader.LowPriority ? System.Threading.ThreadPriority.BelowNormal : System.Threading.ThreadPriority.Normal;
+                    return ReadFile(path);
+                });
                 while (!read.IsCompleted)
                 {
                     yield return null;

@@ -64,8 +64,15 @@ namespace AssetUtility
         internal void RunActions()
         {
             int limit = ActionCountLimit > 0 ? ActionCountLimit : int.MaxValue;
+            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
             for (int i = 0; i < limit; i++)
             {
+                // Work left over when the frame's loading time (ResourceLoader.LoadTimeLimit) is
+                // used up waits for the next frame.
+                if (ResourceLoader.LoadTimeLimit > 0 && watch.Elapsed.TotalMilliseconds * 1000 >= ResourceLoader.LoadTimeLimit)
+                {
+                    return;
+                }
                 Action action;
                 if (m_actions.Count == 0)
                 {

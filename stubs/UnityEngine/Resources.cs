@@ -1,9 +1,10 @@
-// Stand-in for UnityEngine (engine not rebuilt): Resources reads files under Resources.Root; AssetBundle is a folder or a zip of loose files; async operations finish at once.
+// Stand-in for UnityEngine (engine not rebuilt): Resources reads files under Resources.Root (prefabs from <path>.prefab.xml); AssetBundle is a folder or a zip of loose files; async operations finish at once.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Text;
+using System.Xml;
 
 namespace UnityEngine
 {
@@ -75,9 +76,52 @@ namespace UnityEngine
             return null;
         }
 
+        // A prefab is <path>.prefab.xml: <GameObject name=".." layer=".."><Component type="UILabel"/><GameObject name="child">..</GameObject></GameObject>,
+        // component types by class name. Load gives one inactive template per file (never ticked); Instantiate clones it active.
+        static readonly Dictionary<string, GameObject> s_prefabs = new Dictionary<string, GameObject>();
+
+        static GameObject LoadPrefab(string file)
+        {
+            GameObject go;
+            if (s_prefabs.TryGetValue(file, out go) && go) return go;
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            go = BuildPrefab(doc.DocumentElement, null);
+            go.m_IsPrefab = true;
+            s_prefabs[file] = go;
+            return go;
+        }
+
+        static GameObject BuildPrefab(XmlElement e, Transform parent)
+        {
+            GameObject go = new GameObject(e.GetAttribute("name"));
+            if (parent == null) go.SetActive(false);
+            else go.transform.SetParent(parent, false);
+            if (e.HasAttribute("layer")) go.layer = int.Parse(e.GetAttribute("layer"));
+            foreach (XmlNode n in e.ChildNodes)
+            {
+                XmlElement c = n as XmlElement;
+                if (c == null) continue;
+                if (c.Name == "GameObject") BuildPrefab(c, go.transform);
+                else if (c.Name == "Component")
+                {
+                    Type t = GameObject.FindType(c.GetAttribute("type"));
+                    if (t == null) Debug.LogError("Prefab " + go.name + ": no component type " + c.GetAttribute("type"));
+                    else if (go.GetComponent(t) == null) go.AddComponent(t);
+                }
+            }
+            return go;
+        }
+
         public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static Object Load(string path, Type systemTypeInstance)
         {
+            string prefab = Path.Combine(Root, path.Replace('\\', '/') + ".prefab.xml");
+            if (File.Exists(prefab))
+            {
+                GameObject go = LoadPrefab(prefab);
+                return systemTypeInstance == null || systemTypeInstance.IsInstanceOfType(go) ? go : null;
+            }
             string f = Find(path);
             if (f == null) return null;
             return FromBytes(Path.GetFileNameWithoutExtension(f), Path.GetExtension(f), File.ReadAllBytes(f), systemTypeInstance);

@@ -122,4 +122,85 @@ public class EngineTests
         Assert.NotNull(cc.CCMaterial);
         Assert.Same(cam.targetTexture, RenderTexture.active);
     }
+
+    static BoxCollider Box(Vector3 pos, int layer)
+    {
+        GameObject go = new GameObject("box");
+        go.layer = layer;
+        go.transform.position = pos;
+        go.transform.rotation = Quaternion.Euler(0, 45, 0);
+        return go.AddComponent<BoxCollider>();
+    }
+
+    [Fact]
+    public void Physics_Raycast_HitsNearestCollider_InLayerMask()
+    {
+        EngineLoop.Reset();
+        BoxCollider near = Box(new Vector3(0, 0, 5), 8), far = Box(new Vector3(0, 0, 10), 0);
+        RaycastHit hit;
+
+        Assert.True(Physics.Raycast(new Ray(Vector3.zero, Vector3.forward), out hit));
+        Assert.Same(near, hit.collider);
+        Assert.Same(near.transform, hit.transform);
+        // The box is turned 45 degrees: its front edge is half a diagonal before its centre.
+        Assert.Equal(5f - Mathf.Sqrt(0.5f), hit.distance, 3);
+        Near(new Vector3(0, 0, 5f - Mathf.Sqrt(0.5f)), hit.point);
+
+        Assert.True(Physics.Raycast(Vector3.zero, Vector3.forward, out hit, 100f, 1 << 0));
+        Assert.Same(far, hit.collider);
+        Assert.False(Physics.Raycast(Vector3.zero, Vector3.forward, 5f, 1 << 0));
+        far.gameObject.SetActive(false);
+        Assert.False(Physics.Raycast(Vector3.zero, Vector3.forward, out hit, 100f, 1 << 0));
+    }
+
+    [Fact]
+    public void MeshCollider_Raycast_GivesTextureCoordOfTheHitPoint()
+    {
+        EngineLoop.Reset();
+        Mesh quad = new Mesh();
+        quad.vertices = new[] { new Vector3(-1, -1, 0), new Vector3(1, -1, 0), new Vector3(1, 1, 0), new Vector3(-1, 1, 0) };
+        quad.uv = new[] { new Vector2(0, 0), new Vector2(1, 0), new Vector2(1, 1), new Vector2(0, 1) };
+        quad.triangles = new[] { 0, 2, 1, 0, 3, 2 };
+        MeshCollider mc = new GameObject("card").AddComponent<MeshCollider>();
+        mc.sharedMesh = quad;
+        mc.transform.position = new Vector3(0, 0, 3);
+        mc.transform.localScale = new Vector3(2, 2, 1);
+
+        RaycastHit hit;
+        Assert.True(mc.Raycast(new Ray(new Vector3(1, -1, 0), Vector3.forward), out hit, 10f));
+        Assert.Equal(0.75f, hit.textureCoord.x, 3);
+        Assert.Equal(0.25f, hit.textureCoord.y, 3);
+        Assert.Equal(3f, hit.distance, 3);
+        Assert.False(mc.Raycast(new Ray(new Vector3(3, 0, 0), Vector3.forward), out hit, 10f));
+    }
+
+    // The prefab files shipped in src/Resources (the build copies them beside the program).
+    static string ShippedResources([System.Runtime.CompilerServices.CallerFilePath] string file = "")
+    {
+        return Path.Combine(Path.GetDirectoryName(file), "..", "..", "src", "Resources");
+    }
+
+    [Fact]
+    public void UpdateMessageBox_Show_InstantiatesThePrefab_YesClosesIt()
+    {
+        EngineLoop.Reset();
+        string old = Resources.Root;
+        Resources.Root = ShippedResources();
+        UpdateMessageBox.MessageBoxResult result = UpdateMessageBox.MessageBoxResult.None;
+        UIPanelUpdateMessageBox box = UpdateMessageBox.Show("disk full", UpdateMessageBox.MessageBoxType.YES_NO, r => result = r);
+
+        Assert.Equal("panel_updatemessagebox(Clone)", box.name);
+        Assert.True(box.gameObject.activeInHierarchy);
+        Assert.Same(box.transform.Find("Txt_Message").GetComponent<UILabel>(), box.Txt_Message);
+        Assert.Equal("disk full", box.Txt_Message.text);
+        Assert.True(box.Btn_No.activeSelf);
+        Assert.False(box.Btn_Cancel.activeSelf);
+        Assert.False(((GameObject)Resources.Load("ui/prefab/panel_updatemessagebox")).activeSelf);
+        Resources.Root = old;
+
+        UIEventListener.Get(box.Btn_Yes).OnClick();
+        EngineLoop.Step();
+        Assert.Equal(UpdateMessageBox.MessageBoxResult.YES, result);
+        Assert.False(box);
+    }
 }

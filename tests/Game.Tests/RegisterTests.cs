@@ -47,7 +47,7 @@ public class RegisterTests
 
         LuaState state = NewState();
         string list = string.Join(",", names.Select(n => "'" + n + "'"));
-        string valid = string.Join(",", names.Where(n => LuaStringToTypeMapper.Instance.IsValidTypeShortName(n.Split('.').Last())).Select(n => "'" + n + "'"));
+        string valid = string.Join(",", names.Where(n => LuaGenerated.LuaStringToTypeMapper.Instance.IsValidTypeShortName(n.Split('.').Last())).Select(n => "'" + n + "'"));
         string missing = Run(state,
             "local miss = {}\n" +
             "local valid = {} for _, n in ipairs({" + valid + "}) do valid[n] = true end\n" +

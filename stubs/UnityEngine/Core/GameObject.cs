@@ -8,7 +8,8 @@ namespace UnityEngine
     public sealed class GameObject : Object
     {
         internal List<Component> m_Components = new List<Component>();
-        bool m_ActiveSelf = true;
+        internal bool m_ActiveSelf = true;
+        internal bool m_IsPrefab; // template built by Resources.Load: inactive; its clones start active
         string m_Tag = "Untagged";
 
         public GameObject() : this("New Game Object") { }

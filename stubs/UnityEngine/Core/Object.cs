@@ -138,6 +138,7 @@ namespace UnityEngine
             Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
             GameObject clone = CloneTree(srcGo, map);
             clone.m_Name = srcGo.m_Name + "(Clone)";
+            if (clone.m_IsPrefab) { clone.m_IsPrefab = false; clone.m_ActiveSelf = true; }
             foreach (KeyValuePair<Object, Object> kv in map) RemapFields(kv.Value, map);
 
             Transform t = clone.transform;
@@ -217,6 +218,15 @@ namespace UnityEngine
                             Object e = copy.GetValue(i) as Object;
                             if (e != null && map.TryGetValue(e, out mapped)) copy.SetValue(mapped, i);
                         }
+                        f.SetValue(clone, copy);
+                        continue;
+                    }
+                    // Lists are the clone's own (Unity copies them), e.g. UIButton.onClick of a prefab's clones.
+                    IList list = v as IList;
+                    if (list != null && f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>))
+                    {
+                        IList copy = (IList)Activator.CreateInstance(v.GetType());
+                        foreach (object e in list) { Object eo = e as Object; copy.Add(eo != null && map.TryGetValue(eo, out mapped) ? mapped : e); }
                         f.SetValue(clone, copy);
                     }
                 }
