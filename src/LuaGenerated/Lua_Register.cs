@@ -52,6 +52,7 @@ namespace LuaGenerated
 			LuaGenerated.LuaUnityEngine.LuaFlareLayer.Initialize(L, initializeType);
 			LuaGenerated.LuaLANRAREL.LuaCommon.LuaOctets.Initialize(L, initializeType);
 			LuaGenerated.LuaLANRAREL.LuaCommon.LuaOctetsStream.Initialize(L, initializeType);
+			LuaGenerated.LuaLANRAREL.LuaCommonData.Initialize(L, initializeType);
 			LuaGenerated.LuaSystem.LuaIO.LuaBinaryReader.Initialize(L, initializeType);
 			LuaGenerated.LuaSystem.LuaIO.LuaBinaryWriter.Initialize(L, initializeType);
 			LuaECGameSession.Initialize(L, initializeType);

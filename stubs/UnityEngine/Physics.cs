@@ -200,13 +200,16 @@ namespace UnityEngine
         public Mesh sharedMesh { get; set; }
         public bool convex { get; set; }
 
-        // Both faces of every triangle of sharedMesh, in world space (Moller-Trumbore); textureCoord from the mesh uv.
+        // Both faces of every triangle of sharedMesh (else the MeshFilter's mesh, which Unity assigns on adding), in world space
+        // (Moller-Trumbore); textureCoord from the mesh uv.
         internal override bool Intersect(Ray ray, ref RaycastHit hit)
         {
-            if (sharedMesh == null) return false;
-            Vector3[] v = sharedMesh.vertices;
-            int[] tri = sharedMesh.triangles;
-            Vector2[] uv = sharedMesh.uv, uv2 = sharedMesh.uv2;
+            MeshFilter mf = GetComponent<MeshFilter>();
+            Mesh mesh = sharedMesh != null ? sharedMesh : mf != null ? mf.sharedMesh : null;
+            if (mesh == null) return false;
+            Vector3[] v = mesh.vertices;
+            int[] tri = mesh.triangles;
+            Vector2[] uv = mesh.uv, uv2 = mesh.uv2;
             Matrix4x4 l2w = transform.localToWorldMatrix;
             for (int i = 0; i < v.Length; i++) v[i] = l2w.MultiplyPoint3x4(v[i]);
             Vector3 d = ray.direction;

@@ -43,7 +43,7 @@ public class RegisterTests
         string[] names = Regex.Matches(src, @"^\s*([\w.]+)\.Initialize\(L, initializeType\)", RegexOptions.Multiline)
             .Select(m => string.Join(".", m.Groups[1].Value.Replace("LuaGenerated.", "").Split('.').Select(p => p.Substring(3))))
             .Distinct().ToArray();
-        Assert.Equal(255, names.Length);
+        Assert.Equal(256, names.Length);
 
         LuaState state = NewState();
         string list = string.Join(",", names.Select(n => "'" + n + "'"));
@@ -58,6 +58,7 @@ public class RegisterTests
             "end\n" +
             "return table.concat(miss, ',')");
         Assert.Equal("", missing);
+        wLua.L = null;
         state.Close();
     }
 
@@ -80,6 +81,7 @@ public class RegisterTests
         EngineLoop.Run(3);   // 1 unit left is within inner: one call, and the motor stops there
         Assert.Equal("1", Run(state, "return arrived"));
         Assert.True(Vector3.Distance(new Vector3(3, 3, 0), go.transform.position) < 1e-3f);
+        wLua.L = null;
         state.Close();
     }
 }

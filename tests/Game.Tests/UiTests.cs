@@ -91,10 +91,11 @@ public class UiTests
         // is used up the sprite stays full and the gray mask goes back to white.
         var (cd, sprite) = NewCoolDown(8, 2f, 2f);
         GameObject gray = NewSprite("gray");
-        cd.GraySprite = gray.GetComponent<UISprite>();
+        UISprite graySprite = gray.GetComponent<UISprite>();
+        cd.GraySprite = graySprite;
         EngineLoop.Step();
         Assert.Equal(0f, sprite.fillAmount, 3);
-        Assert.NotEqual(Color.white, cd.GraySprite.color);
+        Assert.NotEqual(Color.white, graySprite.color);
 
         ECGameInst.Instance.TimeMgr.SetCoolDownData(8, 2f, 1f);
         EngineLoop.Step();
@@ -103,7 +104,7 @@ public class UiTests
         ECGameInst.Instance.TimeMgr.SetCoolDownData(8, 2f, 0f);
         EngineLoop.Step();
         Assert.Equal(0.5f, sprite.fillAmount, 3);
-        Assert.Equal(Color.white, cd.GraySprite.color);
+        Assert.Equal(Color.white, graySprite.color);
     }
 
     [Fact]
@@ -138,7 +139,12 @@ public class UiTests
         Camera cam = camGo.AddComponent<Camera>();
         GameObject card = new GameObject("card");
         card.AddComponent<MeshRenderer>().material = new Material(Shader.Find("Custom/GuaGuaLe/Mask_GuaGuaLe"));
-        card.AddComponent<MeshCollider>();
+        // A unit quad facing the camera, with uvs, for the ray under the cursor to hit.
+        Mesh quad = new Mesh();
+        quad.vertices = new[] { new Vector3(-0.5f, -0.5f, 0), new Vector3(0.5f, -0.5f, 0), new Vector3(0.5f, 0.5f, 0), new Vector3(-0.5f, 0.5f, 0) };
+        quad.uv = new[] { new Vector2(0, 0), new Vector2(1, 0), new Vector2(1, 1), new Vector2(0, 1) };
+        quad.triangles = new[] { 0, 1, 2, 0, 2, 3 };
+        card.AddComponent<MeshCollider>().sharedMesh = quad;
         Texture2D brush = new Texture2D(8, 8);
         Color[] px = new Color[64];
         for (int i = 0; i < px.Length; ++i) px[i] = Color.white;

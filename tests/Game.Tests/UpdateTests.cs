@@ -46,35 +46,6 @@ public class UpdateTests : IDisposable
         return ms.ToArray();
     }
 
-    // Directory server on 127.0.0.1 that answers every connection with one DirInfo built by the project's code.
-    int StartDirServer(string versionXml)
-    {
-        var info = new DirInfo();
-        info.version = new Octets(Zlib(versionXml));
-        info.versionLength = (uint)Encoding.UTF8.GetByteCount(versionXml);
-        info.serverList = info.patchList = info.patchExp = info.patchSwitch = new Octets(Zlib("<list/>"));
-        info.serverListLength = info.patchListLength = info.patchExpLength = info.patchSwitchLength = 7;
-        byte[] frame = info.Encode().getBytes();
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        m_servers.Add(new Stopper(listener.Stop));
-        new Thread(() =>
-        {
-            try
-            {
-                while (true)
-                {
-                    Socket s = listener.AcceptSocket();
-                    s.Send(frame);
-                    try { while (s.Receive(new byte[256]) > 0) { } } catch (SocketException) { }
-                    s.Close();
-                }
-            }
-            catch (Exception) { }
-        }) { IsBackground = true }.Start();
-        return ((IPEndPoint)listener.LocalEndpoint).Port;
-    }
-
     // HTTP server on 127.0.0.1 serving files; honours Range only when asked to. Records each request's Range header.
     class FileServer : IDisposable
     {
@@ -125,13 +96,6 @@ public class UpdateTests : IDisposable
         public void Dispose() { m_listener.Close(); }
     }
 
-    class Stopper : IDisposable
-    {
-        readonly Action m_stop;
-        public Stopper(Action stop) { m_stop = stop; }
-        public void Dispose() { m_stop(); }
-    }
-
     enum Ran { Finished, Waiting, Stopped }
 
     // Steps a coroutine like the frame loop would; Stopped means it threw (e.g. a dialog it could not create).
@@ -149,18 +113,6 @@ public class UpdateTests : IDisposable
         catch (Exception) { return Ran.Stopped; }
     }
 
-    void WriteSettings(int dirPort)
-    {
-        string res = Path.Combine(m_dir, "Resources", "config");
-        Directory.CreateDirectory(res);
-        File.WriteAllText(Path.Combine(res, "platform_config.xml"),
-            "<platform_config platform=\"linux\"><dir_server address=\"127.0.0.1\" port=\"" + dirPort + "\"/></platform_config>");
-        Resources.Root = Path.Combine(m_dir, "Resources");
-        string sa = Path.Combine(m_dir, "StreamingAssets", "config");
-        Directory.CreateDirectory(sa);
-        File.WriteAllText(Path.Combine(sa, "local_version.xml"), "<version value=\"2\"><description name=\"2.0\" content=\"\"/></version>");
-        Application.streamingAssetsPath = Path.Combine(m_dir, "StreamingAssets");
-    }
 
     // Local program version is 2.
     [Theory]
@@ -175,7 +127,7 @@ public class UpdateTests : IDisposable
             "<maintenance status=\"{2}\" reason=\"back soon\"/>" +
             "<resource_update packprefix=\"patch\" packext=\".pck\" project=\"game\" address=\"http://127.0.0.1:1\"/></version>",
             newest, compatible, maintenance ? "true" : "false");
-        WriteSettings(StartDirServer(versionXml));
+        TestDirServer.WriteSettings(m_dir, TestDirServer.Start(versionXml, m_servers));
         var logs = new List<string>();
         Application.logMessageReceived += (msg, stack, type) => { lock (logs) logs.Add(msg); };
         UIPanelUpdate panel = new GameObject("panel_update").AddComponent<UIPanelUpdate>();

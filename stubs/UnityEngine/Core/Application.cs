@@ -72,11 +72,13 @@ namespace UnityEngine
 
         static void Raise(string condition, string stackTrace, LogType type)
         {
-            LogCallback h = logMessageReceived;
+            // As in Unity, the non-threaded handlers hear only what the main thread logs.
+            bool main = EngineLoop.MainThread == null || EngineLoop.MainThread == System.Threading.Thread.CurrentThread;
+            LogCallback h = main ? logMessageReceived : null;
             if (h != null) h(condition, stackTrace, type);
             h = logMessageReceivedThreaded;
             if (h != null) h(condition, stackTrace, type);
-            h = s_LegacyCallback;
+            h = main ? s_LegacyCallback : null;
             if (h != null) h(condition, stackTrace, type);
             h = s_LegacyCallbackThreaded;
             if (h != null) h(condition, stackTrace, type);

@@ -26,8 +26,13 @@ namespace UnityEngine
 
         public static void Run(int frames) { for (int i = 0; i < frames; i++) Step(); }
 
+        // The thread that runs the frames; engine callbacks that Unity makes on its main thread
+        // only (such as Application.logMessageReceived) are made on it alone.
+        internal static System.Threading.Thread MainThread;
+
         public static void Step()
         {
+            MainThread = System.Threading.Thread.CurrentThread;
             float dt = FrameTime * Time.timeScale;
             Time.unscaledDeltaTime = FrameTime;
             Time.unscaledTime += FrameTime;
@@ -84,6 +89,7 @@ namespace UnityEngine
         /// <summary>Destroys every object at once (no end-of-frame wait) and resets Time, FrameTime and QuitRequested.</summary>
         public static void Reset()
         {
+            MainThread = System.Threading.Thread.CurrentThread;
             foreach (GameObject go in s_GameObjects.ToArray())
                 if (!go.m_Destroyed && go.transform.m_Parent == null) DestroyNow(go);
             s_GameObjects.Clear();
