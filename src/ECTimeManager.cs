@@ -23,8 +23,6 @@ public class ECTimeManager
     /// </summary>
     public static int MoveStampSn = 0;
 
-    private static readonly DateTime s_Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-
     /// <summary>
     /// Server clock minus local clock, in seconds.
     /// </summary>
@@ -35,7 +33,7 @@ public class ECTimeManager
 
     public static double GetMillisecondsFromEpoch()
     {
-        return (DateTime.UtcNow - s_Epoch).TotalMilliseconds;
+        return (DateTime.UtcNow - DateTime.UnixEpoch).TotalMilliseconds;
     }
 
     public void Tick(float fDeltaTime)

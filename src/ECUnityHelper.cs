@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -7,31 +6,11 @@ using UnityEngine;
 public static class ECUnityHelper
 {
     /// <summary>
-    /// The first descendant named <paramref name="name"/>, searched level by level; null if none.
+    /// The first descendant named <paramref name="name"/>; null if none.
     /// </summary>
     public static GameObject FindChild(GameObject parent, string name)
     {
-        if (parent == null)
-        {
-            return null;
-        }
-
-        Queue<Transform> queue = new Queue<Transform>();
-        queue.Enqueue(parent.transform);
-        while (queue.Count > 0)
-        {
-            Transform t = queue.Dequeue();
-            for (int i = 0; i < t.childCount; ++i)
-            {
-                Transform child = t.GetChild(i);
-                if (child.name == name)
-                {
-                    return child.gameObject;
-                }
-                queue.Enqueue(child);
-            }
-        }
-        return null;
+        return LuaInterface.LuaStatic.FindChild(parent, name);
     }
 
     /// <summary>

@@ -68,7 +68,7 @@ public partial class GameLuaInterface
             LuaDLL.lua_pushnil(L);
             return 1;
         }
-        LuaDLL.lua_pushnumber(L, Math.Floor((File.GetLastAccessTimeUtc(path) - s_epoch).TotalSeconds));
+        LuaDLL.lua_pushnumber(L, Math.Floor((File.GetLastAccessTimeUtc(path) - DateTime.UnixEpoch).TotalSeconds));
         return 1;
     }
 
@@ -84,7 +84,7 @@ public partial class GameLuaInterface
         bool exist = File.Exists(path);
         if (exist)
         {
-            File.SetLastAccessTimeUtc(path, s_epoch.AddSeconds(LuaDLL.lua_tonumber(L, 2)));
+            File.SetLastAccessTimeUtc(path, DateTime.UnixEpoch.AddSeconds(LuaDLL.lua_tonumber(L, 2)));
         }
         LuaDLL.lua_pushboolean(L, exist);
         return 1;
@@ -106,7 +106,7 @@ public partial class GameLuaInterface
         }
         FileInfo info = new FileInfo(full);
         LuaDLL.lua_pushnumber(L, info.Length);
-        LuaDLL.lua_pushnumber(L, Math.Floor((info.LastWriteTimeUtc - s_epoch).TotalSeconds));
+        LuaDLL.lua_pushnumber(L, Math.Floor((info.LastWriteTimeUtc - DateTime.UnixEpoch).TotalSeconds));
         return 2;
     }
 

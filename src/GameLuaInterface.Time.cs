@@ -7,7 +7,6 @@ using LuaInterface;
 // bias of the server (minutes, as Windows counts it: GMT = server local time + bias).
 public partial class GameLuaInterface
 {
-    static readonly DateTime s_epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
     /// <summary>
     /// Set by SetTimeZoneBias; e.g. -480 for GMT+8.
     /// </summary>
@@ -60,7 +59,7 @@ public partial class GameLuaInterface
     [MonoPInvokeCallback(typeof(lua_CFunction))]
     public static int GetServerTimeThisWeek(IntPtr L)
     {
-        DateTime t = s_epoch.AddSeconds(ECGameInst.Instance.TimeMgr.GetServerGMTTime() - s_timeZoneBias * 60);
+        DateTime t = DateTime.UnixEpoch.AddSeconds(ECGameInst.Instance.TimeMgr.GetServerGMTTime() - s_timeZoneBias * 60);
         int day = ((int)t.DayOfWeek + 6) % 7;
         LuaDLL.lua_pushinteger(L, day * 86400 + (int)t.TimeOfDay.TotalSeconds);
         return 1;
@@ -73,7 +72,7 @@ public partial class GameLuaInterface
     public static int GetTimeStampDateTime(IntPtr L)
     {
         if (!LuaDLL.lua_isnumber(L, 1)) return ArgError(L, "GetTimeStampDateTime", 1, "number(time stamp)");
-        return PushDateTime(L, s_epoch.AddSeconds(LuaDLL.lua_tonumber(L, 1) - s_timeZoneBias * 60));
+        return PushDateTime(L, DateTime.UnixEpoch.AddSeconds(LuaDLL.lua_tonumber(L, 1) - s_timeZoneBias * 60));
     }
 
     [MonoPInvokeCallback(typeof(lua_CFunction))]

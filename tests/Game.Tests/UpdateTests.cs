@@ -39,13 +39,6 @@ public class UpdateTests : IDisposable
 
     static string Md5(byte[] data) { return Convert.ToHexString(System.Security.Cryptography.MD5.HashData(data)); }
 
-    static byte[] Zlib(string text)
-    {
-        var ms = new MemoryStream();
-        using (var z = new ZLibStream(ms, CompressionLevel.Optimal, true)) z.Write(Encoding.UTF8.GetBytes(text));
-        return ms.ToArray();
-    }
-
     // HTTP server on 127.0.0.1 serving files; honours Range only when asked to. Records each request's Range header.
     class FileServer : IDisposable
     {
