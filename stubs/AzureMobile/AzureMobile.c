@@ -14,13 +14,18 @@
  *   more, then the stage reports the error (setErrorText) and returns Fail. A fetched patch is not
  *   unpacked (the patch format is the engine's); the local version moves to its "to".
  * - localupdate: succeeds when the pack file exists. fullcheck: OK.
- * BI: accepts and drops the log calls; device getters answer fixed text.
+ * BI: Init keeps the URL (http://host[:port]/path); each UploadLog* sends "code=..&ext1=..&ext2=.."
+ * to it as one HTTP POST and waits briefly for the answer. Device getters answer fixed text.
  */
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <netdb.h>
+#include <unistd.h>
+#include <sys/socket.h>
 #include <sys/stat.h>
+#include <sys/time.h>
 #include <sys/utsname.h>
 
 #define EXPORT __attribute__((visibility("default")))
@@ -449,7 +454,46 @@ EXPORT void showQuitTips(void) { }
 
 /* ---------- BI log ---------- */
 
-EXPORT int Init(const char *url, const char *fixedIp, const char *gameId) { (void)url; (void)fixedIp; (void)gameId; return 1; }
+static char biHost[256], biPort[8], biPath[1024];
+
+EXPORT int Init(const char *url, const char *fixedIp, const char *gameId)
+{
+    char *colon;
+    size_t n;
+    (void)fixedIp; (void)gameId;
+    biHost[0] = 0;
+    if (!url || strncmp(url, "http://", 7)) return 0;
+    url += 7;
+    n = strcspn(url, "/");
+    snprintf(biHost, sizeof biHost, "%.*s", (int)n, url);
+    snprintf(biPath, sizeof biPath, "%s", url[n] ? url + n : "/");
+    snprintf(biPort, sizeof biPort, "80");
+    if ((colon = strchr(biHost, ':')) != NULL) { snprintf(biPort, sizeof biPort, "%s", colon + 1); *colon = 0; }
+    return 1;
+}
+
+static void biPost(const char *code, const char *e1, const char *e2)
+{
+    struct addrinfo hints = { 0 }, *ai;
+    struct timeval tv = { 2, 0 };
+    char body[2048], req[4096];
+    int fd, n;
+    hints.ai_socktype = SOCK_STREAM;
+    if (!biHost[0] || getaddrinfo(biHost, biPort, &hints, &ai)) return;
+    fd = socket(ai->ai_family, SOCK_STREAM, 0);
+    if (fd >= 0) {
+        setsockopt(fd, SOL_SOCKET, SO_SNDTIMEO, &tv, sizeof tv);
+        setsockopt(fd, SOL_SOCKET, SO_RCVTIMEO, &tv, sizeof tv);
+        snprintf(body, sizeof body, "code=%s&ext1=%s&ext2=%s", code ? code : "", e1 ? e1 : "", e2 ? e2 : "");
+        n = snprintf(req, sizeof req, "POST %s HTTP/1.0\r\nHost: %s:%s\r\nContent-Type: text/plain\r\nContent-Length: %zu\r\n\r\n%s",
+                     biPath, biHost, biPort, strlen(body), body);
+        if (connect(fd, ai->ai_addr, ai->ai_addrlen) == 0 && send(fd, req, n, MSG_NOSIGNAL) == n)
+            recv(fd, body, sizeof body, 0);
+        close(fd);
+    }
+    freeaddrinfo(ai);
+}
+
 EXPORT int UnInit(void) { return 1; }
 EXPORT void NotifyServerId(const char *s) { (void)s; }
 EXPORT void NotifyHostName(const char *s) { (void)s; }
@@ -461,10 +505,10 @@ EXPORT void NotifyRoleLevel(int level) { (void)level; }
 EXPORT void NotifyClearCache(void) { }
 EXPORT const char *GetUUID(void) { return "00000000-0000-0000-0000-000000000000"; }
 EXPORT const char *GetMacAddress(void) { return "00:00:00:00:00:00"; }
-EXPORT void UploadLogByLogCode(const char *code) { (void)code; }
-EXPORT void UploadLogByLogCodeAndExtInfo(const char *code, const char *e1, const char *e2) { (void)code; (void)e1; (void)e2; }
-EXPORT void UploadLogByLogCodeWithDeviceactive(const char *code) { (void)code; }
-EXPORT void UploadLogByLogCodeAndExtInfoWithDeviceactive(const char *code, const char *e1, const char *e2) { (void)code; (void)e1; (void)e2; }
+EXPORT void UploadLogByLogCode(const char *code) { biPost(code, NULL, NULL); }
+EXPORT void UploadLogByLogCodeAndExtInfo(const char *code, const char *e1, const char *e2) { biPost(code, e1, e2); }
+EXPORT void UploadLogByLogCodeWithDeviceactive(const char *code) { biPost(code, NULL, NULL); }
+EXPORT void UploadLogByLogCodeAndExtInfoWithDeviceactive(const char *code, const char *e1, const char *e2) { biPost(code, e1, e2); }
 EXPORT const char *GetResolution(void) { return "0*0"; }
 EXPORT const char *GetOSVersion(void)
 {

@@ -1,6 +1,7 @@
-// Stand-in for the GCloud voice SDK (gcloud_voice, not in the repository): no audio or network; each request is accepted and completes on a later Poll, the way the SDK calls back.
+// Stand-in for the GCloud voice SDK (gcloud_voice, not in the repository): no audio or network; each request is accepted and completes on a later Poll, the way the SDK calls back. Uploaded voice files are kept in memory under their file id.
 using System;
 using System.Collections.Generic;
+using System.IO;
 
 namespace gcloud_voice
 {
@@ -98,6 +99,8 @@ namespace gcloud_voice
 		private GCloudVoiceRole role;
 		private string recordingPath;
 		private int nextFileID;
+		private readonly Dictionary<string, byte[]> files = new Dictionary<string, byte[]>();
+		private bool micOpen;
 		// Completions waiting for Poll; a join that never completes waits for its deadline.
 		private readonly List<Action> pending = new List<Action>();
 		private string joiningRoom;
@@ -140,6 +143,9 @@ namespace gcloud_voice
 			pending.Clear();
 			foreach (Action action in due)
 				action();
+			// The local member (id 1, as the join reports) is speaking while the mic is open.
+			if (micOpen && OnMemberVoice != null)
+				OnMemberVoice(new int[] { 1, 1 }, 1);
 			return 0;
 		}
 
@@ -194,6 +200,7 @@ namespace gcloud_voice
 			pending.Add(delegate
 			{
 				room = string.Empty;
+				micOpen = false;
 						if (OnQuitRoomComplete != null)
 					OnQuitRoomComplete(GCloudVoiceCompleteCode.GV_ON_QUITROOM_SUCC, roomName, 1);
 			});
@@ -206,11 +213,13 @@ namespace gcloud_voice
 				return (int)GCloudVoiceErr.GCLOUD_VOICE_REALTIME_STATE_ERR;
 			if (role != GCloudVoiceRole.ANCHOR)
 				return (int)GCloudVoiceErr.GCLOUD_VOICE_OPENMIC_NOTANCHOR_ERR;
+			micOpen = true;
 			return 0;
 		}
 
 		public override int CloseMic()
 		{
+			micOpen = false;
 			return 0;
 		}
 
@@ -271,7 +280,10 @@ namespace gcloud_voice
 
 		public override int UploadRecordedFile(string filePath, int msTimeout)
 		{
+			if (!File.Exists(filePath))
+				return (int)GCloudVoiceErr.GCLOUD_VOICE_PATH_ACCESS_ERR;
 			string fileID = "file" + (++nextFileID);
+			files[fileID] = File.ReadAllBytes(filePath);
 			pending.Add(delegate
 			{
 				if (OnUploadReccordFileComplete != null)
@@ -282,8 +294,12 @@ namespace gcloud_voice
 
 		public override int DownloadRecordedFile(string fileID, string downloadFilePath, int msTimeout)
 		{
+			byte[] data;
+			if (!files.TryGetValue(fileID, out data))
+				return (int)GCloudVoiceErr.GCLOUD_VOICE_DOWNLOAD_ERR;
 			pending.Add(delegate
 			{
+				File.WriteAllBytes(downloadFilePath, data);
 				if (OnDownloadRecordFileComplete != null)
 					OnDownloadRecordFileComplete(GCloudVoiceCompleteCode.GV_ON_DOWNLOAD_RECORD_DONE, downloadFilePath, fileID);
 			});

@@ -1,8 +1,8 @@
-// Stand-in for the QCloud COS v4 SDK (QCloud.CosApi.Api.CosCloud, not in the repository): signatures are computed (HMAC-SHA1); files go to an in-memory store instead of the cloud.
+// Stand-in for the QCloud COS v4 SDK (QCloud.CosApi.Api.CosCloud, not in the repository): signatures are plain tokens of their inputs, which nothing checks; files go to an in-memory store instead of the cloud.
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Security.Cryptography;
+using System.Linq;
 using System.Text;
 using QCloud.CosApi.Common;
 
@@ -33,36 +33,26 @@ namespace QCloud.CosApi.Api
 		}
 
 		/// <summary>
-		/// base64(HMAC-SHA1(secretKey, plain) + plain), plain = "a=&amp;b=&amp;k=&amp;e=&amp;t=&amp;r=&amp;f=".
+		/// The secret key stays out of the token.
 		/// </summary>
-		private static string Sign(int appId, string secretId, string secretKey, long expired, string fileId, string bucketName)
+		private static string Sign(int appId, string secretId, long expired, string fileId, string bucketName)
 		{
-			long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-			int rand = new Random().Next(0, 1000000000);
-			string plain = string.Format("a={0}&b={1}&k={2}&e={3}&t={4}&r={5}&f={6}", appId, bucketName, secretId, expired, now, rand, fileId);
-			byte[] plainBytes = Encoding.UTF8.GetBytes(plain);
-			byte[] hash;
-			using (HMACSHA1 hmac = new HMACSHA1(Encoding.UTF8.GetBytes(secretKey ?? string.Empty)))
-				hash = hmac.ComputeHash(plainBytes);
-			byte[] all = new byte[hash.Length + plainBytes.Length];
-			hash.CopyTo(all, 0);
-			plainBytes.CopyTo(all, hash.Length);
-			return Convert.ToBase64String(all);
+			return string.Format("a={0}&b={1}&k={2}&e={3}&f={4}", appId, bucketName, secretId, expired, fileId);
 		}
 
 		public static string GetSignature(int appId, string secretId, string secretKey, long expired, string bucketName)
 		{
-			return Sign(appId, secretId, secretKey, expired, string.Empty, bucketName);
+			return Sign(appId, secretId, expired, string.Empty, bucketName);
 		}
 
 		public static string GetSignatureOnce(int appId, string secretId, string secretKey, string remotePath, string bucketName)
 		{
-			return Sign(appId, secretId, secretKey, 0, "/" + appId + "/" + bucketName + remotePath, bucketName);
+			return Sign(appId, secretId, 0, "/" + appId + "/" + bucketName + remotePath, bucketName);
 		}
 
 		public static string GetDetectionSignature(int appId, string secretId, string secretKey, long expired, string bucketName)
 		{
-			return Sign(appId, secretId, secretKey, expired, string.Empty, bucketName);
+			return Sign(appId, secretId, expired, string.Empty, bucketName);
 		}
 
 		private static string Result(int code, string message, string data)
@@ -99,6 +89,12 @@ namespace QCloud.CosApi.Api
 
 		public string GetFolderStat_WithSign(string bucketName, string remotePath, string sign)
 		{
+			string prefix = bucketName + remotePath.TrimEnd('/') + "/";
+			lock (store)
+			{
+				if (!store.Keys.Any(key => key.StartsWith(prefix, StringComparison.Ordinal)))
+					return Result(-197, "ERROR_CMD_COS_FILE_NOT_EXIST", null);
+			}
 			return Result(0, "SUCCESS", "{}");
 		}
 

@@ -6,8 +6,8 @@ using UnityEngine;
 using Xunit;
 
 // Chat text on the PegNet patterns (ECChatUtility through the Lua message table), the voice room
-// state machine on the SDK stand-in (GVoice), and the mall and skill data loaders (ECMall,
-// ECSkillManager) reading XML through the AFileWrapper package layers.
+// state machine and voice messages on the SDK stand-in (GVoice), and the mall and skill data
+// loaders (ECMall, ECSkillManager) reading XML through the AFileWrapper package layers.
 [Collection("Lua")]
 public class ChatTests
 {
@@ -211,5 +211,32 @@ public class ChatTests
 
         SkillConfig(Skill(10, 100), Skill(10, 300));
         Assert.False(new ECSkillManager().Init());
+    }
+
+    // A recorded voice file written by SpeechChat goes up through GVoice and comes down to another
+    // path with the same bytes; a file id that was never uploaded is refused.
+    [Fact]
+    public void VoiceMessage_UploadDownloadSameBytes_UnknownIdFails()
+    {
+        VoiceSetup();
+        string dir = Path.Combine(Path.GetTempPath(), "voice_" + Guid.NewGuid().ToString("N"));
+        string recorded = Path.Combine(dir, "rec.pcm"), downloaded = Path.Combine(dir, "down.pcm");
+        byte[] pcm = { 1, 2, 3, 250, 0, 7 };
+        string fileId = null, played = null;
+        GVoice.SetApplyMsgKeyHandler(code => { });
+        GVoice.SetUploadMsgHandler((code, path, id) => fileId = id);
+        GVoice.SetPlayMsgHandler((code, path) => played = path);
+        Assert.Equal(GVoice.GVOICE_RETURN_SUCC, GVoice.SetMode(GVoice.GVOICE_MODE.GVOICE_MESSAGES));
+        Assert.Equal(0, GVoice.initMessageVoice(10000));
+
+        Assert.True(SpeechChat.WriteFile(pcm, recorded));
+        Assert.Equal(0, GVoice.RecordMessageVoice(recorded));
+        Assert.Equal(0, GVoice.UpLoadMessageVoice());
+        Frames(1);
+        Assert.Equal(0, GVoice.PlayMessageVoice(fileId, downloaded));
+        Frames(2);
+        Assert.Equal(downloaded, played);
+        Assert.Equal(pcm, SpeechChat.ReadFile(downloaded));
+        Assert.Equal(-1, GVoice.PlayMessageVoice("unknown", downloaded));
     }
 }
