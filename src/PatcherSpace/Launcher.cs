@@ -8,9 +8,10 @@ namespace PatcherSpace
 {
     /// <summary>
     /// Program installer: fetches the new program package (packAddress) into tempDir on a worker
-    /// thread, resuming a partial file, and checks its MD5 (uppercase hex). The package is then left
-    /// in tempDir for the platform installer. tempDir/version.txt names the version the folder holds,
-    /// so a partial download of the same version is kept and another version's folder is cleared.
+    /// thread, resuming a partial file, and checks its MD5 (uppercase hex). The package is then handed
+    /// to the platform installer (Application.OpenURL on the main thread). tempDir/version.txt names
+    /// the version the folder holds, so a partial download of the same version is kept and another
+    /// version's folder is cleared.
     /// </summary>
     public sealed class Launcher
     {
@@ -123,6 +124,7 @@ namespace PatcherSpace
                 return ErrorCode.Fail;
             }
             m_totalProgress = 1.0;
+            MainThreadTask.RunUntilFinish(() => UnityEngine.Application.OpenURL(path), null);
             m_statusText = text("waiting for finish install");
             return ErrorCode.OK;
         }

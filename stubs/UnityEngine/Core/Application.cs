@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine (engine not rebuilt): Application (paths and platform settable by the host), RuntimePlatform, NetworkReachability, SystemLanguage.
+// Stand-in for UnityEngine (engine not rebuilt): Application (paths and platform settable by the host, OpenURL recorded and printed), RuntimePlatform, NetworkReachability, SystemLanguage.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -122,10 +122,10 @@ namespace UnityEngine
         public static int loadedLevel { get; private set; }
         public static string loadedLevelName { get; private set; } = "";
 
-        /// <summary>URLs passed to OpenURL, in order (nothing is opened).</summary>
+        /// <summary>URLs passed to OpenURL, in order (nothing is opened; each is printed).</summary>
         public static readonly List<string> OpenedURLs = new List<string>();
 
-        public static void OpenURL(string url) { OpenedURLs.Add(url); }
+        public static void OpenURL(string url) { OpenedURLs.Add(url); Console.WriteLine("Application.OpenURL: " + url); }
         public static void Quit() { EngineLoop.QuitRequested = true; }
         public static void CancelQuit() { EngineLoop.QuitRequested = false; }
         public static bool HasProLicense() { return false; }
