@@ -42,14 +42,15 @@ public static class ECGameUtility
     }
 
     /// <summary>
-    /// The address of the first network interface that has one, as 12 hex digits; "" if none.
+    /// The address of the first network interface other than loopback that has one, as 12 hex
+    /// digits; "" if none.
     /// </summary>
     public static string GetMacAddress()
     {
         foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
         {
             byte[] mac = ni.GetPhysicalAddress().GetAddressBytes();
-            if (mac.Length == 6)
+            if (mac.Length == 6 && ni.NetworkInterfaceType != NetworkInterfaceType.Loopback)
             {
                 return System.BitConverter.ToString(mac).Replace("-", "");
             }
