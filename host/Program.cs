@@ -16,6 +16,7 @@ static class Program
         // Fields are set while the object is inactive, so Awake sees them, as with a scene.
         go.SetActive(false);
         EntryPoint ep = go.AddComponent<EntryPoint>();
+        ep.EnableLuaPrint = true;
         for (int i = 0; i < args.Length; i++)
         {
             string a = args[i];

@@ -281,7 +281,10 @@ namespace LuaInterface
         [MonoPInvokeCallback(typeof(lua_CFunction))]
         public static int print(IntPtr L)
         {
-            Debug.Log(ArgsToString(L));
+            if (EntryPoint.Instance != null && EntryPoint.Instance.EnableLuaPrint)
+            {
+                Debug.Log(ArgsToString(L));
+            }
             return 0;
         }
 
