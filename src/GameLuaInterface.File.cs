@@ -155,7 +155,7 @@ public partial class GameLuaInterface
             return ArgError(L, "SaveTex2D", 1, "Texture2D");
         }
         if (!LuaDLL.lua_isstring(L, 2)) return ArgError(L, "SaveTex2D", 2, "string(path)");
-        File.WriteAllBytes(LuaDLL.lua_tostring(L, 2), ((Texture2D)obj).EncodeToPNG());
+        File.WriteAllBytes(AssetsFilePath(L, 2), ((Texture2D)obj).EncodeToPNG());
         return 0;
     }
 }
