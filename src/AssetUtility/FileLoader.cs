@@ -18,7 +18,7 @@ namespace AssetUtility
         private static StringBuilder s_logs = new StringBuilder();
 
         /// <summary>
-        /// Throws FileNotFoundException when no layer holds the file.
+        /// A file that no layer holds reads as empty.
         /// </summary>
         public static AFileStream LoadFile(string path)
         {

@@ -134,7 +134,8 @@ namespace AssetUtility
         }
 
         /// <summary>
-        /// Null when the file cannot be read. Runs on worker threads too, so it does not log.
+        /// Null when the file cannot be read or is empty (a missing file reads as empty). Runs on
+        /// worker threads too, so it does not log.
         /// </summary>
         private static byte[] ReadFile(string path)
         {
@@ -153,7 +154,7 @@ namespace AssetUtility
                         }
                         read += n;
                     }
-                    return data;
+                    return data.Length > 0 ? data : null;
                 }
             }
             catch (Exception)

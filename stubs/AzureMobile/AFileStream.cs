@@ -7,14 +7,12 @@ public class AFileStream : Stream
     private Stream m_stream;
 
     /// <summary>
-    /// Throws FileNotFoundException when no layer holds the file.
+    /// A file that no layer holds opens as an empty stream.
     /// </summary>
     public AFileStream(string path)
     {
         string full = AFileWrapper.FindFile(path);
-        if (full == null)
-            throw new FileNotFoundException("AFile not found", path);
-        m_stream = File.OpenRead(full);
+        m_stream = full != null ? File.OpenRead(full) : Stream.Null;
     }
 
     public override bool CanRead { get { return true; } }
