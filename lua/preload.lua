@@ -34,7 +34,7 @@ end
 function OnApplicationPause(paused)
 end
 
-function OnUnityLog(msg, stack, logType)
+function OnUnityLog(logType, text)
 end
 
 return function()
