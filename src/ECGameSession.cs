@@ -168,7 +168,7 @@ public class ECGameSession
 
     public bool SendGameData( LANRAREL.Command cmd )
     {
-        if (!IsConnected || ECGameInst.Instance.AutoConnectTTL > 0.0f)
+        if (!IsConnected || ECGameInst.Instance.AutoConnectTTL > 0.0f || GameDataSendFilterList.ContainsKey(cmd.getCommandType()))
             return true;
 
         if (!NetMan.SendCommand(cmd))

@@ -127,10 +127,8 @@ public class ECLogFile: MonoBehaviour {
 
         ECUnityHelper.PreprocessLog(ref condition, ref stackTrace, ref type);
 
-        // The condition[0] check only short-circuits the StartsWith call. It throws on an empty
-        // condition string. Lines starting with [info] are written regardless of the configured
-        // log level.
-        if (type == LogType.Log && condition[0] == '[' && condition.StartsWith("[info]", StringComparison.Ordinal)) {
+        // Lines starting with [info] are written regardless of the configured log level.
+        if (type == LogType.Log && condition.StartsWith("[info]", StringComparison.Ordinal)) {
             // [info]开始为TDDebug.LogInfo，是给渠道SDK上报用的标记，写进gamelog方便技术排查
             LogFileReport(condition, stackTrace, type);
         }

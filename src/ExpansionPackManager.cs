@@ -271,7 +271,7 @@ public class ExpansionPackManager
 	
 	public bool StartDownload(string packId)
 	{
-		if(GetPackStateType(packId) != ExpansionPackStateType.Missing)
+		if(GetPackStateType(packId) != ExpansionPackStateType.None)
 		{
 			return false;
 		}

@@ -1024,6 +1024,7 @@ public partial class GameLuaInterface
         {
             string s = String.Empty;
             Debug.LogWarning("Base64Decode: error! " + ex.ToString() + s);
+            LuaInterface.LuaDLL.lua_pushnil(L);
         }
 
         return 1;

@@ -484,7 +484,7 @@ public static class ECChatUtility
             CsPeg.Patt item = itemParam / new TextItemReplaceCaptor();
             // Inside a colour span, matching stops at the first "[-]", which closes the innermost
             // span, so spans nest.
-            proxy.To = (rawString | notItemColorEnd & (subitemColor | item | 1)) * 0;  // itemColor必须嵌套
+            proxy.To = (rawString | notItemColorEnd & (subitemColor | item | raw)) * 0;  // itemColor必须嵌套
             CsPeg.Patt total = (rawString | subitemColor | item | raw) * 0 / ReplaceCaptor.RemainByDefault() / ReplaceCaptor.Root();
             ms_richTextPattern = total;
         }

@@ -487,9 +487,9 @@ public class LuaSoundOne
 		LuaInterface.LuaDLL.lua_getglobal(L, "createcstable");
 		// Each push moves the top by one, so these offsets are taken against a stack that grows
 		// between calls.
-		LuaInterface.LuaDLL.lua_pushvalue(L, (-1 - 3));
-		LuaInterface.LuaDLL.lua_pushvalue(L, (-2 - 3));
-		LuaInterface.LuaDLL.lua_pushvalue(L, (-3 - 3));
+		LuaInterface.LuaDLL.lua_pushvalue(L, -4);
+		LuaInterface.LuaDLL.lua_pushvalue(L, -4);
+		LuaInterface.LuaDLL.lua_pushvalue(L, -4);
 		LuaInterface.LuaDLL.lua_pcall(L, 3, 0, 0);
 		LuaInterface.LuaDLL.lua_setmetatable(L, -2);
 		LuaInterface.LuaDLL.lua_getglobal(L, "package");

@@ -212,4 +212,25 @@ public class ChatTests
         SkillConfig(Skill(10, 100), Skill(10, 300));
         Assert.False(new ECSkillManager().Init());
     }
+
+    // Plain characters inside a colour span go through the script's HtmlEscape as they do outside it.
+    [Fact]
+    public void RichText_ColourSpanTextIsEscaped()
+    {
+        EngineLoop.Reset();
+        LuaState lua = new LuaState();
+        wLua.L = lua;
+        try
+        {
+            LuaChatItemUtility.Register(lua.L);
+            Assert.True(lua.DoString("ECChatUtility.SetMsgTable({ HtmlEscape = function(self, ch) return ({ ['<'] = '&lt;', ['&'] = '&amp;' })[ch] or ch end }, {})"));
+            Assert.Equal("<font color=#ff0000>a&lt;b &amp;</font> a&lt;b", ECChatUtility.GenerateRichText("[ff0000]a<b &[-] a<b"));
+        }
+        finally
+        {
+            ECChatUtility.SetMsgTable(LuaDLL.LUA_NOREF, LuaDLL.LUA_NOREF);
+            wLua.L = null;
+            lua.Close();
+        }
+    }
 }

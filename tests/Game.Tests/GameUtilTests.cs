@@ -161,6 +161,12 @@ public class GameUtilTests : IDisposable
     }
 
     [Fact]
+    public void Base64Decode_InputThatIsNotBase64GivesNil()
+    {
+        Assert.Equal("hi|nil", Run("return GameUtil.Base64Decode('aGk=') .. '|' .. tostring(GameUtil.Base64Decode('not base64!'))"));
+    }
+
+    [Fact]
     public void WrongArgument_ComesBackToLuaAsError()
     {
         Assert.Equal("false|AddGlobalTimer: param 1 must be float(ttl)|false|AddTimer: param 1 must be gameobject", Run(

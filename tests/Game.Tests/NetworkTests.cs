@@ -173,6 +173,14 @@ public class NetworkTests
             Assert.True(ECGameSession.Instance().SendGameData(cmd));
             Assert.True(Pump(() => logged("player_move x=1.5 y=2 z=-3 ts=0 flags=2048 dir=90 use_time=0 speed=0 move_stamp=7 face_dir=180"), 100));
 
+            // a command whose type Lua's GetGameDataSendFilter listed never leaves; the one after it does
+            ECGameSession.GameDataSendFilterList[player_skill_move.COMMAND_TYPE] = player_skill_move.COMMAND_TYPE;
+            Assert.True(ECGameSession.Instance().SendGameData(new player_skill_move()));
+            cmd.move_stamp = 8;
+            Assert.True(ECGameSession.Instance().SendGameData(cmd));
+            Assert.True(Pump(() => logged("move_stamp=8"), 100));
+            Assert.False(logged("player_skill_move"));
+
             // keep-alive every 10 s of game time, echoed by the server
             Assert.True(Pump(() => logged("KeepAlive code=0 echoed"), 400));
             Assert.True(Pump(() => ECGameSession.Instance().NetMan.LastRecvAlive >= ECGameSession.Instance().NetMan.LastSendAlive, 30));
@@ -188,6 +196,7 @@ public class NetworkTests
         finally
         {
             ECGameSession.Instance().Close();
+            ECGameSession.GameDataSendFilterList.Clear();
             if (wLua.L != null) { wLua.L.Close(); wLua.L = null; }
             if (!server.HasExited) server.Kill();
             Directory.Delete(bin, true);

@@ -170,6 +170,17 @@ public class ResourceTests : IDisposable
     }
 
     [Fact]
+    public void LogFile_EmptyLine_ReachesTheHandlersAfterIt()
+    {
+        FakeEntryPoint(ECLogLevel.Log);
+        ECLogFile.Touch();
+        string heard = null;
+        Application.logMessageReceived += (msg, stack, type) => heard = msg;
+        Debug.Log("");
+        Assert.Equal("", heard);
+    }
+
+    [Fact]
     public void LogLine_ReachesLuaOnUnityLog_BufferedUntilLuaIsReady()
     {
         FakeEntryPoint(ECLogLevel.Log);

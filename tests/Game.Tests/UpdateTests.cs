@@ -234,4 +234,29 @@ public class UpdateTests : IDisposable
             Assert.True(honorRange ? firstReported > 50000 : firstReported <= 65536);
         }
     }
+
+    // A configured pack that is neither downloaded nor installed downloads, passes its MD5 check and lands in expack/pack.
+    [Fact]
+    public void ExpansionPack_ConfiguredPackDownloads()
+    {
+        using (var server = new FileServer())
+        {
+            byte[] pack = Encoding.UTF8.GetBytes("expansion pack 1");
+            server.Files["/pack1.bin"] = pack;
+            Directory.CreateDirectory(Path.Combine(m_dir, "Resources", "config"));
+            File.WriteAllText(Path.Combine(m_dir, "Resources", "config", "platform_config.xml"), "<platform_config><expansion_packs>" +
+                "<pack id=\"p1\" name=\"Pack 1\" md5=\"" + Md5(pack) + "\" url=\"" + server.Url + "/pack1.bin\"/></expansion_packs></platform_config>");
+            Resources.Root = Path.Combine(m_dir, "Resources");
+            // A manager of its own: the Instance of this process may have read other settings.
+            var manager = (ExpansionPackManager)Activator.CreateInstance(typeof(ExpansionPackManager), true);
+            string ended = null;
+            manager.DownloadEndEvent += (s, e) => ended = e.id + " " + e.bSucceeded;
+
+            Assert.True(manager.StartDownload("p1"));
+            for (int i = 0; i < 1000 && ended == null; i++) { EngineLoop.Step(); Thread.Sleep(5); }
+            Assert.Equal("p1 True", ended);
+            Assert.Equal(ExpansionPackStateType.Downloaded, manager.GetPackStateType("p1"));
+            Assert.Equal(pack, File.ReadAllBytes(manager.MakePackFilePath("p1")));
+        }
+    }
 }
