@@ -239,4 +239,25 @@ public class ChatTests
         Assert.Equal(pcm, SpeechChat.ReadFile(downloaded));
         Assert.Equal(-1, GVoice.PlayMessageVoice("unknown", downloaded));
     }
+
+    // Plain characters inside a colour span go through the script's HtmlEscape as they do outside it.
+    [Fact]
+    public void RichText_ColourSpanTextIsEscaped()
+    {
+        EngineLoop.Reset();
+        LuaState lua = new LuaState();
+        wLua.L = lua;
+        try
+        {
+            LuaChatItemUtility.Register(lua.L);
+            Assert.True(lua.DoString("ECChatUtility.SetMsgTable({ HtmlEscape = function(self, ch) return ({ ['<'] = '&lt;', ['&'] = '&amp;' })[ch] or ch end }, {})"));
+            Assert.Equal("<font color=#ff0000>a&lt;b &amp;</font> a&lt;b", ECChatUtility.GenerateRichText("[ff0000]a<b &[-] a<b"));
+        }
+        finally
+        {
+            ECChatUtility.SetMsgTable(LuaDLL.LUA_NOREF, LuaDLL.LUA_NOREF);
+            wLua.L = null;
+            lua.Close();
+        }
+    }
 }
