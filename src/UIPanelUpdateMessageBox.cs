@@ -24,6 +24,7 @@ public class UIPanelUpdateMessageBox : MonoBehaviour
 		UIEventListener.Get(Btn_Yes).onClick = delegate { Close(m_yesHandle); };
 		UIEventListener.Get(Btn_No).onClick = delegate { Close(m_noHandle); };
 		UIEventListener.Get(Btn_Cancel).onClick = delegate { Close(m_noHandle); };
+		ShowButtons(false, false, false);
 	}
 
 	public void EnabelYes() { ShowButtons(true, false, false); }
