@@ -41,7 +41,7 @@ public class ChatTests
                 "    if input then return '[' .. t .. ',' .. p1 .. ']', nil, true end\n" +
                 "    return '{' .. t .. ':' .. p1 .. ':' .. names[p1] .. '}', nil, true end,\n" +
                 "  S2CItem_ParseData = function(self, data) return { 'Sword' } end,\n" +
-                "  FormatHtmlText = function(self, t, p, text) return '<a>' .. text .. '</a>' end,\n" +
+                "  FormatHtmlText = function(self, t, p, text) return '<a href=\"' .. t .. ':' .. p .. '\">' .. text .. '</a>' end,\n" +
                 "  HtmlEscape = function(self, ch) return ch end,\n" +
                 "  OnClickHTML = function(self, go, param) clicked = param; clickedGo = go end }\n" +
                 "ECChatUtility.SetMsgTable(msg, {})\n" +
@@ -52,13 +52,12 @@ public class ChatTests
 
             string text = ECChatUtility.ServerToText("look [item,123]", new Octets());
             Assert.Equal("look {item:123:Sword}", text);
-            Assert.Equal("look <a>Sword</a>", ECChatUtility.GenerateRichText(text));
             Assert.Equal("look Sword", ECChatUtility.GeneratePlainText(text));
 
-            GameObject link = new GameObject("link");
-            link.AddComponent<NGUILinkText>();
-            link.AddComponent<ECTextItemComponent>().param = "item:123";
-            link.SendMessage("OnClick");
+            NGUIHTML html = new GameObject("chatline").AddComponent<NGUIHTML>();
+            html.ForceHtmlText(ECChatUtility.GenerateRichText(text));
+            GameObject link = html.GetComponentInChildren<ECTextItemComponent>().gameObject;
+            UICamera.Notify(link, "OnClick", null);
             Assert.Equal("item:123", Global(L, "clicked"));
         }
         finally

@@ -4,8 +4,8 @@ using UnityEngine;
 using Xunit;
 
 // UI glue run through the game's own scripts on the NGUI stand-in: Lua click routing
-// (GUIMsgHandler), cooldown fill (CoolDownComponet), scratch card (GuaGuaLe), list layout (UIList)
-// and head text (ECPateTextComponent/HUDText2).
+// (GUIMsgHandler), cooldown fill (CoolDownComponet), scratch card (GuaGuaLe), list layout (UIList),
+// widget geometry (UIResizedSnap, UIParticle, UIModel) and head text (ECPateTextComponent/HUDText2).
 public class UiTests
 {
     static GameObject NewSprite(string name, Transform parent = null)
@@ -129,6 +129,50 @@ public class UiTests
         float x0 = list.children[0].transform.localPosition.x;
         Assert.Equal(x0 + 50f, list.children[1].transform.localPosition.x, 3);
         Assert.Equal(x0 + 100f, list.children[2].transform.localPosition.x, 3);
+    }
+
+    [Fact]
+    public void WidgetGeometry_SnapSizesToTarget_ParticleAndModelSitOnTheirWidgets()
+    {
+        EngineLoop.Reset();
+        GameObject root = new GameObject("ui");
+        GameObject camGo = new GameObject("uicam");
+        camGo.layer = 5;
+        camGo.transform.position = new Vector3(0, 0, -10);
+        Camera cam = camGo.AddComponent<Camera>();
+        cam.orthographic = true;
+        cam.orthographicSize = 1;
+        cam.aspect = 1;
+        camGo.AddComponent<UICamera>();
+
+        GameObject target = NewSprite("bg", root.transform);
+        target.transform.localPosition = new Vector3(100, 50, 0);
+        target.GetComponent<UISprite>().SetDimensions(320, 180);
+        UISprite frame = NewSprite("frame", root.transform).GetComponent<UISprite>();
+        frame.SetDimensions(10, 10);
+        frame.gameObject.AddComponent<UIResizedSnap>().container = target;
+
+        GameObject slot = new GameObject("fxslot");
+        slot.transform.parent = root.transform;
+        slot.transform.localPosition = new Vector3(-30, 20, 0);
+        UIParticle particle = slot.AddComponent<UIParticle>();
+        particle.modelGameObject = new GameObject("fx");
+        particle.SetAnchor(target);
+
+        GameObject view = new GameObject("modelview");
+        view.transform.parent = root.transform;
+        UIModel model = view.AddComponent<UIModel>();
+        model.modelGameObject = new GameObject("hero");
+        // A 100x100 widget at the centre fills the middle half of the 2x2 view.
+        root.transform.localScale = new Vector3(0.01f, 0.01f, 0.01f);
+
+        EngineLoop.Step();
+
+        Assert.Equal((320, 180), (frame.width, frame.height));
+        Assert.Equal(target.transform.position, frame.transform.position);
+        Assert.Equal(slot.transform.position, particle.modelGameObject.transform.position);
+        Assert.Equal(new Rect(0.25f, 0.25f, 0.5f, 0.5f), model.modelCamera.rect);
+        Assert.Equal(model.modelCamera.transform.position.z + model.mOffsetZ, model.modelGameObject.transform.position.z, 3);
     }
 
     static GuaGuaLe NewScratchCard()
