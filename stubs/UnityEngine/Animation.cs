@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine (engine not rebuilt): legacy Animation, clips, curves and events; state is kept, nothing is sampled.
+// Stand-in for UnityEngine (engine not rebuilt): legacy Animation, clips, curves and events; played states advance with the frames, nothing is sampled.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -66,6 +66,22 @@ namespace UnityEngine
     {
         readonly List<AnimationState> m_states = new List<AnimationState>();
         AnimationState m_playing;
+
+        // Each frame the engine loop advances the played states by the frame's time; a Once state stops at its clip's length.
+        internal static void AdvanceAll(float deltaTime)
+        {
+            foreach (Animation a in FindObjectsOfType<Animation>())
+            {
+                if (!a.enabled) continue;
+                foreach (AnimationState s in a.m_states)
+                {
+                    if (!s.enabled) continue;
+                    s.time += deltaTime * s.speed;
+                    if (s.wrapMode == WrapMode.Once && s.time >= s.length) a.Stop(s.name);
+                }
+            }
+        }
+
         public AnimationClip clip { get; set; }
         public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }

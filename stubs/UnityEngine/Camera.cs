@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine (engine not rebuilt): Camera keeps its settings and maps points between world, viewport and screen from its transform, fov/ortho size and Screen size.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine.Rendering;
 
@@ -148,8 +149,16 @@ namespace UnityEngine
         }
         public Ray ScreenPointToRay(Vector3 position) { return ViewportPointToRay(ScreenToViewportPoint(position)); }
 
-        // Nothing is drawn, but the engine's per-camera calls run: OnPreRender, then OnRenderImage along
-        // the chain of image effects on this GameObject (each one's destination is the next one's source).
+        // Each frame the engine loop renders every enabled camera, lowest depth first.
+        internal static void RenderAll()
+        {
+            foreach (Camera c in FindObjectsOfType<Camera>().OrderBy(x => x.depth))
+                if (Live(c)) c.Render();
+        }
+
+        // Nothing is drawn, but the engine's per-camera calls run: OnPreRender, OnPostRender once the scene is drawn,
+        // then OnRenderImage along the chain of image effects on this GameObject (each one's destination is the next
+        // one's source).
         public void Render()
         {
             Camera previous = current;
@@ -157,19 +166,22 @@ namespace UnityEngine
             try
             {
                 List<KeyValuePair<MonoBehaviour, MethodInfo>> effects = new List<KeyValuePair<MonoBehaviour, MethodInfo>>();
-                foreach (MonoBehaviour mb in GetComponents<MonoBehaviour>())
+                MonoBehaviour[] behaviours = GetComponents<MonoBehaviour>();
+                foreach (MonoBehaviour mb in behaviours)
                 {
                     if (!mb.isActiveAndEnabled) continue;
                     MethodInfo pre = mb.GetType().GetMethod("OnPreRender", Flags, null, Type.EmptyTypes, null);
-                    if (pre != null) pre.Invoke(mb, null);
+                    if (pre != null) EngineLoop.Invoke(mb, pre, null);
                     MethodInfo img = mb.GetType().GetMethod("OnRenderImage", Flags, null, new[] { typeof(RenderTexture), typeof(RenderTexture) }, null);
                     if (img != null) effects.Add(new KeyValuePair<MonoBehaviour, MethodInfo>(mb, img));
                 }
+                foreach (MonoBehaviour mb in behaviours)
+                    if (mb.isActiveAndEnabled) EngineLoop.Call(mb, "OnPostRender");
                 RenderTexture src = RenderTexture.GetTemporary(pixelWidth, pixelHeight, 24);
                 for (int i = 0; i < effects.Count; i++)
                 {
                     RenderTexture dst = i == effects.Count - 1 ? targetTexture : RenderTexture.GetTemporary(pixelWidth, pixelHeight, 0);
-                    effects[i].Value.Invoke(effects[i].Key, new object[] { src, dst });
+                    EngineLoop.Invoke(effects[i].Key, effects[i].Value, new object[] { src, dst });
                     RenderTexture.ReleaseTemporary(src);
                     src = dst;
                 }

@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine (engine not rebuilt): immediate-mode GUI, GL, Graphics and Gizmos calls keep styles and values but draw nothing.
+// Stand-in for UnityEngine (engine not rebuilt): immediate-mode GUI, GL, Graphics and Gizmos calls keep styles and values but draw nothing
+// (a GUI label's new text is printed).
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -104,9 +105,18 @@ namespace UnityEngine
         public static bool changed { get; set; }
         public static int depth { get; set; }
         public static Matrix4x4 matrix { get; set; } = Matrix4x4.identity;
-        public static void Label(Rect position, string text) { }
-        public static void Label(Rect position, string text, GUIStyle style) { }
-        public static void Label(Rect position, GUIContent content, GUIStyle style = null) { }
+        // Nothing is drawn: a label is printed when its text differs from the last one drawn at its place.
+        static readonly Dictionary<Rect, string> s_labels = new Dictionary<Rect, string>();
+        public static void Label(Rect position, string text)
+        {
+            string shown;
+            s_labels.TryGetValue(position, out shown);
+            if ((shown ?? "") == (text ?? "")) return;
+            s_labels[position] = text;
+            System.Console.WriteLine("GUI.Label " + position + ": " + text);
+        }
+        public static void Label(Rect position, string text, GUIStyle style) { Label(position, text); }
+        public static void Label(Rect position, GUIContent content, GUIStyle style = null) { Label(position, content.text); }
         public static void Label(Rect position, Texture image) { }
         public static void Box(Rect position, string text) { }
         public static bool Button(Rect position, string text) { return false; }

@@ -3,7 +3,8 @@ using UnityEngine;
 using Xunit;
 
 // The engine stand-in's rules beyond the core: camera projection, material instancing, resources
-// from disk, one-frame input flags, PNG pixels, and the image effects run by Camera.Render.
+// from disk, one-frame input flags, PNG pixels, the image effects run by Camera.Render, and the
+// cameras each frame renders.
 public class EngineTests
 {
     static void Near(Vector3 expected, Vector3 actual)
@@ -121,6 +122,25 @@ public class EngineTests
         Assert.True(blur.enabled && blur.bOpen);
         Assert.NotNull(cc.CCMaterial);
         Assert.Same(cam.targetTexture, RenderTexture.active);
+    }
+
+    [Fact]
+    public void MainPostCamera_AfterAFrame_PostCameraHasRenderedWithPostCullMask()
+    {
+        EngineLoop.Reset();
+        Camera post = new GameObject("post").AddComponent<Camera>();
+        post.enabled = false;
+        GameObject go = new GameObject("main");
+        go.AddComponent<Camera>().cullingMask = 5;
+        MainPostCamera main = go.AddComponent<MainPostCamera>();
+        main.postCam = post;
+        main.CullMask = 3;
+        main.PostCullMask = 7;
+
+        EngineLoop.Step();
+
+        Assert.Equal(7, post.cullingMask);
+        Assert.False(post.enabled);
     }
 
     static BoxCollider Box(Vector3 pos, int layer)

@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine (engine not rebuilt): the player loop. Ticks every live MonoBehaviour (Start, FixedUpdate, Update,
-// coroutines, LateUpdate, end of frame), applies Destroy at the end of the frame and advances Time by FrameTime.
+// coroutines, animations, LateUpdate, camera rendering, OnGUI, end of frame), applies Destroy at the end of the frame and
+// advances Time by FrameTime.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -71,9 +72,15 @@ namespace UnityEngine
                 if (!(c.m_Wait is WaitForEndOfFrame) && Ready(c)) Advance(c);
             }
 
+            Animation.AdvanceAll(Time.deltaTime);
+
             foreach (MonoBehaviour b in bs)
                 if (Ticks(b)) Call(b, "LateUpdate");
             Input.NextFrame();
+
+            Camera.RenderAll();
+            foreach (MonoBehaviour b in bs)
+                if (Ticks(b)) Call(b, "OnGUI");
 
             s_InEndOfFrame = true;
             foreach (Coroutine c in s_Coroutines.ToArray())
