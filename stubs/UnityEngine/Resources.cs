@@ -1,8 +1,10 @@
 // Stand-in for UnityEngine (engine not rebuilt): Resources reads files under Resources.Root (prefabs from <path>.prefab.xml); AssetBundle is a folder or a zip of loose files; async operations finish at once.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.IO.Compression;
+using System.Reflection;
 using System.Text;
 using System.Xml;
 
@@ -50,19 +52,30 @@ namespace UnityEngine
     {
         public static string Root { get; set; } = Path.Combine(AppContext.BaseDirectory, "Resources");
 
-        // Turns the bytes of a file into the asset its extension names: text -> TextAsset, image -> Texture2D.
-        internal static Object FromBytes(string name, string ext, byte[] data, Type systemTypeInstance)
+        // Turns the bytes of a file into the asset its extension names: .prefab.xml -> GameObject template, .asset.xml
+        // (<Asset type="MaterialFx" field=".."/>) -> ScriptableObject, sound -> AudioClip, image -> Texture2D, else TextAsset.
+        internal static Object FromBytes(string file, byte[] data, Type systemTypeInstance)
         {
             Object o;
-            ext = ext.ToLowerInvariant();
-            if (ext == ".png" || ext == ".jpg" || ext == ".jpeg" || ext == ".tga")
+            string name = Path.GetFileNameWithoutExtension(file), ext = Path.GetExtension(file).ToLowerInvariant();
+            if (file.EndsWith(".prefab.xml", StringComparison.OrdinalIgnoreCase)) o = BuildPrefab(data);
+            else if (file.EndsWith(".asset.xml", StringComparison.OrdinalIgnoreCase))
+            {
+                XmlElement e = Xml(data);
+                o = ScriptableObject.CreateInstance(e.GetAttribute("type"));
+                if (o == null) { Debug.LogError("Asset " + file + ": no type " + e.GetAttribute("type")); return null; }
+                SetFields(o, e, null);
+                name = Path.GetFileNameWithoutExtension(name);
+            }
+            else if (ext == ".wav" || ext == ".ogg" || ext == ".mp3") o = new AudioClip { name = name };
+            else if (ext == ".png" || ext == ".jpg" || ext == ".jpeg" || ext == ".tga")
             {
                 Texture2D t = new Texture2D(2, 2);
                 t.LoadImage(data);
                 o = t;
             }
             else o = new TextAsset(data);
-            o.name = name;
+            if (!(o is GameObject)) o.name = name;
             return systemTypeInstance == null || systemTypeInstance.IsInstanceOfType(o) ? o : null;
         }
 
@@ -76,23 +89,36 @@ namespace UnityEngine
             return null;
         }
 
-        // A prefab is <path>.prefab.xml: <GameObject name=".." layer=".."><Component type="UILabel"/><GameObject name="child">..</GameObject></GameObject>,
-        // component types by class name. Load gives one inactive template per file (never ticked); Instantiate clones it active.
+        // A prefab is <path>.prefab.xml: <GameObject name=".." layer=".."><Component type="UILabel" field=".."/><GameObject name="child">..</GameObject></GameObject>,
+        // component types by class name; every other attribute of a Component sets its public field of that name (FieldValue).
+        // Load gives one inactive template per file (never ticked); Instantiate clones it active.
         static readonly Dictionary<string, GameObject> s_prefabs = new Dictionary<string, GameObject>();
 
         static GameObject LoadPrefab(string file)
         {
             GameObject go;
             if (s_prefabs.TryGetValue(file, out go) && go) return go;
+            return s_prefabs[file] = BuildPrefab(File.ReadAllBytes(file));
+        }
+
+        static XmlElement Xml(byte[] data)
+        {
             XmlDocument doc = new XmlDocument();
-            doc.Load(file);
-            go = BuildPrefab(doc.DocumentElement, null);
+            doc.Load(new MemoryStream(data));
+            return doc.DocumentElement;
+        }
+
+        static GameObject BuildPrefab(byte[] data)
+        {
+            List<KeyValuePair<Component, XmlElement>> fields = new List<KeyValuePair<Component, XmlElement>>();
+            GameObject go = BuildPrefab(Xml(data), null, fields);
+            // Once the whole tree stands, so that fields can name any child; the template itself is never activated.
+            foreach (KeyValuePair<Component, XmlElement> f in fields) SetFields(f.Key, f.Value, go.transform);
             go.m_IsPrefab = true;
-            s_prefabs[file] = go;
             return go;
         }
 
-        static GameObject BuildPrefab(XmlElement e, Transform parent)
+        static GameObject BuildPrefab(XmlElement e, Transform parent, List<KeyValuePair<Component, XmlElement>> fields)
         {
             GameObject go = new GameObject(e.GetAttribute("name"));
             if (parent == null) go.SetActive(false);
@@ -102,16 +128,58 @@ namespace UnityEngine
             {
                 XmlElement c = n as XmlElement;
                 if (c == null) continue;
-                if (c.Name == "GameObject") BuildPrefab(c, go.transform);
+                if (c.Name == "GameObject") BuildPrefab(c, go.transform, fields);
                 else if (c.Name == "Component")
                 {
                     Type t = GameObject.FindType(c.GetAttribute("type"));
                     if (t == null) Debug.LogError("Prefab " + go.name + ": no component type " + c.GetAttribute("type"));
-                    else if (go.GetComponent(t) == null) go.AddComponent(t);
+                    else fields.Add(new KeyValuePair<Component, XmlElement>(go.GetComponent(t) ?? go.AddComponent(t), c));
                 }
             }
             return go;
         }
+
+        static void SetFields(Object target, XmlElement e, Transform root)
+        {
+            foreach (XmlAttribute a in e.Attributes)
+            {
+                if (a.Name == "type") continue;
+                FieldInfo f = target.GetType().GetField(a.Name, BindingFlags.Instance | BindingFlags.Public);
+                if (f == null) Debug.LogError(target.GetType().Name + " has no public field " + a.Name);
+                else f.SetValue(target, FieldValue(f.FieldType, a.Value, root));
+            }
+        }
+
+        // Numbers, bools, strings and enums as written (invariant culture); Vector3 "x,y,z"; Color "r,g,b,a"; AnimationCurve
+        // "t:v t:v .."; AnimationClip "name:length"; an array is a comma-separated list of its element form; a Component or
+        // GameObject is the child at that path under the prefab's root ("a/b"), taking its component of the field's type.
+        static object FieldValue(Type t, string s, Transform root)
+        {
+            if (t.IsArray)
+            {
+                Type et = t.GetElementType();
+                int n = et == typeof(Vector3) ? 3 : et == typeof(Color) ? 4 : 1;
+                string[] parts = s.Length == 0 ? new string[0] : s.Split(',');
+                Array a = Array.CreateInstance(et, parts.Length / n);
+                for (int i = 0; i < a.Length; i++) a.SetValue(FieldValue(et, string.Join(",", parts, i * n, n), root), i);
+                return a;
+            }
+            if (t == typeof(Vector3)) { float[] v = Floats(s, ','); return new Vector3(v[0], v[1], v[2]); }
+            if (t == typeof(Color)) { float[] v = Floats(s, ','); return new Color(v[0], v[1], v[2], v[3]); }
+            if (t == typeof(AnimationCurve))
+                return new AnimationCurve(Array.ConvertAll(s.Split((char[])null, StringSplitOptions.RemoveEmptyEntries), k => { float[] v = Floats(k, ':'); return new Keyframe(v[0], v[1]); }));
+            if (t == typeof(AnimationClip)) { string[] p = s.Split(':'); return new AnimationClip { name = p[0], length = float.Parse(p[1], CultureInfo.InvariantCulture) }; }
+            if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
+            {
+                Transform child = root != null ? root.Find(s) : null;
+                if (child == null) { Debug.LogError("Prefab " + (root != null ? root.name : "") + ": no child " + s); return null; }
+                return t == typeof(GameObject) ? (object)child.gameObject : child.GetComponent(t);
+            }
+            if (t.IsEnum) return Enum.Parse(t, s.Trim());
+            return Convert.ChangeType(s.Trim(), t, CultureInfo.InvariantCulture);
+        }
+
+        static float[] Floats(string s, char separator) { return Array.ConvertAll(s.Split(separator), x => float.Parse(x, CultureInfo.InvariantCulture)); }
 
         public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static Object Load(string path, Type systemTypeInstance)
@@ -124,7 +192,7 @@ namespace UnityEngine
             }
             string f = Find(path);
             if (f == null) return null;
-            return FromBytes(Path.GetFileNameWithoutExtension(f), Path.GetExtension(f), File.ReadAllBytes(f), systemTypeInstance);
+            return FromBytes(Path.GetFileName(f), File.ReadAllBytes(f), systemTypeInstance);
         }
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
         public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
@@ -138,7 +206,7 @@ namespace UnityEngine
                 foreach (string f in Directory.GetFiles(dir))
                 {
                     if (f.EndsWith(".meta")) continue;
-                    Object o = FromBytes(Path.GetFileNameWithoutExtension(f), Path.GetExtension(f), File.ReadAllBytes(f), systemTypeInstance);
+                    Object o = FromBytes(Path.GetFileName(f), File.ReadAllBytes(f), systemTypeInstance);
                     if (o != null) l.Add(o);
                 }
             return l.ToArray();
@@ -211,7 +279,7 @@ namespace UnityEngine
         public Object LoadAsset(string name, Type type)
         {
             string k = Key(name);
-            return k == null ? null : Resources.FromBytes(Path.GetFileNameWithoutExtension(k), Path.GetExtension(k), m_files[k], type);
+            return k == null ? null : Resources.FromBytes(k, m_files[k], type);
         }
         public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name, typeof(T)) as T; }
         public Object Load(string name) { return LoadAsset(name); }

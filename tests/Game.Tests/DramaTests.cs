@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using LuaGenerated;
 using LuaGenerated.LuaTALBELOR;
 using LuaInterface;
@@ -93,11 +94,17 @@ public class DramaTests
         return path;
     }
 
-    static T NewEvent<T>(string name, Transform parent) where T : Component
+    // A drama's prefab view as a bundle entry: the inactive template whose events carry their fields.
+    static GameObject LoadView(string view)
     {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent;
-        return go.AddComponent<T>();
+        string dir = Path.Combine(Path.GetTempPath(), "drama-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        File.WriteAllText(Path.Combine(dir, "drama.prefab.xml"), view);
+        AssetBundle bundle = AssetBundle.LoadFromFile(dir);
+        Directory.Delete(dir, true);
+        GameObject template = (GameObject)bundle.mainAsset;
+        bundle.Unload(false);
+        return template;
     }
 
     static void AssertNear(Vector3 expected, Vector3 actual)
@@ -116,32 +123,34 @@ public class DramaTests
             actor.transform.localPosition = new Vector3(1, 2, 3);
             SetGlobal(lua, "camTrans", cam.transform);
             SetGlobal(lua, "actor", actor);
-            GameObject path = NewPath("path", null, new Vector3(0, 0, 0), new Vector3(10, 0, 0), new Vector3(20, 0, 0));
-
-            GameObject root = new GameObject("drama1");
-            CGLuaEventMove move = NewEvent<CGLuaEventMove>("move", root.transform);
-            move.id = "m1";
-            move.mPath = path.transform;
-            CGLuaEventShake shake = NewEvent<CGLuaEventShake>("shake", root.transform);
-            shake.m_id = "s1";
-            shake.mDelayTime = 0.2f;
-            shake.m_IntencityCurve = new AnimationCurve(new Keyframe(0, 1), new Keyframe(1, 1));
-            shake.m_FrequencyCurve = new AnimationCurve(new Keyframe(0, 5), new Keyframe(1, 5));
-            root.AddComponent<CGLuaDrama>();
-            Assert.Equal("Init:drama1", Log(lua));
+            GameObject view = LoadView(
+                "<GameObject name='drama1'><Component type='CGLuaDrama'/>" +
+                "  <GameObject name='path'><Component type='CGPath'/>" +
+                "    <GameObject name='p0'><Component type='CGPathPoint'/></GameObject>" +
+                "    <GameObject name='p1'><Component type='CGPathPoint'/></GameObject>" +
+                "    <GameObject name='p2'><Component type='CGPathPoint'/></GameObject>" +
+                "  </GameObject>" +
+                "  <GameObject name='move'><Component type='CGLuaEventMove' id='m1' mPath='path'/></GameObject>" +
+                "  <GameObject name='shake'><Component type='CGLuaEventShake' m_id='s1' mDelayTime='0.2'" +
+                "    m_IntencityCurve='0:1 1:1' m_FrequencyCurve='0:5 1:5'/></GameObject>" +
+                "</GameObject>");
+            // The points' places are their transforms, which the view does not carry.
+            for (int i = 0; i < 3; i++) view.transform.Find("path/p" + i).position = new Vector3(10 * i, 0, 0);
+            UnityEngine.Object.Instantiate(view);
+            Assert.Equal("Init:drama1(Clone)", Log(lua));
 
             EngineLoop.Step();
-            Assert.Equal("Init:drama1,Start:m1", Log(lua));
+            Assert.Equal("Init:drama1(Clone),Start:m1", Log(lua));
             AssertNear(new Vector3(0, 0, 0), cam.transform.position);
 
             EngineLoop.Run(4);   // the shake waits out its 0.2 s delay
-            Assert.Equal("Init:drama1,Start:m1", Log(lua));
+            Assert.Equal("Init:drama1(Clone),Start:m1", Log(lua));
             EngineLoop.Run(5);
-            Assert.Equal("Init:drama1,Start:m1,Start:s1", Log(lua));
+            Assert.Equal("Init:drama1(Clone),Start:m1,Start:s1", Log(lua));
             Assert.NotEqual(new Vector3(1, 2, 3), actor.transform.localPosition);
 
             EngineLoop.Run(80);
-            Assert.Equal("Init:drama1,Start:m1,Start:s1,Finish:drama1,Release:s1,Release:m1", Log(lua));
+            Assert.Equal("Init:drama1(Clone),Start:m1,Start:s1,Finish:drama1(Clone),Release:s1,Release:m1", Log(lua));
             AssertNear(new Vector3(20, 0, 0), cam.transform.position);
             Assert.Equal(new Vector3(1, 2, 3), actor.transform.localPosition);
         }
@@ -154,15 +163,12 @@ public class DramaTests
         LuaState lua = NewLua(Callbacks);
         try
         {
-            GameObject root = new GameObject("drama2");
-            CGLuaEventScale parent = NewEvent<CGLuaEventScale>("parent", root.transform);
-            parent.id = "p";
-            parent.time = 0.3f;
-            CGLuaEventScale child = NewEvent<CGLuaEventScale>("child", parent.transform);
-            child.id = "c";
-            child.time = 0.1f;
-            child.mDelayTime = 0.1f;
-            root.AddComponent<CGLuaDrama>();
+            UnityEngine.Object.Instantiate(LoadView(
+                "<GameObject name='drama2'><Component type='CGLuaDrama'/>" +
+                "  <GameObject name='parent'><Component type='CGLuaEventScale' id='p' time='0.3'/>" +
+                "    <GameObject name='child'><Component type='CGLuaEventScale' id='c' time='0.1' mDelayTime='0.1'/></GameObject>" +
+                "  </GameObject>" +
+                "</GameObject>"));
 
             int childStart = -1;
             for (int frame = 1; frame <= 30 && childStart < 0; frame++)
@@ -173,7 +179,7 @@ public class DramaTests
             // The parent runs 0.3 s from frame 1 (about 9 frames), then the child waits 0.1 s more.
             Assert.InRange(childStart, 12, 14);
             EngineLoop.Run(10);
-            Assert.Equal("Init:drama2,Start:p,Start:c,Finish:drama2,Release:c,Release:p", Log(lua));
+            Assert.Equal("Init:drama2(Clone),Start:p,Start:c,Finish:drama2(Clone),Release:c,Release:p", Log(lua));
         }
         finally { Close(lua); }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
@@ -9,7 +10,8 @@ using UnityEngine;
 using Xunit;
 
 // Resource loading and pools, logging, sleep timeout. Resource files are ECAssetBundleHeader + the
-// bundle data (the engine stand-in turns non-zip data into one TextAsset).
+// bundle data (the engine stand-in turns non-zip data into one TextAsset, a zip's files into the
+// assets their extensions name).
 [Collection("Lua")]
 public class ResourceTests : IDisposable
 {
@@ -44,6 +46,16 @@ public class ResourceTests : IDisposable
             foreach (string d in deps) { w.Write(d); w.Write(""); }
             w.Write(Encoding.UTF8.GetBytes(text));
         }
+        return name;
+    }
+
+    // A bundle without the header: a zip holding one file.
+    string WriteBundle(string entry, string text)
+    {
+        string name = ("res_" + Guid.NewGuid().ToString("N") + ".u3d").ToLower();
+        using (var zip = new ZipArchive(File.Create(Path.Combine(m_dir, name)), ZipArchiveMode.Create))
+        using (var w = new StreamWriter(zip.CreateEntry(entry).Open()))
+            w.Write(text);
         return name;
     }
 
@@ -102,6 +114,44 @@ public class ResourceTests : IDisposable
         }
         Assert.Equal("main", ((TextAsset)loaded).text);
         Assert.Equal("dep", ((TextAsset)ResourceManager.GetResourceInCache(dep)).text);
+    }
+
+    [Fact]
+    public void FxAndSound_FromBundles_FxPrefabWithItsFields_SoundClipNamedAfterItsFile()
+    {
+        string fxPath = WriteBundle("fire.prefab.xml", "<GameObject name='fire'><Component type='FxOne' shaderParam='0.5'/></GameObject>");
+        string soundPath = WriteBundle("hit.wav", "RIFF");
+
+        FxOne fx = FxCacheMan.Instance.RequestFx(fxPath, 0);
+        Assert.Equal("fire(Clone)", fx.name);
+        Assert.Equal(0.5f, fx.shaderParam);
+
+        AudioSource source = SoundCacheMan.Instance.RequestSound(soundPath, "ui", 128, 0, 0, 0).GetComponent<AudioSource>();
+        for (int i = 0; i < 300 && source.clip == null; i++)
+        {
+            EngineLoop.Step();
+            System.Threading.Thread.Sleep(2);
+        }
+        Assert.Equal("hit", source.clip.name);
+    }
+
+    [Fact]
+    public void MaterialFx_FromAssetBundle_PlaysUntilItsClipEnds_ThenTheMaterialIsRestored()
+    {
+        string path = WriteBundle("glow.asset.xml", "<Asset type='MaterialFx' clip='glow:0.5' propertyNames='_Color' isColor='true'/>");
+        MeshRenderer model = new GameObject("model").AddComponent<MeshRenderer>();
+        model.sharedMaterial = new Material(Shader.Find("Custom/Role"));
+        model.sharedMaterial.SetColor("_Color", Color.white);
+        GameObject child = new GameObject("matfx");
+        child.transform.parent = model.transform;
+        MaterialFxPlayer player = child.AddComponent<MaterialFxPlayer>();
+        child.GetComponent<MaterialParameters>()._Color = Color.red;
+
+        player.Play((MaterialFx)ResourceManager.LoadResource(path));
+        EngineLoop.Run(10);   // 0.33 s into the 0.5 s clip
+        Assert.Equal(Color.red, model.material.GetColor("_Color"));
+        EngineLoop.Run(10);
+        Assert.Equal(Color.white, model.material.GetColor("_Color"));
     }
 
     [Fact]
