@@ -499,7 +499,7 @@ public class ECGameSession
                 Octets device_type = new Octets(string.Format("{0}", SystemInfo.deviceType));
                 Octets device_unique_identifier = new Octets(SystemInfo.deviceUniqueIdentifier);
                 Octets operating_system = new Octets(SystemInfo.operatingSystem);
-                // Mended: Octets(int) reserves capacity, so the numbers went out empty; send them as text.
+                // Octets(int) reserves capacity, so the numbers go out as text.
                 Octets processor_count = new Octets(SystemInfo.processorCount.ToString());
                 Octets system_memory_size = new Octets(SystemInfo.systemMemorySize.ToString());
 

@@ -277,7 +277,7 @@ public class ECHPBehavior : ECBehavior
                                       out bool bMoveEnd, float fCurY, float fMove = 0.0f, float fDist = 0.0f,
                                       float fForceRaiseHigh = -1.0f)
     {
-        // Mended: ECHPArcMoveBehavior passes no fMove/fDist, so both default to 0.
+        // ECHPArcMoveBehavior passes no fMove/fDist, so both default to 0.
         // Returned height defaults to the input y; branches that leave it unchanged keep the
         // caller's height.
         float fRetHei = pos.y;
@@ -482,7 +482,7 @@ public class ECHPBehavior : ECBehavior
             cmd.use_time = ushortSecs;
             cmd.speed = (ushort)ECUtility.FLOATTOFIX8(speed_change);
 
-            cmd.move_stamp = (byte)ECTimeManager.MoveStampSn; // Mended: move_stamp is a byte (was a uint cast).
+            cmd.move_stamp = (byte)ECTimeManager.MoveStampSn;
 
             pSession.SendGameData(cmd);
         }
@@ -497,7 +497,7 @@ public class ECHPBehavior : ECBehavior
             cmd.move_dir = ushortDir;
             cmd.use_time = ushortSecs;
             cmd.speed = (ushort)ECUtility.FLOATTOFIX8(speed_change);
-            cmd.move_stamp = (byte)ECTimeManager.MoveStampSn; // Mended: move_stamp is a byte (was a uint cast).
+            cmd.move_stamp = (byte)ECTimeManager.MoveStampSn;
             cmd.face_dir = 0;
 
             pSession.SendGameData(cmd);

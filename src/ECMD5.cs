@@ -7,7 +7,7 @@ using System.Security.Cryptography;
 public class ReturnTuple<T0>
 {
     public T0 value_0 = default(T0);
-    // Mended: the dialogs write `value` while Patcher and ProgramUpdate read `value_0`; both name one field.
+    // The dialogs write `value` while Patcher and ProgramUpdate read `value_0`; both name one field.
     public T0 value { get { return value_0; } set { value_0 = value; } }
 
 };

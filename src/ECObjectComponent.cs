@@ -656,8 +656,7 @@ public class ECObjectComponent : MonoBehaviour
         LuaInterface.LuaDLL.lua_pop(l, 1);
     }
 
-    // Mended: ECHPAutoMoveBehavior calls this with no argument when a blocked line ends the move,
-    // so bMoveEnd defaults to true.
+    // ECHPAutoMoveBehavior calls this with no argument when a blocked line ends the move.
     public void SetObjStopJump(bool bMoveEnd = true)
     {
         bool bGround = false;
@@ -673,8 +672,7 @@ public class ECObjectComponent : MonoBehaviour
         LuaInterface.LuaDLL.lua_pop(l, 1);
     }
 
-    // Mended: the per-frame callers pass only the direction, so the animation is not replayed by
-    // default.
+    // The per-frame callers pass only the direction, so the animation is not replayed by default.
     public void SetObjAnimFlyUpDown(float fDirY, bool bReplayAnim = false)
     {
         IntPtr l = wLua.L.L;

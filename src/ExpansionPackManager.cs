@@ -134,7 +134,6 @@ public class ExpansionPackManager
 				{
 					return false;
 				}
-				// Mended: SecurityElement.FromString always returns null on .NET; SecurityXml parses.
 				SecurityElement securityElement = SecurityXml.FromString(xmlString);
 				var rootElement = securityElement;
 				if (rootElement != null && rootElement.Children != null)

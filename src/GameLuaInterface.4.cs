@@ -793,12 +793,6 @@ public partial class GameLuaInterface
 #endregion
 
 #region kk: 输出mapTypes(按 Lua中的类型) ; 存储所有调用Lua的traceBack
-	public class TypeNameCount
-	{
-		public string name;
-		public int count;
-	}
-
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.lua_CFunction))]
 	public static int PrintObjMapTypesInfo(IntPtr L)
 	{

@@ -390,6 +390,21 @@ public partial class GameLuaInterface
     }
 
     /// <summary>
+    /// Pairs a type name with a count.
+    /// </summary>
+    private struct TypeNameCount
+    {
+        /// <summary>
+        /// Type name used as the grouping key.
+        /// </summary>
+        public string name;
+        /// <summary>
+        /// Number of entries counted under that name.
+        /// </summary>
+        public int count;
+    }
+
+    /// <summary>
     /// A single static map shared by every call that uses it, so each use must fill it before
     /// reading. All callers need to run on the same thread.
     /// </summary>

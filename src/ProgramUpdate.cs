@@ -167,7 +167,6 @@ public static class ProgramUpdate
         var versionParam = new VersionParam();
         try
         {
-            // Mended: SecurityElement.FromString always returns null on .NET; SecurityXml parses.
             var securityNode = SecurityXml.FromString(newestVersionInfo);
             var verNode = securityNode;
             versionParam.newestVersion = Convert.ToInt32(verNode.Attributes["value"].ToString());
@@ -364,14 +363,12 @@ public static class ProgramUpdate
 
     public static int GetProgramCurrentVersion()
     {
-        // Mended: SecurityElement.FromString always returns null on .NET; SecurityXml parses.
         var verNode = SecurityXml.FromString(StreamingAssetHelper.ReadFileText(Path.Combine("config", "local_version.xml")));
         return Convert.ToInt32(verNode.Attributes["value"].ToString());
     }
 
     public static ProgramVersionInfo GetProgramCurrentVersionInfo()
     {
-        // Mended: SecurityElement.FromString always returns null on .NET; SecurityXml parses.
         var verNode = SecurityXml.FromString(StreamingAssetHelper.ReadFileText(Path.Combine("config", "local_version.xml")));
         var ret = new ProgramVersionInfo(
             Convert.ToInt32(verNode.Attributes["value"].ToString()),

@@ -186,7 +186,6 @@ public static class ResourceUpdate
                 string text = System.IO.File.ReadAllText(CurrentServerInfoSEFilePath);
                 if (text != null)
                 {
-                    // Mended: SecurityElement.FromString always returns null on .NET; SecurityXml parses.
                     System.Security.SecurityElement CurrentServerInfoSE = SecurityXml.FromString(text);
                     mCurrentServerAddress = CurrentServerInfoSE.Attribute("address") ?? System.String.Empty;
                     mCurrentServerPort = CurrentServerInfoSE.Attribute("port") ?? System.String.Empty;
@@ -220,7 +219,6 @@ public static class ResourceUpdate
         try
         {
             string serverListXMLString = LANRAREL.DirClient.GetInstance().GetServerList();
-            // Mended: SecurityElement.FromString always returns null on .NET; SecurityXml parses.
             System.Security.SecurityElement serverListXML = SecurityXml.FromString(serverListXMLString);
             // An empty preview version list means no preview content can be served, so the
             // remembered server is dropped even if it appears in the list.
@@ -647,7 +645,6 @@ public static class ResourceUpdate
             var res_base_version_path_text = StreamingAssetHelper.ReadFileText(res_base_version_path);
             UnityEngine.Debug.Log("# res_base_version.xml text: " + res_base_version_path_text);
 
-            // Mended: SecurityElement.FromString always returns null on .NET; SecurityXml parses.
             System.Security.SecurityElement securityElementLoader = SecurityXml.FromString(StreamingAssetHelper.ReadFileText(System.IO.Path.Combine(ResourceUpdate.GetResBaseStreamingAssetPath(), "res_base_version.xml")));
 
             string ResBaseVersionUInt = securityElementLoader.Attributes["value"].ToString();

@@ -128,7 +128,6 @@ public class SoundCacheMan : MonoBehaviour
         for (int i = 0; i < typeChildCount; i++)
         {
             Transform child = trType.GetChild(i);
-            // Mended: this local was also named soundOne, like the one declared below (CS0136).
             SoundOne typeOne = child.GetComponent<SoundOne>();
             if (typeOne.IsPlaying)
             {

@@ -15,7 +15,6 @@ namespace Downloader
 
 	public enum DownloadTaskStatus
 	{
-		// Mended: NotStarted was missing (DownloadTaskStatusExtension.CanStart uses it).
 		NotStarted,
 		Paused,
 		Waiting,

@@ -56,7 +56,6 @@ public class ECSkill
     
     public bool InDamageClass()
 	{
-		// Mended: e_SkillClass names its damage class TYPE_ATTACK (there is no TYPE_DAMAGE).
 		return Class == e_SkillClass.TYPE_ATTACK || Class == e_SkillClass.TYPE_CURSE;
 	}
 

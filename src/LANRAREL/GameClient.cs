@@ -188,13 +188,13 @@ namespace LANRAREL
             		{
                 		if (this.session == session)
                 		{
-                    			if (protocol.getProtocolType() == (int)LANRAREL.NetProtocolType.PROTOCOL_PING)
+                    			if (protocol.getProtocolType() == (int)LANRAREL.NetProtocolType.PROTOCOL_KEEPALIVE)
                     			{
                         			m_lastrecv = (uint)System.Environment.TickCount;
                         			m_ping = m_lastrecv - m_lastsend;
 
                     			}
-                    			else if (protocol.getProtocolType() == (int)LANRAREL.NetProtocolType.PROTOCOL_DATATRANSFER)
+                    			else if (protocol.getProtocolType() == (int)LANRAREL.NetProtocolType.PROTOCOL_MARSHALDATA)
                     			{
                         			CommonData cdata = (CommonData)protocol;
 

@@ -20,9 +20,6 @@ namespace LANRAREL
 		PROTOCOL_KEEPALIVE = 0x5A,
 		PROTOCOL_CHALLENGE = 0x01,
 		PROTOCOL_KEYEXCHANGE = 0x02,	
-		// Added (missing from the first commit): the server's KeepAlive echo and the MarshalData wrapper.
-		PROTOCOL_PING = 0x5A,
-		PROTOCOL_DATATRANSFER = 0x38,
 	}
 	
 	public enum EVENT
@@ -39,7 +36,7 @@ namespace LANRAREL
 		/// </summary>
 		EVENT_DISCONNECT_ACTIVE = 0x64,
 
-		// Added (missing from the first commit): a received protocol, kept apart from the events above.
+		// A protocol received on the session.
 		EVENT_RECVPROTOCOL = 0x7,
 	}
 }

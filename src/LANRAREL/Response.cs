@@ -14,7 +14,6 @@ public class Response : LANRAREL.IO.Protocol
 			userid = userid,
 			algo = algo,
 			response = (LANRAREL.Common.Octets)response.Clone(),
-			// Mended: Clone returns object; cast back to the field's type.
 			device_info = (LANRAREL.Common.OctetsStream)device_info.Clone(),
 		};
 	}

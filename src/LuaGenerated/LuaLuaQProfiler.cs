@@ -60,7 +60,6 @@ namespace LuaGenerated
                 return LuaInterface.LuaDLL.wlua_error(L, e, null);
             }
         }
-        // Mended: the enum lives in LuaGenerated, not LuaInterface.
         public static void Initialize(System.IntPtr L, LuaGenerated.LuaInitializeType initializeType)
         {
             // The host calls this once per phase. SetMtLink looks up the class table that Register

@@ -599,8 +599,6 @@ public sealed class Patcher
     {
         // The first Pop enumerator is always used. The fallback after ?? runs only when the cast
         // yields null.
-        // Mended: `using` needs an IDisposable and IEnumerator is not one (CS1674); the enumerator is
-        // used without it.
         var itor = UpdateMessageBox.Pop(message, type, result).GetEnumerator() as IDisposable as IEnumerator ?? UpdateMessageBox.Pop(message, type, result).GetEnumerator();
         {
             while (itor.MoveNext())

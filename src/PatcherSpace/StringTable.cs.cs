@@ -26,7 +26,6 @@ namespace PatcherSpace
             m_stringMap = new Dictionary<string, string>();
             try
             {
-                // Mended: SecurityElement.FromString always returns null on .NET; SecurityXml parses.
                 SecurityElement element = SecurityXml.FromString(content);
                 SecurityElement element2 = element;
                 if (element2 == null)

@@ -144,9 +144,8 @@ namespace TALBELOR
 
         Transform ResolveDirver()
         {
-            // Mended: CGCameraMove sets only mDriverType = MAINCAMERA, never mDriver, so its camera
-            // never moved and its callback never fired; a MAINCAMERA move with no driver drives the
-            // main camera.
+            // CGCameraMove sets only mDriverType = MAINCAMERA, never mDriver: a MAINCAMERA move with
+            // no driver drives the main camera.
             if (mDriver == null && mDriverType == DRIVERTYPE.MAINCAMERA && Camera.main != null)
                 return Camera.main.transform;
             return mDriver;

@@ -82,16 +82,5 @@ namespace LANRAREL.IO
 				}
 			}
 		}
-
-		public void SetOSecurity (Session session, string name, Octets key)
-		{
-			if (session != null) {
-				lock (session.ilock) {
-					Security sec = Security.Create (name);
-					sec.SetParameter (key);
-					session.osec = sec;
-				}
-			}
-		}
 	}
 }

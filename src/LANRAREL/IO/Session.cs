@@ -233,13 +233,7 @@ namespace LANRAREL.IO
 	    				    }catch(Exception e){
 		    				    Debug.LogWarning(e.StackTrace);
 		    					Debug.LogWarning(e.Message);
-	    				    } finally {
-	    						// This runs on every exit from the try, including the successful
-	    						// return above, so any bytes that were not sent are dropped.
-	    						// Mended: clearing here dropped the unsent tail of a partial (or
-	    						// would-block) send; obuffer now keeps it for PollOut.
-	    						// obuffer.clear ();
-	    					}
+	    				    }
 	    				}
 	    			} else {
 	    				// push into list if output failed

@@ -4,7 +4,7 @@ namespace LuaGenerated.LuaUnityEngine {
     using System.Collections.Generic;
     using UnityEngine;
 
-    public partial class LuaPhysics { // mended: "partial" was missing; the other nine LuaPhysics pieces declare it partial
+    public partial class LuaPhysics {
         public static void SetMtLink(IntPtr L) {
             LuaDLL.setCurrentMtName("Physics_");
             LuaStatic.GetClassTable(L, typeof(Physics));
