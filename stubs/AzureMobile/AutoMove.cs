@@ -1,4 +1,4 @@
-// Stand-in for AzureMobile's native walkable map (engine plug-in not rebuilt): every map pixel is walkable unless a test blocks it.
+// Stand-in for AzureMobile's native walkable map (engine plug-in not rebuilt): every map pixel is walkable.
 using System.Collections.Generic;
 
 /// <summary>
@@ -14,28 +14,6 @@ public static class AutoMove
     private static long Key(float x, float z)
     {
         return ((long)UnityEngine.Mathf.FloorToInt(x) << 32) ^ (uint)UnityEngine.Mathf.FloorToInt(z);
-    }
-
-    // Test/host setters.
-    public static void SetBlock(int x, int z, bool bBlocked)
-    {
-        if (bBlocked)
-            s_Blocked.Add(Key(x, z));
-        else
-            s_Blocked.Remove(Key(x, z));
-    }
-
-    public static void SetMapSize(float fWidth, float fHeight)
-    {
-        s_fMapWidth = fWidth;
-        s_fMapHeight = fHeight;
-    }
-
-    public static void Reset()
-    {
-        s_Blocked.Clear();
-        s_fMapWidth = 0f;
-        s_fMapHeight = 0f;
     }
 
     // Native exports. "Block" answers true when the pixel can be stepped on.

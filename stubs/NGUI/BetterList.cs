@@ -6,8 +6,6 @@ public class BetterList<T> : IEnumerable<T>
 	public T[] buffer = new T[0];
 	public int size = 0;
 
-	public T this[int i] { get { return buffer[i]; } set { buffer[i] = value; } }
-
 	public void Add(T item)
 	{
 		if (size == buffer.Length) System.Array.Resize(ref buffer, size == 0 ? 8 : size * 2);
@@ -28,10 +26,6 @@ public class BetterList<T> : IEnumerable<T>
 		}
 		return false;
 	}
-
-	public void Clear() { size = 0; }
-
-	public T[] ToArray() { T[] a = new T[size]; System.Array.Copy(buffer, a, size); return a; }
 
 	public IEnumerator<T> GetEnumerator() { for (int i = 0; i < size; ++i) yield return buffer[i]; }
 

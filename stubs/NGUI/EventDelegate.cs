@@ -63,14 +63,4 @@ public class EventDelegate
 		list.Clear();
 		list.Add(new EventDelegate(callback));
 	}
-
-	public static bool Remove(List<EventDelegate> list, Callback callback)
-	{
-		if (list == null) return false;
-		for (int i = 0; i < list.Count; ++i)
-		{
-			if (list[i] != null && list[i].mCallback == callback) { list.RemoveAt(i); return true; }
-		}
-		return false;
-	}
 }

@@ -9,8 +9,6 @@ public static class NGUIMath
 
 	public static Bounds CalculateRelativeWidgetBounds(Transform trans, ConsiderActiveType considerActiveType) { return CalculateRelativeWidgetBounds(trans, trans, considerActiveType, false); }
 
-	public static Bounds CalculateRelativeWidgetBounds(Transform trans, bool considerInactive) { return CalculateRelativeWidgetBounds(trans, trans, ConsiderActiveType.activeInHierarchy, considerInactive); }
-
 	public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content) { return CalculateRelativeWidgetBounds(relativeTo, content, ConsiderActiveType.activeInHierarchy, false); }
 
 	public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content, bool considerInactive) { return CalculateRelativeWidgetBounds(relativeTo, content, ConsiderActiveType.activeInHierarchy, considerInactive); }

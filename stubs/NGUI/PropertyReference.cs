@@ -8,10 +8,6 @@ public class PropertyReference
 	public Component target;
 	public string name;
 
-	public PropertyReference() { }
-
-	public PropertyReference(Component target, string fieldName) { this.target = target; name = fieldName; }
-
 	public bool isValid { get { return target != null && !string.IsNullOrEmpty(name); } }
 
 	public bool isEnabled

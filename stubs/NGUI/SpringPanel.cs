@@ -10,6 +10,4 @@ public class SpringPanel : UnityEngine.MonoBehaviour
 	// Project fork: called with a kind code and the final position when the spring stops.
 	public delegate void OnFinishedEx(int type, Vector3 pos);
 	public OnFinishedEx onFinishedEx;
-	public SpringPanel.OnFinished onFinished;
-	public delegate void OnFinished();
 }

@@ -12,15 +12,6 @@ public class TweenRotation360 : UITweener
 
 	protected override void OnUpdate(float factor, bool isFinished) { value = from * (1f - factor) + to * factor; }
 
-	public static TweenRotation360 Begin(GameObject go, float duration, Vector3 target)
-	{
-		TweenRotation360 comp = UITweener.Begin<TweenRotation360>(go, duration);
-		comp.from = comp.value;
-		comp.to = target;
-		if (duration <= 0f) { comp.Sample(1f, true); comp.enabled = false; }
-		return comp;
-	}
-
 	public override void SetStartToCurrentValue() { from = value; }
 
 	public override void SetEndToCurrentValue() { to = value; }

@@ -5,10 +5,8 @@ public class TweenScale : UITweener
 {
 	public Vector3 from = Vector3.one;
 	public Vector3 to = Vector3.one;
-	public bool updateTable = false;
 	Transform mTrans;
 	public Transform cachedTransform { get { if (mTrans == null) mTrans = transform; return mTrans; } set { mTrans = value; } }
-	public Vector3 scale { get { return value; } set { this.value = value; } }
 	public Vector3 value { get { return cachedTransform.localScale; } set { cachedTransform.localScale = value; } }
 
 	protected override void OnUpdate(float factor, bool isFinished) { value = from * (1f - factor) + to * factor; }

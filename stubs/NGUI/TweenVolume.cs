@@ -7,7 +7,6 @@ public class TweenVolume : UITweener
 	public float to = 1f;
 	AudioSource mSource;
 	public AudioSource audioSource { get { if (mSource == null) mSource = GetComponent<AudioSource>(); return mSource; } }
-	public float volume { get { return value; } set { this.value = value; } }
 	public float value { get { return audioSource != null ? audioSource.volume : 0f; } set { if (audioSource != null) audioSource.volume = value; } }
 
 	protected override void OnUpdate(float factor, bool isFinished) { value = Mathf.Lerp(from, to, factor); }

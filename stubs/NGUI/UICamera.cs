@@ -4,25 +4,7 @@ public class UICamera : UnityEngine.MonoBehaviour
 {
 	public enum ControlScheme { Mouse, Touch, Controller }
 	public enum EventType { World_3D, UI_3D, World_2D, UI_2D }
-	public class MouseOrTouch
-	{
-		public KeyCode key = KeyCode.None;
-		public Vector2 pos;
-		public Vector2 lastPos;
-		public Vector2 delta;
-		public Vector2 totalDelta;
-		public Camera pressedCam;
-		public GameObject last;
-		public GameObject current;
-		public GameObject pressed;
-		public GameObject dragged;
-		public float pressTime = 0f;
-		public float clickTime = 0f;
-		public bool touchBegan = true;
-		public bool pressStarted = false;
-		public bool dragStarted = false;
-		public int ignoreDelta = 0;
-	}
+	public class MouseOrTouch { }
 
 	// Project fork: every notification is also handed to this (GUIMsgHandler.OnNotify in global mode).
 	public delegate void OnNotifyHandler(GameObject go, string funcName, object obj, object param);

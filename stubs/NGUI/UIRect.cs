@@ -7,8 +7,6 @@ public class UIRect : UnityEngine.MonoBehaviour
 		public Transform target;
 		public float relative = 0f;
 		public int absolute = 0;
-		public UIRect rect;
-		public Camera targetCam;
 		public AnchorPoint() { }
 		public AnchorPoint(float relative) { this.relative = relative; }
 		public void Set(float relative, float absolute) { this.relative = relative; this.absolute = UnityEngine.Mathf.FloorToInt(absolute + 0.5f); }

@@ -69,11 +69,4 @@ public class UIScrollList : MonoBehaviour
 		}
 		return null;
 	}
-
-	// Item events, sent to the list by its items.
-	public void OnItemClick(GameObject go) { if (onClick != null) onClick(go); }
-
-	public void OnItemPress(GameObject go, bool state) { if (onPress != null) onPress(go, state); }
-
-	public void OnItemDoubleClick(GameObject go) { if (onDoubleClick != null) onDoubleClick(go); }
 }

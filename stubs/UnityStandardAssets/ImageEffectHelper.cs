@@ -20,7 +20,5 @@ namespace UnityStandardAssets.CinematicEffects
             material.hideFlags = HideFlags.DontSave;
             return material;
         }
-
-        public static bool supportsDX11 { get { return SystemInfo.graphicsShaderLevel >= 50 && SystemInfo.supportsComputeShaders; } }
     }
 }
