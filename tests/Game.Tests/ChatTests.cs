@@ -28,13 +28,11 @@ public class ChatTests
     public void ChatLine_ColourStripped_ItemLinkConvertedBothWays_ClickReachesLua()
     {
         EngineLoop.Reset();
-        LuaState lua = new LuaState();
-        wLua.L = lua;
+        using TestLua lua = new TestLua();
         try
         {
-            IntPtr L = lua.L;
-            LuaChatItemUtility.Register(L);
-            Assert.True(lua.DoString(
+            LuaChatItemUtility.Register(lua.L);
+            lua.Run(
                 "names = { ['123'] = 'Sword' }\n" +
                 "msg = {\n" +
                 "  ChatItemFormatter = function(self, s, t, p1, p2, p3, input)\n" +
@@ -46,9 +44,9 @@ public class ChatTests
                 "  OnClickHTML = function(self, go, param) clicked = param; clickedGo = go end }\n" +
                 "ECChatUtility.SetMsgTable(msg, {})\n" +
                 "typed = ECChatUtility.PreProcessChatInput('[ff0000]look[-] [item:123:Sword]')\n" +
-                "sent = ECChatUtility.InputToClient(typed)"));
-            Assert.Equal("look [item:123:Sword]", Global(L, "typed"));
-            Assert.Equal("look [item,123]", Global(L, "sent"));
+                "sent = ECChatUtility.InputToClient(typed)");
+            Assert.Equal("look [item:123:Sword]", lua.Run("return typed"));
+            Assert.Equal("look [item,123]", lua.Run("return sent"));
 
             string text = ECChatUtility.ServerToText("look [item,123]", new Octets());
             Assert.Equal("look {item:123:Sword}", text);
@@ -58,22 +56,9 @@ public class ChatTests
             html.ForceHtmlText(ECChatUtility.GenerateRichText(text));
             GameObject link = html.GetComponentInChildren<ECTextItemComponent>().gameObject;
             UICamera.Notify(link, "OnClick", null);
-            Assert.Equal("item:123", Global(L, "clicked"));
+            Assert.Equal("item:123", lua.Run("return clicked"));
         }
-        finally
-        {
-            ECChatUtility.SetMsgTable(LuaDLL.LUA_NOREF, LuaDLL.LUA_NOREF);
-            wLua.L = null;
-            lua.Close();
-        }
-    }
-
-    static string Global(IntPtr L, string name)
-    {
-        LuaDLL.lua_getglobal(L, name);
-        string s = LuaDLL.lua_tostring(L, -1);
-        LuaDLL.lua_pop(L, 1);
-        return s;
+        finally { ECChatUtility.SetMsgTable(LuaDLL.LUA_NOREF, LuaDLL.LUA_NOREF); }
     }
 
     // Rules of the PEG grammar that need no script: escapes stay whole, a bracket that does not
@@ -244,19 +229,13 @@ public class ChatTests
     public void RichText_ColourSpanTextIsEscaped()
     {
         EngineLoop.Reset();
-        LuaState lua = new LuaState();
-        wLua.L = lua;
+        using TestLua lua = new TestLua();
         try
         {
             LuaChatItemUtility.Register(lua.L);
-            Assert.True(lua.DoString("ECChatUtility.SetMsgTable({ HtmlEscape = function(self, ch) return ({ ['<'] = '&lt;', ['&'] = '&amp;' })[ch] or ch end }, {})"));
+            lua.Run("ECChatUtility.SetMsgTable({ HtmlEscape = function(self, ch) return ({ ['<'] = '&lt;', ['&'] = '&amp;' })[ch] or ch end }, {})");
             Assert.Equal("<font color=#ff0000>a&lt;b &amp;</font> a&lt;b", ECChatUtility.GenerateRichText("[ff0000]a<b &[-] a<b"));
         }
-        finally
-        {
-            ECChatUtility.SetMsgTable(LuaDLL.LUA_NOREF, LuaDLL.LUA_NOREF);
-            wLua.L = null;
-            lua.Close();
-        }
+        finally { ECChatUtility.SetMsgTable(LuaDLL.LUA_NOREF, LuaDLL.LUA_NOREF); }
     }
 }

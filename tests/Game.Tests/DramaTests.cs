@@ -23,52 +23,17 @@ public class DramaTests
         "function DramaEvent_Release(data, kind, id, ev) log[#log+1] = 'Release:'..data.id end\n" +
         "function Drama_Finish(id, drama) log[#log+1] = 'Finish:'..id; drama:ReleaseResource() end\n";
 
-    static LuaState NewLua(string script)
+    static TestLua NewLua(string script)
     {
         EngineLoop.Reset();
-        LuaState lua = new LuaState();
-        IntPtr L = lua.L;
-        LuaStatic.MakeObjectReferenceTable(L);
-        foreach (LuaInitializeType pass in new[] { LuaInitializeType.LUA_ADD_TYPE_NAME, LuaInitializeType.LUA_REGISTER, LuaInitializeType.LUA_SET_MTLINK })
-        {
-            // Parents before children, as Lua_Register does.
-            LuaWEvent.Initialize(L, pass);
-            LuaCGLuaEvent.Initialize(L, pass);
-            LuaCGLuaEventMove.Initialize(L, pass);
-            LuaWDrama.Initialize(L, pass);
-            LuaCGLuaEventShake.Initialize(L, pass);
-            LuaCGLuaEventScale.Initialize(L, pass);
-            LuaCGCameraMove.Initialize(L, pass);
-            LuaCGLuaDrama.Initialize(L, pass);
-        }
-        wLua.L = lua;
-        Assert.True(lua.DoString(script));
+        // Parents before children, as Lua_Register does.
+        TestLua lua = new TestLua(LuaWEvent.Initialize, LuaCGLuaEvent.Initialize, LuaCGLuaEventMove.Initialize, LuaWDrama.Initialize,
+            LuaCGLuaEventShake.Initialize, LuaCGLuaEventScale.Initialize, LuaCGCameraMove.Initialize, LuaCGLuaDrama.Initialize);
+        lua.Run(script);
         return lua;
     }
 
-    static void SetGlobal(LuaState lua, string name, object obj)
-    {
-        LuaStatic.AddGameObject2Lua(lua.L, obj);
-        LuaDLL.lua_setglobal(lua.L, name);
-    }
-
-    static string Eval(LuaState lua, string expr)
-    {
-        IntPtr L = lua.L;
-        int top = LuaDLL.lua_gettop(L);
-        Assert.Equal(0, LuaDLL.luaL_dostring(L, "return " + expr));
-        string s = LuaDLL.lua_tostring(L, -1);
-        LuaDLL.lua_settop(L, top);
-        return s;
-    }
-
-    static string Log(LuaState lua) { return Eval(lua, "table.concat(log, ',')"); }
-
-    static void Close(LuaState lua)
-    {
-        wLua.L = null;
-        lua.Close();
-    }
+    static string Log(TestLua lua) { return lua.Run("return table.concat(log, ',')"); }
 
     static Camera NewMainCamera(Vector3 pos)
     {
@@ -115,14 +80,13 @@ public class DramaTests
     [Fact]
     public void Drama_MoveAndShake_LuaHearsInitStartsFinishReleases_CameraEndsOnLastPoint()
     {
-        LuaState lua = NewLua(Callbacks);
-        try
+        using (TestLua lua = NewLua(Callbacks))
         {
             Camera cam = NewMainCamera(new Vector3(5, 5, 5));
             GameObject actor = new GameObject("actor");
             actor.transform.localPosition = new Vector3(1, 2, 3);
-            SetGlobal(lua, "camTrans", cam.transform);
-            SetGlobal(lua, "actor", actor);
+            lua.SetGlobal("camTrans", cam.transform);
+            lua.SetGlobal("actor", actor);
             GameObject view = LoadView(
                 "<GameObject name='drama1'><Component type='CGLuaDrama'/>" +
                 "  <GameObject name='path'><Component type='CGPath'/>" +
@@ -154,14 +118,12 @@ public class DramaTests
             AssertNear(new Vector3(20, 0, 0), cam.transform.position);
             Assert.Equal(new Vector3(1, 2, 3), actor.transform.localPosition);
         }
-        finally { Close(lua); }
     }
 
     [Fact]
     public void NestedEvent_WaitsForParentToFinish_ThenForItsOwnDelay()
     {
-        LuaState lua = NewLua(Callbacks);
-        try
+        using (TestLua lua = NewLua(Callbacks))
         {
             UnityEngine.Object.Instantiate(LoadView(
                 "<GameObject name='drama2'><Component type='CGLuaDrama'/>" +
@@ -181,40 +143,36 @@ public class DramaTests
             EngineLoop.Run(10);
             Assert.Equal("Init:drama2(Clone),Start:p,Start:c,Finish:drama2(Clone),Release:c,Release:p", Log(lua));
         }
-        finally { Close(lua); }
     }
 
     [Fact]
     public void CameraMove_FollowsNamedPath_StartMiddleEnd_ThenCallsBackWithPathName()
     {
-        LuaState lua = NewLua("done = nil");
-        try
+        using (TestLua lua = NewLua("done = nil"))
         {
             Camera cam = NewMainCamera(new Vector3(0, 50, 0));
             GameObject cg = new GameObject("cg");
             NewPath("campath", cg.transform, new Vector3(0, 0, 0), new Vector3(0, 0, 10), new Vector3(0, 0, 20));
             CGCameraMove mover = new GameObject("mover").AddComponent<CGCameraMove>();
-            SetGlobal(lua, "mover", mover);
-            SetGlobal(lua, "cg", cg);
-            Assert.True(lua.DoString("mover:SetGameObject(cg); mover:MoveOnPath('campath', function(name) done = name end)"));
+            lua.SetGlobal("mover", mover);
+            lua.SetGlobal("cg", cg);
+            lua.Run("mover:SetGameObject(cg); mover:MoveOnPath('campath', function(name) done = name end)");
 
             EngineLoop.Step();   // Start, then the first update puts the camera on the first point
             AssertNear(new Vector3(0, 0, 0), cam.transform.position);
             EngineLoop.Run(30);   // 1 s: the middle point
             AssertNear(new Vector3(0, 0, 10), cam.transform.position);
-            Assert.Equal("nil", Eval(lua, "tostring(done)"));
+            Assert.Equal("nil", lua.Run("return tostring(done)"));
             EngineLoop.Run(40);
             AssertNear(new Vector3(0, 0, 20), cam.transform.position);
-            Assert.Equal("campath", Eval(lua, "tostring(done)"));
+            Assert.Equal("campath", lua.Run("return tostring(done)"));
         }
-        finally { Close(lua); }
     }
 
     [Fact]
     public void ObjectWalkingAcrossTwoRegions_LuaHearsEachIdThenLeaving()
     {
-        LuaState lua = NewLua("ids = {}; obj = { OnChangeRegion = function(self, id) ids[#ids+1] = id end }");
-        try
+        using (TestLua lua = NewLua("ids = {}; obj = { OnChangeRegion = function(self, id) ids[#ids+1] = id end }"))
         {
             LuaDLL.lua_getglobal(lua.L, "obj");
             int objRef = LuaDLL.luaL_ref(lua.L, LuaIndexes.LUA_REGISTRYINDEX);
@@ -230,8 +188,7 @@ public class DramaTests
                 go.transform.position = new Vector3(x + 0.5f, 0, 5);
                 EngineLoop.Step();
             }
-            Assert.Equal("1,2,-1", Eval(lua, "table.concat(ids, ',')"));
+            Assert.Equal("1,2,-1", lua.Run("return table.concat(ids, ',')"));
         }
-        finally { Close(lua); }
     }
 }

@@ -13,16 +13,14 @@ using Xunit;
 public class GameUtilTests : IDisposable
 {
     readonly string m_dir = Path.Combine(Path.GetTempPath(), "gameutil-" + Guid.NewGuid().ToString("N"));
-    readonly LuaState m_lua;
+    readonly TestLua m_lua;
     readonly EntryPoint m_ep;
 
     public GameUtilTests()
     {
         EngineLoop.Reset();
         Directory.CreateDirectory(m_dir);
-        m_lua = new LuaState();
-        wLua.L = m_lua;
-        LuaStatic.MakeObjectReferenceTable(m_lua.L);
+        m_lua = new TestLua();
         GameLuaInterface.Register(m_lua.L);
         // EntryPoint as Awake would leave it for the timers and paths: instance, timer lists, assets path.
         m_ep = (EntryPoint)RuntimeHelpers.GetUninitializedObject(typeof(EntryPoint));
@@ -34,32 +32,13 @@ public class GameUtilTests : IDisposable
 
     public void Dispose()
     {
-        m_lua.Close();
-        wLua.L = null;
+        m_lua.Dispose();
         try { Directory.Delete(m_dir, true); } catch (IOException) { }
     }
 
     static void SetField(string name, object target, object value)
     {
         typeof(EntryPoint).GetField(name, BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance).SetValue(target, value);
-    }
-
-    // Runs a chunk returning one value and gives it back as a string.
-    string Run(string chunk)
-    {
-        IntPtr L = m_lua.L;
-        int top = LuaDLL.lua_gettop(L);
-        int status = LuaDLL.luaL_dostring(L, chunk);
-        string s = LuaDLL.lua_tostring(L, -1);
-        LuaDLL.lua_settop(L, top);
-        Assert.True(status == 0, s);
-        return s;
-    }
-
-    void SetGlobal(string name, object obj)
-    {
-        LuaStatic.AddGameObject2Lua(m_lua.L, obj);
-        LuaDLL.lua_setglobal(m_lua.L, name);
     }
 
     object GetGlobalObj(string name)
@@ -87,16 +66,16 @@ public class GameUtilTests : IDisposable
     [Fact]
     public void GlobalTimers_FireAfterTtl_OnceWithParam_RepeatingUntilRemoved()
     {
-        Run("once = {}; reps = 0\n" +
+        m_lua.Run("once = {}; reps = 0\n" +
             "GameUtil.AddGlobalTimer(0.45, true, function(p) once[#once + 1] = p end, 'x')\n" +
             "rep = GameUtil.AddGlobalTimer(0.25, false, function(p) reps = reps + 1 end)");
         Frames(12);   // 0.4 s
-        Assert.Equal("0|1", Run("return #once .. '|' .. reps"));
+        Assert.Equal("0|1", m_lua.Run("return #once .. '|' .. reps"));
         Frames(6);    // 0.6 s
-        Assert.Equal("1|x|2", Run("return #once .. '|' .. once[1] .. '|' .. reps"));
-        Run("GameUtil.RemoveGlobalTimer(rep)");
+        Assert.Equal("1|x|2", m_lua.Run("return #once .. '|' .. once[1] .. '|' .. reps"));
+        m_lua.Run("GameUtil.RemoveGlobalTimer(rep)");
         Frames(30);
-        Assert.Equal("1|2", Run("return #once .. '|' .. reps"));
+        Assert.Equal("1|2", m_lua.Run("return #once .. '|' .. reps"));
     }
 
     [Fact]
@@ -105,27 +84,27 @@ public class GameUtilTests : IDisposable
         GameObject go = new GameObject("obj");
         go.AddComponent<ECObjectComponent>().IsHost = true;
         EntryPoint.DeltaTime = EngineLoop.FrameTime;
-        SetGlobal("go", go);
-        Run("GameUtil.AddMoveBehavior(go, 0, {x = 3, y = 0, z = 4}, 5, function(s) finished = s end)");
+        m_lua.SetGlobal("go", go);
+        m_lua.Run("GameUtil.AddMoveBehavior(go, 0, {x = 3, y = 0, z = 4}, 5, function(s) finished = s end)");
         EngineLoop.Run(40);
-        Assert.Equal("0", Run("return tostring(finished)"));   // BehaviorFinishState.Success
+        Assert.Equal("0", m_lua.Run("return tostring(finished)"));   // BehaviorFinishState.Success
         Assert.Equal(new Vector3(3, 0, 4), go.transform.position);
     }
 
     [Fact]
     public void RecordedProtocols_ReplayInOrder_AndFromTheStartAgain()
     {
-        SetGlobal("p1", new CommonData(101, new OctetsStream(new Octets(new byte[] { 1, 2, 3 }))));
-        SetGlobal("p2", new OctetsStream(new Octets(new byte[] { 9 })));
+        m_lua.SetGlobal("p1", new CommonData(101, new OctetsStream(new Octets(new byte[] { 1, 2, 3 }))));
+        m_lua.SetGlobal("p2", new OctetsStream(new Octets(new byte[] { 9 })));
         string path = Path.Combine(m_dir, "rec.bin").Replace('\\', '/');
-        Run("GameUtil.RecordProtocolBegin('" + path + "')\n" +
+        m_lua.Run("GameUtil.RecordProtocolBegin('" + path + "')\n" +
             "GameUtil.RecordProtocol(101, p1); GameUtil.RecordProtocol(202, p2)\n" +
             "GameUtil.RecordProtocolEnd()\n" +
             "assert(GameUtil.ReplayProtocolBegin('" + path + "'))\n" +
             "t1, d1 = GameUtil.ReadProtocol(); t2, d2 = GameUtil.ReadProtocol(); t3 = GameUtil.ReadProtocol()\n" +
             "GameUtil.OnReplayProtocolStart(); t4 = GameUtil.ReadProtocol()\n" +
             "GameUtil.ReplayProtocolEnd()");
-        Assert.Equal("101|202|nil|101|false", Run("return t1 .. '|' .. t2 .. '|' .. tostring(t3) .. '|' .. t4 .. '|' .. tostring(GameUtil.OnReplayProtocolStart())"));
+        Assert.Equal("101|202|nil|101|false", m_lua.Run("return t1 .. '|' .. t2 .. '|' .. tostring(t3) .. '|' .. t4 .. '|' .. tostring(GameUtil.OnReplayProtocolStart())"));
         Assert.Equal(new byte[] { 1, 2, 3 }, ((CommonData)GetGlobalObj("d1")).GetData().getBytes());
         Assert.Equal(new byte[] { 9 }, ((CommonData)GetGlobalObj("d2")).GetData().getBytes());
     }
@@ -135,7 +114,7 @@ public class GameUtilTests : IDisposable
     {
         Directory.CreateDirectory(Path.Combine(m_dir, "a"));
         File.WriteAllBytes(Path.Combine(m_dir, "a", "b.txt"), new byte[] { (byte)'h', 0, (byte)'i' });
-        Assert.Equal("true|3|104 0 105|1000000000|true|false|nil|false", Run(
+        Assert.Equal("true|3|104 0 105|1000000000|true|false|nil|false", m_lua.Run(
             "local s = GameUtil.ReadFileAllContent('a/b.txt')\n" +
             "local e = GameUtil.IsFileExist('a/b.txt')\n" +
             "GameUtil.SetFileLastAccessTime('a/b.txt', 1000000000)\n" +
@@ -150,26 +129,26 @@ public class GameUtilTests : IDisposable
     public void TimeStamps_InServerTimeZone_ServerClockFromGameData()
     {
         int now = (int)(ECTimeManager.GetMillisecondsFromEpoch() / 1000);
-        Assert.Equal("1970 1 1 8 0 0 4", Run("GameUtil.SetTimeZoneBias(-480)\n" +
+        Assert.Equal("1970 1 1 8 0 0 4", m_lua.Run("GameUtil.SetTimeZoneBias(-480)\n" +
             "return table.concat({GameUtil.GetTimeStampDateTime(0)}, ' ')"));
-        Assert.Equal("1970 1 5 7 59 59 1", Run("return table.concat({GameUtil.GetTimeStampDateTime(4 * 86400 - 1)}, ' ')"));
-        Run("GameUtil.OnPrtc_GameDataSend(" + (now + 3600) + ")");
-        Assert.Equal((now + 3600).ToString(), Run("return GameUtil.GetServerSendTime()"));
-        Assert.InRange(int.Parse(Run("return GameUtil.GetServerDeltaTime()")), 3599, 3600);
-        Assert.InRange(int.Parse(Run("return GameUtil.GetServerGMTTime()")), now + 3599, now + 3601);
-        Run("GameUtil.SetTimeZoneBias(0)");
+        Assert.Equal("1970 1 5 7 59 59 1", m_lua.Run("return table.concat({GameUtil.GetTimeStampDateTime(4 * 86400 - 1)}, ' ')"));
+        m_lua.Run("GameUtil.OnPrtc_GameDataSend(" + (now + 3600) + ")");
+        Assert.Equal((now + 3600).ToString(), m_lua.Run("return GameUtil.GetServerSendTime()"));
+        Assert.InRange(int.Parse(m_lua.Run("return GameUtil.GetServerDeltaTime()")), 3599, 3600);
+        Assert.InRange(int.Parse(m_lua.Run("return GameUtil.GetServerGMTTime()")), now + 3599, now + 3601);
+        m_lua.Run("GameUtil.SetTimeZoneBias(0)");
     }
 
     [Fact]
     public void Base64Decode_InputThatIsNotBase64GivesNil()
     {
-        Assert.Equal("hi|nil", Run("return GameUtil.Base64Decode('aGk=') .. '|' .. tostring(GameUtil.Base64Decode('not base64!'))"));
+        Assert.Equal("hi|nil", m_lua.Run("return GameUtil.Base64Decode('aGk=') .. '|' .. tostring(GameUtil.Base64Decode('not base64!'))"));
     }
 
     [Fact]
     public void WrongArgument_ComesBackToLuaAsError()
     {
-        Assert.Equal("false|AddGlobalTimer: param 1 must be float(ttl)|false|AddTimer: param 1 must be gameobject", Run(
+        Assert.Equal("false|AddGlobalTimer: param 1 must be float(ttl)|false|AddTimer: param 1 must be gameobject", m_lua.Run(
             "local ok1, e1 = pcall(GameUtil.AddGlobalTimer, 'soon', true, print)\n" +
             "local ok2, e2 = pcall(GameUtil.AddTimer, {}, 1, true, print)\n" +
             "return tostring(ok1) .. '|' .. e1 .. '|' .. tostring(ok2) .. '|' .. e2"));

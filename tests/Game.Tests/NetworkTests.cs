@@ -140,20 +140,14 @@ public class NetworkTests
         server.OutputDataReceived += (s, e) => { if (e.Data != null) lock (lines) lines.Add(e.Data); };
         server.BeginOutputReadLine();
         Func<string, bool> logged = text => { lock (lines) return lines.Exists(l => l.Contains(text)); };
+        TestLua lua = null;
         try
         {
             for (int i = 0; i < 200 && !logged("listening"); i++) Thread.Sleep(50);
 
             UnityEngine.EngineLoop.Reset();
-            wLua.L = new LuaState();
-            LuaStatic.MakeObjectReferenceTable(wLua.L.L);
-            foreach (LuaGenerated.LuaInitializeType t in new[] { LuaGenerated.LuaInitializeType.LUA_ADD_TYPE_NAME, LuaGenerated.LuaInitializeType.LUA_REGISTER, LuaGenerated.LuaInitializeType.LUA_SET_MTLINK })
-            {
-                LuaGenerated.LuaLANRAREL.LuaCommon.LuaOctets.Initialize(wLua.L.L, t);
-                LuaGenerated.LuaLANRAREL.LuaCommon.LuaOctetsStream.Initialize(wLua.L.L, t);
-                LuaGenerated.LuaLANRAREL.LuaCommonData.Initialize(wLua.L.L, t);
-                LuaGenerated.LuaECGameSession.Initialize(wLua.L.L, t);
-            }
+            lua = new TestLua(LuaGenerated.LuaLANRAREL.LuaCommon.LuaOctets.Initialize, LuaGenerated.LuaLANRAREL.LuaCommon.LuaOctetsStream.Initialize,
+                LuaGenerated.LuaLANRAREL.LuaCommonData.Initialize, LuaGenerated.LuaECGameSession.Initialize);
             Assert.True(wLua.L.DoString(LuaScript));
             Assert.True(wLua.L.DoString($"sess:ConnectToServer('127.0.0.1', {gamePort}, 'tester', 'secret')"));
 
@@ -197,7 +191,7 @@ public class NetworkTests
         {
             ECGameSession.Instance().Close();
             ECGameSession.GameDataSendFilterList.Clear();
-            if (wLua.L != null) { wLua.L.Close(); wLua.L = null; }
+            if (lua != null) lua.Dispose();
             if (!server.HasExited) server.Kill();
             Directory.Delete(bin, true);
         }

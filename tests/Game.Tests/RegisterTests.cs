@@ -1,10 +1,8 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using LuaGenerated;
-using LuaInterface;
 using UnityEngine;
 using Xunit;
 
@@ -14,25 +12,12 @@ public class RegisterTests
 {
     static string SourceDir([CallerFilePath] string path = "") { return Path.GetDirectoryName(path); }
 
-    static LuaState NewState()
+    static TestLua NewState()
     {
         EngineLoop.Reset();
-        LuaState state = new LuaState();
-        wLua.L = state;
-        LuaStatic.MakeObjectReferenceTable(state.L);
-        state.RegisterCSFuncs();
-        return state;
-    }
-
-    static string Run(LuaState state, string chunk)
-    {
-        IntPtr L = state.L;
-        int top = LuaDLL.lua_gettop(L);
-        int status = LuaDLL.luaL_dostring(L, chunk);
-        string s = LuaDLL.lua_tostring(L, -1);
-        LuaDLL.lua_settop(L, top);
-        Assert.True(status == 0, s);
-        return s;
+        TestLua lua = new TestLua();
+        lua.State.RegisterCSFuncs();
+        return lua;
     }
 
     [Fact]
@@ -45,10 +30,10 @@ public class RegisterTests
             .Distinct().ToArray();
         Assert.Equal(256, names.Length);
 
-        LuaState state = NewState();
+        using TestLua lua = NewState();
         string list = string.Join(",", names.Select(n => "'" + n + "'"));
         string valid = string.Join(",", names.Where(n => LuaGenerated.LuaStringToTypeMapper.Instance.IsValidTypeShortName(n.Split('.').Last())).Select(n => "'" + n + "'"));
-        string missing = Run(state,
+        string missing = lua.Run(
             "local miss = {}\n" +
             "local valid = {} for _, n in ipairs({" + valid + "}) do valid[n] = true end\n" +
             "for _, n in ipairs({" + list + "}) do\n" +
@@ -58,30 +43,25 @@ public class RegisterTests
             "end\n" +
             "return table.concat(miss, ',')");
         Assert.Equal("", missing);
-        wLua.L = null;
-        state.Close();
     }
 
     [Fact]
     public void LinearMotor_FliesToEndThenTarget_AndCallsLuaOnArrival()
     {
-        LuaState state = NewState();
+        using TestLua lua = NewState();
         GameObject go = new GameObject("coin");
         LinearMotor motor = go.AddComponent<LinearMotor>();
-        LuaStatic.AddGameObject2Lua(state.L, motor);
-        LuaDLL.lua_setglobal(state.L, "motor");
-        Run(state, "arrived = 0\n" +
+        lua.SetGlobal("motor", motor);
+        lua.Run("arrived = 0\n" +
             "motor:Fly({x = 0, y = 3, z = 0}, {x = 4, y = 3, z = 0}, 30, 0, 1.5, function() arrived = arrived + 1 end)\n" +
             "return 0");
 
         EngineLoop.Run(3);   // 1 unit per frame at 30/s: up to the end point first
         Assert.True(Vector3.Distance(new Vector3(0, 3, 0), go.transform.position) < 1e-3f);
         EngineLoop.Run(2);   // then towards the target: 2 units left, outside inner
-        Assert.Equal("0", Run(state, "return arrived"));
+        Assert.Equal("0", lua.Run("return arrived"));
         EngineLoop.Run(3);   // 1 unit left is within inner: one call, and the motor stops there
-        Assert.Equal("1", Run(state, "return arrived"));
+        Assert.Equal("1", lua.Run("return arrived"));
         Assert.True(Vector3.Distance(new Vector3(3, 3, 0), go.transform.position) < 1e-3f);
-        wLua.L = null;
-        state.Close();
     }
 }

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
 using AssetUtility;
-using LuaInterface;
 using UnityEngine;
 using Xunit;
 
@@ -238,20 +237,14 @@ public class ResourceTests : IDisposable
         ECDebug.init();
         Debug.Log("early line");
 
-        LuaState state = new LuaState();
-        IntPtr L = state.L;
-        Assert.Equal(0, LuaDLL.luaL_dostring(L, "seen = {} function OnUnityLog(t, s) seen[#seen + 1] = t .. ':' .. s end"));
-        wLua.L = state;
+        using TestLua lua = new TestLua();
+        lua.Run("seen = {} function OnUnityLog(t, s) seen[#seen + 1] = t .. ':' .. s end");
         Debug.LogWarning("late line");
 
-        LuaDLL.luaL_dostring(L, "return table.concat(seen, '|')");
-        string seen = LuaDLL.lua_tostring(L, -1);
-        LuaDLL.lua_pop(L, 1);
+        string seen = lua.Run("return table.concat(seen, '|')");
         int early = seen.IndexOf((int)LogType.Log + ":early line", StringComparison.Ordinal);
         int late = seen.IndexOf((int)LogType.Warning + ":late line", StringComparison.Ordinal);
         Assert.True(early >= 0 && late > early, seen);
-        wLua.L = null;
-        state.Close();
     }
 
     [Fact]

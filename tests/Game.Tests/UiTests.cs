@@ -20,12 +20,10 @@ public class UiTests
     public void Click_RoutedThroughGUIMsgHandler_ReachesLuaHandlerWithWidget()
     {
         EngineLoop.Reset();
-        LuaState lua = new LuaState();
-        wLua.L = lua;
-        try
+        using (TestLua lua = new TestLua())
         {
             IntPtr L = lua.L;
-            Assert.True(lua.DoString("clicked = nil; msg = { onClickObj = function(self, go) clicked = go end }; inst = {}"));
+            lua.Run("clicked = nil; msg = { onClickObj = function(self, go) clicked = go end }; inst = {}");
             LuaDLL.lua_getglobal(L, "msg");
             int msgRef = LuaDLL.luaL_ref(L, -10000);
             LuaDLL.lua_getglobal(L, "inst");
@@ -44,22 +42,6 @@ public class UiTests
             Assert.Same(button, Funcs.GetObj(L, -1));
             LuaDLL.lua_pop(L, 1);
         }
-        finally
-        {
-            wLua.L = null;
-            lua.Close();
-        }
-    }
-
-    static (CoolDownComponet, UISprite) NewCoolDown(int index, float max, float left)
-    {
-        EngineLoop.Reset();
-        ECGameInst.Instance.TimeMgr.SetCoolDownData(index, max, left);
-        GameObject go = NewSprite("skill");
-        CoolDownComponet cd = go.AddComponent<CoolDownComponet>();
-        cd.isCD = true;
-        cd.CDIndex = index;
-        return (cd, go.GetComponent<UISprite>());
     }
 
     static void Frames(int n)
@@ -72,38 +54,30 @@ public class UiTests
     }
 
     [Fact]
-    public void CoolDown_FillsRadiallyFromItsData_AsFramesPass()
+    public void CoolDown_Fraction_StartMiddleEnd()
     {
-        var (cd, sprite) = NewCoolDown(7, 1f, 1f);
+        // A radial fill of 1 - left/max as the time manager's frames use the time up: empty at the
+        // start, half way in the middle; once the time is used up the sprite stays full and the gray
+        // mask goes back to white.
+        EngineLoop.Reset();
+        ECGameInst.Instance.TimeMgr.SetCoolDownData(8, 2f, 2f);
+        UISprite sprite = NewSprite("skill").GetComponent<UISprite>();
+        CoolDownComponet cd = sprite.gameObject.AddComponent<CoolDownComponet>();
+        cd.isCD = true;
+        cd.CDIndex = 8;
+        UISprite graySprite = NewSprite("gray").GetComponent<UISprite>();
+        cd.GraySprite = graySprite;
         Frames(1);
         Assert.Equal(UIBasicSprite.Type.Filled, sprite.type);
         Assert.Equal(UIBasicSprite.FillDirection.Radial360, sprite.fillDirection);
-        float first = sprite.fillAmount;
-        Frames(14);
-        Assert.True(sprite.fillAmount > first);
-        Assert.InRange(sprite.fillAmount, 0.4f, 0.6f);
-    }
-
-    [Fact]
-    public void CoolDown_Fraction_StartMiddleEnd()
-    {
-        // Forward fill is 1 - left/max: empty at the start, half way in the middle; once the time
-        // is used up the sprite stays full and the gray mask goes back to white.
-        var (cd, sprite) = NewCoolDown(8, 2f, 2f);
-        GameObject gray = NewSprite("gray");
-        UISprite graySprite = gray.GetComponent<UISprite>();
-        cd.GraySprite = graySprite;
-        EngineLoop.Step();
         Assert.Equal(0f, sprite.fillAmount, 3);
         Assert.NotEqual(Color.white, graySprite.color);
 
-        ECGameInst.Instance.TimeMgr.SetCoolDownData(8, 2f, 1f);
-        EngineLoop.Step();
+        Frames(30);   // 1 s of the 2
         Assert.Equal(0.5f, sprite.fillAmount, 3);
 
-        ECGameInst.Instance.TimeMgr.SetCoolDownData(8, 2f, 0f);
-        EngineLoop.Step();
-        Assert.Equal(0.5f, sprite.fillAmount, 3);
+        Frames(31);
+        Assert.InRange(sprite.fillAmount, 0.95f, 1f);
         Assert.Equal(Color.white, graySprite.color);
     }
 
