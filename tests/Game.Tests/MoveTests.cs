@@ -161,6 +161,40 @@ public class MoveTests
     }
 
     [Fact]
+    public void JoystickView_DragMovesHostAlongCamera_ReleaseStops()
+    {
+        ECObjectComponent obj = NewObject(Vector3.zero);
+        wLua.L = new LuaInterface.LuaState();
+        wLua.L.DoString("function OnJoystickPress(pressed) end");
+        new GameObject("Main Camera").AddComponent<Camera>();   // looks along +z
+        UICamera.currentCamera = new GameObject("UI Camera").AddComponent<Camera>();
+        // The shipped view (the build copies src/Resources beside the program), named as the
+        // behavior looks it up.
+        Resources.Root = System.IO.Path.Combine(System.AppContext.BaseDirectory, "Resources");
+        GameObject stick = (GameObject)Object.Instantiate(Resources.Load("ui/prefab/panel_joystick"));
+        stick.name = "panel_joystick";
+        obj.AddHPJoystickMoveBehavior(false, BehaviorSubType.None, 0f, FlyUpDown.None, 3f, false, null, 0f, 0f, 0f, 0f);
+        EngineLoop.Run(5);
+        Assert.Equal(Vector3.zero, obj.transform.position);
+
+        // Press, then drag upward on the screen: the host walks forward, the way the camera looks.
+        UICamera.lastEventPosition = new Vector2(400, 300);
+        UICamera.Notify(stick, "OnPress", true);
+        UICamera.lastEventPosition = new Vector2(400, 360);
+        UICamera.Notify(stick, "OnDrag", new Vector2(0, 60));
+        EngineLoop.Run(30);
+        Assert.Equal(0f, obj.transform.position.x, 3);
+        Assert.InRange(obj.transform.position.z, 2.5f, 3.5f);
+
+        UICamera.Notify(stick, "OnPress", false);
+        Vector3 stopped = obj.transform.position;
+        EngineLoop.Run(10);
+        Assert.Equal(stopped, obj.transform.position);
+        wLua.L.Close();
+        wLua.L = null;
+    }
+
+    [Fact]
     public void Camera_FollowsHost_ZoomClampedToMinMax()
     {
         EngineLoop.Reset();
