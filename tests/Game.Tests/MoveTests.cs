@@ -164,8 +164,9 @@ public class MoveTests
     public void JoystickView_DragMovesHostAlongCamera_ReleaseStops()
     {
         ECObjectComponent obj = NewObject(Vector3.zero);
-        wLua.L = new LuaInterface.LuaState();
-        wLua.L.DoString("function OnJoystickPress(pressed) end");
+        using TestLua lua = new TestLua(LuaGenerated.LuaUICamera.Initialize);
+        Assert.True(lua.State.Preload());
+        lua.Run("function OnJoystickPress(pressed) end");
         new GameObject("Main Camera").AddComponent<Camera>();   // looks along +z
         UICamera.currentCamera = new GameObject("UI Camera").AddComponent<Camera>();
         // The shipped view (the build copies src/Resources beside the program), named as the
@@ -177,11 +178,13 @@ public class MoveTests
         EngineLoop.Run(5);
         Assert.Equal(Vector3.zero, obj.transform.position);
 
-        // Press, then drag upward on the screen: the host walks forward, the way the camera looks.
+        // Press, then drag upward on the screen (the drag sent from Lua): the host walks forward,
+        // the way the camera looks.
         UICamera.lastEventPosition = new Vector2(400, 300);
         UICamera.Notify(stick, "OnPress", true);
         UICamera.lastEventPosition = new Vector2(400, 360);
-        UICamera.Notify(stick, "OnDrag", new Vector2(0, 60));
+        lua.SetGlobal("stick", stick);
+        lua.Run("UICamera.Notify(stick, 'OnDrag', Vector2.New(0, 60))");
         EngineLoop.Run(30);
         Assert.Equal(0f, obj.transform.position.x, 3);
         Assert.InRange(obj.transform.position.z, 2.5f, 3.5f);
@@ -190,8 +193,6 @@ public class MoveTests
         Vector3 stopped = obj.transform.position;
         EngineLoop.Run(10);
         Assert.Equal(stopped, obj.transform.position);
-        wLua.L.Close();
-        wLua.L = null;
     }
 
     [Fact]

@@ -34,6 +34,7 @@ public class UpdateTests : IDisposable
     public void Dispose()
     {
         foreach (var s in m_servers) s.Dispose();
+        Resources.Root = Path.Combine(AppContext.BaseDirectory, "Resources");
         try { Directory.Delete(m_dir, true); } catch (IOException) { }
     }
 
