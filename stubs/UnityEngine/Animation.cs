@@ -57,10 +57,7 @@ namespace UnityEngine
         public void RemoveMixingTransform(Transform mix) { }
     }
 
-    public class TrackedReference
-    {
-        public static implicit operator bool(TrackedReference exists) { return exists is object; }
-    }
+    public class TrackedReference { }
 
     public class Animation : Behaviour, IEnumerable
     {
@@ -145,31 +142,15 @@ namespace UnityEngine
     {
         public float time { get; set; }
         public float value { get; set; }
-        public float inTangent { get; set; }
-        public float outTangent { get; set; }
-        public int tangentMode { get; set; }
         public Keyframe(float time, float value) : this() { this.time = time; this.value = value; }
-        public Keyframe(float time, float value, float inTangent, float outTangent) : this() { this.time = time; this.value = value; this.inTangent = inTangent; this.outTangent = outTangent; }
     }
 
     public class AnimationCurve
     {
         readonly List<Keyframe> m_keys = new List<Keyframe>();
         public AnimationCurve(params Keyframe[] keys) { if (keys != null) m_keys.AddRange(keys); m_keys.Sort((a, b) => a.time.CompareTo(b.time)); }
-        public Keyframe[] keys { get { return m_keys.ToArray(); } set { m_keys.Clear(); if (value != null) m_keys.AddRange(value); } }
         public int length { get { return m_keys.Count; } }
         public Keyframe this[int index] { get { return m_keys[index]; } }
-        public WrapMode preWrapMode { get; set; }
-        public WrapMode postWrapMode { get; set; }
-        public int AddKey(float time, float value) { return AddKey(new Keyframe(time, value)); }
-        public int AddKey(Keyframe key)
-        {
-            int i = m_keys.FindIndex(k => k.time > key.time);
-            if (i < 0) i = m_keys.Count;
-            m_keys.Insert(i, key);
-            return i;
-        }
-        public void RemoveKey(int index) { m_keys.RemoveAt(index); }
         // Linear between keys (tangents are not used by the stand-in).
         public float Evaluate(float time)
         {
@@ -186,8 +167,6 @@ namespace UnityEngine
             }
             return m_keys[m_keys.Count - 1].value;
         }
-        public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd) { return new AnimationCurve(new Keyframe(timeStart, valueStart), new Keyframe(timeEnd, valueEnd)); }
-        public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd) { return Linear(timeStart, valueStart, timeEnd, valueEnd); }
     }
 
     public class AnimationEvent
@@ -199,10 +178,6 @@ namespace UnityEngine
         public string functionName { get; set; }
         public float time { get; set; }
         public SendMessageOptions messageOptions { get; set; }
-        public bool isFiredByLegacy { get; set; }
-        public bool isFiredByAnimator { get; set; }
         public AnimationState animationState { get; set; }
-        public AnimatorStateInfo animatorStateInfo { get; set; }
-        public AnimatorClipInfo animatorClipInfo { get; set; }
     }
 }

@@ -17,57 +17,22 @@ namespace UnityEngine
         LeftToes, RightToes, LeftEye, RightEye, Jaw, LastBone = 55
     }
 
-    public class RuntimeAnimatorController : Object
-    {
-        public AnimationClip[] animationClips { get; set; } = new AnimationClip[0];
-    }
-
-    public class AnimatorOverrideController : RuntimeAnimatorController
-    {
-        readonly Dictionary<string, AnimationClip> m_clips = new Dictionary<string, AnimationClip>();
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-        public AnimationClip this[string name] { get { AnimationClip c; m_clips.TryGetValue(name, out c); return c; } set { m_clips[name] = value; } }
-    }
+    public class RuntimeAnimatorController : Object { }
 
     public class Avatar : Object
     {
-        public bool isValid { get; set; } = true;
         public bool isHuman { get; set; }
     }
 
-    public struct MatchTargetWeightMask
-    {
-        public Vector3 positionXYZWeight { get; set; }
-        public float rotationWeight { get; set; }
-        public MatchTargetWeightMask(Vector3 positionXYZWeight, float rotationWeight) : this() { this.positionXYZWeight = positionXYZWeight; this.rotationWeight = rotationWeight; }
-    }
+    public struct MatchTargetWeightMask { }
 
     public struct AnimatorStateInfo
     {
-        internal string m_name;
         public int fullPathHash { get; set; }
-        public int nameHash { get { return fullPathHash; } }
-        public int shortNameHash { get; set; }
         public float normalizedTime { get; set; }
-        public float length { get; set; }
-        public float speed { get; set; }
-        public float speedMultiplier { get; set; }
-        public int tagHash { get; set; }
-        public bool loop { get; set; }
-        public bool IsName(string name) { int h = Animator.StringToHash(name); return h == fullPathHash || h == shortNameHash; }
-        public bool IsTag(string tag) { return Animator.StringToHash(tag) == tagHash; }
     }
 
-    public struct AnimatorTransitionInfo
-    {
-        public int fullPathHash { get; set; }
-        public int nameHash { get; set; }
-        public int userNameHash { get; set; }
-        public float normalizedTime { get; set; }
-        public bool anyState { get; set; }
-        public bool IsName(string name) { return Animator.StringToHash(name) == nameHash; }
-        public bool IsUserName(string name) { return Animator.StringToHash(name) == userNameHash; }
-    }
+    public struct AnimatorTransitionInfo { }
 
     public struct AnimatorClipInfo
     {
@@ -204,7 +169,7 @@ namespace UnityEngine
         public void Play(int stateNameHash, int layer = -1, float normalizedTime = float.NegativeInfinity)
         {
             int l = layer < 0 ? 0 : layer;
-            AnimatorStateInfo s = new AnimatorStateInfo { fullPathHash = stateNameHash, shortNameHash = stateNameHash, speed = 1f, speedMultiplier = 1f };
+            AnimatorStateInfo s = new AnimatorStateInfo { fullPathHash = stateNameHash };
             s.normalizedTime = float.IsNegativeInfinity(normalizedTime) ? 0f : normalizedTime;
             m_states[l] = s;
         }

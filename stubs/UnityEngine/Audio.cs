@@ -7,7 +7,6 @@ namespace UnityEngine
     public enum AudioRolloffMode { Logarithmic = 0, Linear = 1, Custom = 2 }
     public enum AudioVelocityUpdateMode { Auto = 0, Fixed = 1, Dynamic = 2 }
     public enum FFTWindow { Rectangular = 0, Triangle = 1, Hamming = 2, Hanning = 3, Blackman = 4, BlackmanHarris = 5 }
-    public enum AudioDataLoadState { Unloaded = 0, Loading = 1, Loaded = 2, Failed = 3 }
 
     public class AudioClip : Object
     {
@@ -16,9 +15,6 @@ namespace UnityEngine
         public int channels { get; set; } = 1;
         public int frequency { get; set; } = 44100;
         public bool isReadyToPlay { get { return true; } }
-        public AudioDataLoadState loadState { get { return AudioDataLoadState.Loaded; } }
-        public bool LoadAudioData() { return true; }
-        public bool UnloadAudioData() { return true; }
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream) { return new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency }; }
         float[] m_data;
         float[] Data { get { if (m_data == null || m_data.Length != samples * channels) m_data = new float[samples * channels]; return m_data; } }
@@ -43,24 +39,17 @@ namespace UnityEngine
     public static class Microphone
     {
         static readonly System.Collections.Generic.Dictionary<string, int> s_positions = new System.Collections.Generic.Dictionary<string, int>();
-        public static string[] devices { get { return new string[0]; } }
         public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency)
         {
             s_positions[deviceName ?? ""] = 0;
             return AudioClip.Create("Microphone", lengthSec * frequency, 1, frequency, false);
         }
         public static void End(string deviceName) { s_positions.Remove(deviceName ?? ""); }
-        public static bool IsRecording(string deviceName) { return s_positions.ContainsKey(deviceName ?? ""); }
         public static int GetPosition(string deviceName) { int p; s_positions.TryGetValue(deviceName ?? "", out p); return p; }
         public static void SetPosition(string deviceName, int position) { s_positions[deviceName ?? ""] = position; }
-        public static void GetDeviceCaps(string deviceName, out int minFreq, out int maxFreq) { minFreq = 0; maxFreq = 0; }
     }
 
-    public class AudioListener : Behaviour
-    {
-        public static float volume { get; set; } = 1f;
-        public static bool pause { get; set; }
-    }
+    public class AudioListener : Behaviour { }
 
     public class AudioSource : Behaviour
     {
@@ -79,13 +68,10 @@ namespace UnityEngine
         public bool ignoreListenerVolume { get; set; }
         public bool ignoreListenerPause { get; set; }
         public bool bypassEffects { get; set; }
-        public bool bypassListenerEffects { get; set; }
-        public bool bypassReverbZones { get; set; }
         public int priority { get; set; } = 128;
         public float dopplerLevel { get; set; } = 1f;
         public float spread { get; set; }
         public float spatialBlend { get; set; }
-        public float panStereo { get; set; }
         public float minDistance { get; set; } = 1f;
         public float maxDistance { get; set; } = 500f;
         public AudioRolloffMode rolloffMode { get; set; }
@@ -93,7 +79,6 @@ namespace UnityEngine
         public bool isPlaying { get { return m_playing; } }
 
         public void Play() { m_playing = clip != null; time = 0f; }
-        public void Play(ulong delay) { Play(); }
         public void PlayDelayed(float delay) { Play(); }
         public void PlayScheduled(double time) { Play(); }
         public void SetScheduledStartTime(double time) { }
@@ -101,7 +86,6 @@ namespace UnityEngine
         public void PlayOneShot(AudioClip clip, float volumeScale = 1f) { }
         public void Stop() { m_playing = false; }
         public void Pause() { m_playing = false; }
-        public void UnPause() { m_playing = clip != null; }
         public void GetOutputData(float[] samples, int channel) { System.Array.Clear(samples, 0, samples.Length); }
         public void GetSpectrumData(float[] samples, int channel, FFTWindow window) { System.Array.Clear(samples, 0, samples.Length); }
     }
@@ -114,26 +98,14 @@ namespace UnityEngine.Audio
         public AudioMixer audioMixer { get; internal set; }
     }
 
-    public class AudioMixerSnapshot : Object
-    {
-        public AudioMixer audioMixer { get; internal set; }
-        public void TransitionTo(float timeToReach) { }
-    }
-
     public class AudioMixer : Object
     {
-        readonly Dictionary<string, float> m_floats = new Dictionary<string, float>();
         readonly List<AudioMixerGroup> m_groups = new List<AudioMixerGroup>();
-        public AudioMixerGroup outputAudioMixerGroup { get; set; }
         public AudioMixerGroup[] FindMatchingGroups(string subPath)
         {
             List<AudioMixerGroup> r = m_groups.FindAll(g => g.name.Contains(subPath ?? ""));
             if (r.Count == 0 && !string.IsNullOrEmpty(subPath)) { AudioMixerGroup g = new AudioMixerGroup { name = subPath, audioMixer = this }; m_groups.Add(g); r.Add(g); }
             return r.ToArray();
         }
-        public AudioMixerSnapshot FindSnapshot(string name) { return new AudioMixerSnapshot { name = name, audioMixer = this }; }
-        public bool SetFloat(string name, float value) { m_floats[name] = value; return true; }
-        public bool GetFloat(string name, out float value) { return m_floats.TryGetValue(name, out value); }
-        public bool ClearFloat(string name) { return m_floats.Remove(name); }
     }
 }

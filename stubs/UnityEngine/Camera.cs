@@ -25,7 +25,6 @@ namespace UnityEngine
         public static Camera main { get { return s_cameras.Find(c => Live(c) && c.gameObject.tag == "MainCamera"); } }
         public static Camera current { get; internal set; }
         public static Camera[] allCameras { get { s_cameras.RemoveAll(c => c == null); return s_cameras.FindAll(Live).ToArray(); } }
-        public static int allCamerasCount { get { return allCameras.Length; } }
 
         public float fieldOfView { get; set; } = 60f;
         public float nearClipPlane { get; set; } = 0.3f;
@@ -42,8 +41,6 @@ namespace UnityEngine
         public RenderingPath actualRenderingPath { get { return renderingPath == RenderingPath.UsePlayerSettings ? RenderingPath.Forward : renderingPath; } }
         public TransparencySortMode transparencySortMode { get; set; }
         public bool hdr { get; set; }
-        public bool allowHDR { get { return hdr; } set { hdr = value; } }
-        public bool allowMSAA { get; set; } = true;
         public bool useOcclusionCulling { get; set; } = true;
         public float[] layerCullDistances { get; set; } = new float[32];
         public bool layerCullSpherical { get; set; }
@@ -53,7 +50,6 @@ namespace UnityEngine
         public RenderTexture targetTexture { get; set; }
         public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
         public Vector3 velocity { get { return Vector3.zero; } }
-        public int commandBufferCount { get { int n = 0; foreach (var l in m_buffers.Values) n += l.Count; return n; } }
 
         public int pixelWidth { get { return (int)(TargetWidth * rect.width); } }
         public int pixelHeight { get { return (int)(TargetHeight * rect.height); } }
@@ -190,10 +186,8 @@ namespace UnityEngine
         }
         const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         public void RenderWithShader(Shader shader, string replacementTag) { }
-        public void SetReplacementShader(Shader shader, string replacementTag) { }
         public void ResetReplacementShader() { }
         public bool RenderToCubemap(Cubemap cubemap, int faceMask = 63) { return false; }
-        public bool RenderToCubemap(RenderTexture cubemap, int faceMask = 63) { return false; }
         public void CopyFrom(Camera other)
         {
             fieldOfView = other.fieldOfView; nearClipPlane = other.nearClipPlane; farClipPlane = other.farClipPlane;
@@ -211,7 +205,6 @@ namespace UnityEngine
         }
         public void RemoveCommandBuffer(CameraEvent evt, CommandBuffer buffer) { List<CommandBuffer> l; if (m_buffers.TryGetValue(evt, out l)) l.Remove(buffer); }
         public void RemoveCommandBuffers(CameraEvent evt) { m_buffers.Remove(evt); }
-        public void RemoveAllCommandBuffers() { m_buffers.Clear(); }
         public CommandBuffer[] GetCommandBuffers(CameraEvent evt) { List<CommandBuffer> l; return m_buffers.TryGetValue(evt, out l) ? l.ToArray() : new CommandBuffer[0]; }
     }
 
@@ -225,10 +218,5 @@ namespace UnityEngine
         public float brightness { get; set; } = 1f;
         public float fadeSpeed { get; set; } = 3f;
         public Color color { get; set; } = Color.white;
-    }
-
-    public class Skybox : Behaviour
-    {
-        public Material material { get; set; }
     }
 }

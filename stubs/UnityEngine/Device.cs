@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine (engine not rebuilt): Handheld, Android Java bridge and Ping; no device, no Java VM.
+// Stand-in for UnityEngine (engine not rebuilt): Handheld and the Android Java bridge; no device, no Java VM.
 using System;
 
 namespace UnityEngine
@@ -10,10 +10,6 @@ namespace UnityEngine
     {
         // No movie player: reports that nothing was played.
         public static bool PlayFullScreenMovie(string path, Color bgColor = default(Color), FullScreenMovieControlMode controlMode = FullScreenMovieControlMode.Full, FullScreenMovieScalingMode scalingMode = FullScreenMovieScalingMode.AspectFit) { return false; }
-        public static void Vibrate() { }
-        public static void SetActivityIndicatorStyle(int style) { }
-        public static void StartActivityIndicator() { }
-        public static void StopActivityIndicator() { }
     }
 
     // There is no Java VM: calls do nothing and return default(T), except that string results are "", and Java object
@@ -58,33 +54,12 @@ namespace UnityEngine
         public void Call(string methodName, params object[] args) { }
         public T Call<T>(string methodName, params object[] args) { return Answer<T>(methodName); }
         public void CallStatic(string methodName, params object[] args) { }
-        public T CallStatic<T>(string methodName, params object[] args) { return Default<T>(methodName); }
-        public T Get<T>(string fieldName) { return Default<T>(fieldName); }
-        public void Set<T>(string fieldName, T val) { }
         public T GetStatic<T>(string fieldName) { return Default<T>(fieldName); }
-        public void SetStatic<T>(string fieldName, T val) { }
-        public IntPtr GetRawObject() { return IntPtr.Zero; }
-        public IntPtr GetRawClass() { return IntPtr.Zero; }
         public void Dispose() { }
     }
 
     public class AndroidJavaClass : AndroidJavaObject
     {
         public AndroidJavaClass(string className) : base(className) { }
-    }
-
-    public class AndroidJavaProxy
-    {
-        public AndroidJavaProxy(string javaInterface) { this.javaInterface = javaInterface; }
-        public string javaInterface { get; private set; }
-    }
-
-    public sealed class Ping
-    {
-        public Ping(string address) { ip = address; }
-        public string ip { get; private set; }
-        public bool isDone { get { return true; } }
-        public int time { get { return -1; } }
-        public void DestroyPing() { }
     }
 }

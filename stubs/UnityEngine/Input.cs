@@ -4,7 +4,6 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
     public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
-    public enum TouchType { Direct = 0, Indirect = 1, Stylus = 2 }
     public enum DeviceOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, FaceUp = 5, FaceDown = 6 }
     public enum IMECompositionMode { Auto = 0, On = 1, Off = 2 }
 
@@ -12,18 +11,10 @@ namespace UnityEngine
     {
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 rawPosition { get; set; }
         public Vector2 deltaPosition { get; set; }
         public float deltaTime { get; set; }
         public int tapCount { get; set; }
         public TouchPhase phase { get; set; }
-        public float pressure { get; set; }
-        public float maximumPossiblePressure { get; set; }
-        public TouchType type { get; set; }
-        public float altitudeAngle { get; set; }
-        public float azimuthAngle { get; set; }
-        public float radius { get; set; }
-        public float radiusVariance { get; set; }
     }
 
     public struct AccelerationEvent
@@ -32,26 +23,9 @@ namespace UnityEngine
         public float deltaTime { get; set; }
     }
 
-    public class Gyroscope
-    {
-        public bool enabled { get; set; }
-        public Quaternion attitude { get; set; } = Quaternion.identity;
-        public Vector3 gravity { get; set; }
-        public Vector3 rotationRate { get; set; }
-        public Vector3 rotationRateUnbiased { get; set; }
-        public Vector3 userAcceleration { get; set; }
-        public float updateInterval { get; set; } = 0.1f;
-    }
+    public class Gyroscope { }
 
-    public class Compass
-    {
-        public bool enabled { get; set; }
-        public float magneticHeading { get; set; }
-        public float trueHeading { get; set; }
-        public float headingAccuracy { get; set; }
-        public Vector3 rawVector { get; set; }
-        public double timestamp { get; set; }
-    }
+    public class Compass { }
 
     public static class Input
     {

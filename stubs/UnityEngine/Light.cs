@@ -61,13 +61,7 @@ namespace UnityEngine
         public Texture2D lightmapDir { get; set; }
     }
 
-    public class LightProbes : Object
-    {
-        public SphericalHarmonicsL2[] bakedProbes { get; set; } = new SphericalHarmonicsL2[0];
-        public Vector3[] positions { get; set; } = new Vector3[0];
-        public int count { get { return positions.Length; } }
-        public int cellCount { get { return 0; } }
-    }
+    public class LightProbes : Object { }
 
     public static class LightmapSettings
     {
@@ -112,7 +106,6 @@ namespace UnityEngine
         public static int maxBakedCubemapResolution { get { return 2048; } }
         public static bool BlendCubemap(Texture src, Texture dst, float blend, RenderTexture target) { return false; }
 
-        public ReflectionProbeType type { get; set; }
         public bool hdr { get; set; } = true;
         public Vector3 size { get; set; } = new Vector3(10f, 10f, 10f);
         public Vector3 center { get; set; }

@@ -91,11 +91,6 @@ namespace UnityEngine
 
     public class ComputeBuffer : System.IDisposable
     {
-        public int count { get; private set; }
-        public int stride { get; private set; }
-        public ComputeBuffer(int count, int stride) { this.count = count; this.stride = stride; }
-        public void SetData(System.Array data) { }
-        public void Release() { }
         public void Dispose() { }
     }
 
@@ -110,7 +105,6 @@ namespace UnityEngine
 
         public Material(Shader shader) { this.shader = shader; }
         public Material(Material source) { CopyPropertiesFromMaterial(source); shader = source.shader; name = source.name; }
-        public Material(string contents) { shader = Shader.Find(contents); }
 
         public Shader shader { get; set; }
         public int passCount { get { return 1; } }
@@ -118,7 +112,6 @@ namespace UnityEngine
         public string[] shaderKeywords { get { return m_keywords.ToArray(); } set { m_keywords.Clear(); if (value != null) m_keywords.AddRange(value); } }
         public void EnableKeyword(string keyword) { if (!m_keywords.Contains(keyword)) m_keywords.Add(keyword); }
         public void DisableKeyword(string keyword) { m_keywords.Remove(keyword); }
-        public bool IsKeywordEnabled(string keyword) { return m_keywords.Contains(keyword); }
 
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
@@ -127,39 +120,25 @@ namespace UnityEngine
 
         T Get<T>(int id) { object v; return m_values.TryGetValue(id, out v) && v is T ? (T)v : default(T); }
         public bool HasProperty(string propertyName) { return m_values.ContainsKey(Shader.PropertyToID(propertyName)); }
-        public bool HasProperty(int nameID) { return m_values.ContainsKey(nameID); }
         public void SetFloat(string name, float value) { m_values[Shader.PropertyToID(name)] = value; }
-        public void SetFloat(int nameID, float value) { m_values[nameID] = value; }
         public float GetFloat(string name) { return Get<float>(Shader.PropertyToID(name)); }
-        public float GetFloat(int nameID) { return Get<float>(nameID); }
         public void SetInt(string name, int value) { SetFloat(name, value); }
-        public void SetInt(int nameID, int value) { SetFloat(nameID, value); }
         public int GetInt(string name) { return (int)GetFloat(name); }
-        public int GetInt(int nameID) { return (int)GetFloat(nameID); }
         public void SetColor(string name, Color value) { m_values[Shader.PropertyToID(name)] = value; }
-        public void SetColor(int nameID, Color value) { m_values[nameID] = value; }
         public Color GetColor(string name) { return GetColor(Shader.PropertyToID(name)); }
         public Color GetColor(int nameID) { object v; if (!m_values.TryGetValue(nameID, out v)) return default(Color); if (v is Vector4) { Vector4 x = (Vector4)v; return new Color(x.x, x.y, x.z, x.w); } return v is Color ? (Color)v : default(Color); }
         public void SetVector(string name, Vector4 value) { m_values[Shader.PropertyToID(name)] = value; }
-        public void SetVector(int nameID, Vector4 value) { m_values[nameID] = value; }
         public Vector4 GetVector(string name) { return GetVector(Shader.PropertyToID(name)); }
         public Vector4 GetVector(int nameID) { object v; if (!m_values.TryGetValue(nameID, out v)) return default(Vector4); if (v is Color) { Color c = (Color)v; return new Vector4(c.r, c.g, c.b, c.a); } return v is Vector4 ? (Vector4)v : default(Vector4); }
         public void SetMatrix(string name, Matrix4x4 value) { m_values[Shader.PropertyToID(name)] = value; }
-        public void SetMatrix(int nameID, Matrix4x4 value) { m_values[nameID] = value; }
         public Matrix4x4 GetMatrix(string name) { return Get<Matrix4x4>(Shader.PropertyToID(name)); }
-        public Matrix4x4 GetMatrix(int nameID) { return Get<Matrix4x4>(nameID); }
         public void SetTexture(string name, Texture value) { m_values[Shader.PropertyToID(name)] = value; }
-        public void SetTexture(int nameID, Texture value) { m_values[nameID] = value; }
         public Texture GetTexture(string name) { return Get<Texture>(Shader.PropertyToID(name)); }
-        public Texture GetTexture(int nameID) { return Get<Texture>(nameID); }
-        public void SetFloatArray(string name, float[] values) { m_values[Shader.PropertyToID(name)] = values; }
-        public void SetVectorArray(string name, Vector4[] values) { m_values[Shader.PropertyToID(name)] = values; }
         public void SetBuffer(string name, ComputeBuffer value) { m_values[Shader.PropertyToID(name)] = value; }
         public void SetTextureOffset(string name, Vector2 value) { m_offsets[Shader.PropertyToID(name)] = value; }
         public Vector2 GetTextureOffset(string name) { Vector2 v; m_offsets.TryGetValue(Shader.PropertyToID(name), out v); return v; }
         public void SetTextureScale(string name, Vector2 value) { m_scales[Shader.PropertyToID(name)] = value; }
         public Vector2 GetTextureScale(string name) { Vector2 v; return m_scales.TryGetValue(Shader.PropertyToID(name), out v) ? v : new Vector2(1f, 1f); }
-        public void SetOverrideTag(string tag, string val) { m_tags[tag] = val; }
         public string GetTag(string tag, bool searchFallbacks, string defaultValue = "") { string v; return m_tags.TryGetValue(tag, out v) ? v : defaultValue; }
         public bool SetPass(int pass) { return true; }
         public void CopyPropertiesFromMaterial(Material mat)

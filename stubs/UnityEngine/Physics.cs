@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine (engine not rebuilt): ray queries test real rays against box, sphere, capsule, mesh and terrain colliders
+// Stand-in for UnityEngine (engine not rebuilt): ray queries test real rays against box and mesh colliders
 // (sweeps use the ray, overlaps find nothing); colliders and rigidbodies keep their values; nothing is simulated.
 using System.Collections.Generic;
 
@@ -9,7 +9,6 @@ namespace UnityEngine
     public enum RigidbodyInterpolation { None = 0, Interpolate = 1, Extrapolate = 2 }
     public enum CollisionDetectionMode { Discrete = 0, Continuous = 1, ContinuousDynamic = 2 }
     public enum RigidbodyConstraints { None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64, FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126 }
-    public enum PhysicMaterialCombine { Average = 0, Minimum = 2, Multiply = 1, Maximum = 3 }
 
     public struct Ray
     {
@@ -49,9 +48,6 @@ namespace UnityEngine
         public int value { get; set; }
         public static implicit operator int(LayerMask mask) { return mask.value; }
         public static implicit operator LayerMask(int intVal) { LayerMask m = new LayerMask(); m.value = intVal; return m; }
-        // The host may name the project's layers before the code asks for them.
-        public static void SetLayerName(int layer, string name) { s_names[layer] = name; }
-        public static string LayerToName(int layer) { return layer >= 0 && layer < 32 ? (s_names[layer] ?? "") : ""; }
         public static int NameToLayer(string layerName) { for (int i = 0; i < 32; i++) if (s_names[i] == layerName) return i; return -1; }
         public static int GetMask(params string[] layerNames)
         {
@@ -64,12 +60,6 @@ namespace UnityEngine
     public class PhysicMaterial : Object
     {
         public PhysicMaterial() { }
-        public PhysicMaterial(string name) { this.name = name; }
-        public float dynamicFriction { get; set; }
-        public float staticFriction { get; set; }
-        public float bounciness { get; set; }
-        public PhysicMaterialCombine frictionCombine { get; set; }
-        public PhysicMaterialCombine bounceCombine { get; set; }
     }
 
     public class Collider : Component
@@ -101,40 +91,6 @@ namespace UnityEngine
             hit.normal = normal.normalized;
             return true;
         }
-
-        // Ray against the segment a-b swept by a sphere of radius r (a == b: a sphere).
-        internal static bool RayCapsule(Ray ray, Vector3 a, Vector3 b, float r, ref RaycastHit hit)
-        {
-            Vector3 o = ray.origin, d = ray.direction, ba = b - a, oa = o - a;
-            float baba = Vector3.Dot(ba, ba), bard = Vector3.Dot(ba, d), baoa = Vector3.Dot(ba, oa);
-            float t = -1f;
-            float A = baba - bard * bard;
-            if (A > 1E-8f)
-            {
-                float B = baba * Vector3.Dot(d, oa) - baoa * bard, C = baba * Vector3.Dot(oa, oa) - baoa * baoa - r * r * baba;
-                float h = B * B - A * C;
-                if (h < 0f) return false;
-                float tc = (-B - Mathf.Sqrt(h)) / A, y = baoa + tc * bard;
-                if (y > 0f && y < baba) t = tc;
-            }
-            if (t < 0f)
-            {
-                foreach (Vector3 c in new[] { a, b })
-                {
-                    Vector3 oc = o - c;
-                    float B = Vector3.Dot(d, oc), h = B * B - (Vector3.Dot(oc, oc) - r * r);
-                    if (h < 0f) continue;
-                    float ts = -B - Mathf.Sqrt(h);
-                    if (ts >= 0f && (t < 0f || ts < t)) t = ts;
-                }
-            }
-            if (t < 0f) return false;
-            Vector3 p = ray.GetPoint(t);
-            float k = baba > 0f ? Mathf.Clamp01(Vector3.Dot(p - a, ba) / baba) : 0f;
-            return Hit(ray, t, p - (a + ba * k), ref hit);
-        }
-
-        internal static float MaxAbs(Vector3 v) { return Mathf.Max(Mathf.Abs(v.x), Mathf.Max(Mathf.Abs(v.y), Mathf.Abs(v.z))); }
     }
 
     public class BoxCollider : Collider
@@ -165,40 +121,9 @@ namespace UnityEngine
         }
     }
 
-    public class SphereCollider : Collider
-    {
-        public Vector3 center { get; set; }
-        public float radius { get; set; } = 0.5f;
-
-        internal override bool Intersect(Ray ray, ref RaycastHit hit)
-        {
-            Vector3 c = transform.TransformPoint(center);
-            return RayCapsule(ray, c, c, radius * MaxAbs(transform.lossyScale), ref hit);
-        }
-    }
-
-    public class CapsuleCollider : Collider
-    {
-        public Vector3 center { get; set; }
-        public float radius { get; set; } = 0.5f;
-        public float height { get; set; } = 2f;
-        public int direction { get; set; } = 1;
-
-        internal override bool Intersect(Ray ray, ref RaycastHit hit)
-        {
-            Vector3 s = transform.lossyScale, axis = Vector3.zero;
-            axis[direction] = 1f;
-            float r = radius * Mathf.Max(Mathf.Abs(s[(direction + 1) % 3]), Mathf.Abs(s[(direction + 2) % 3]));
-            float half = Mathf.Max(0f, height * 0.5f * Mathf.Abs(s[direction]) - r);
-            Vector3 c = transform.TransformPoint(center), dir = transform.TransformDirection(axis) * half;
-            return RayCapsule(ray, c - dir, c + dir, r, ref hit);
-        }
-    }
-
     public class MeshCollider : Collider
     {
         public Mesh sharedMesh { get; set; }
-        public bool convex { get; set; }
 
         // Both faces of every triangle of sharedMesh (else the MeshFilter's mesh, which Unity assigns on adding), in world space
         // (Moller-Trumbore); textureCoord from the mesh uv.
@@ -235,41 +160,9 @@ namespace UnityEngine
         }
     }
 
-    // The terrain is flat (see TerrainData): the horizontal plane at the object's height, over terrainData.size if it has one.
-    public class TerrainCollider : Collider
-    {
-        public TerrainData terrainData { get; set; }
+    public class Collider2D : Behaviour { }
 
-        internal override bool Intersect(Ray ray, ref RaycastHit hit)
-        {
-            Vector3 p = transform.position;
-            float dy = ray.direction.y;
-            if (Mathf.Abs(dy) < 1E-12f) return false;
-            float t = (p.y - ray.origin.y) / dy;
-            Vector3 q = ray.GetPoint(t);
-            if (terrainData != null && (q.x < p.x || q.z < p.z || q.x > p.x + terrainData.size.x || q.z > p.z + terrainData.size.z)) return false;
-            return Hit(ray, t, Vector3.up, ref hit);
-        }
-    }
-
-    public class Collider2D : Behaviour
-    {
-        public bool isTrigger { get; set; }
-        public Vector2 offset { get; set; }
-    }
-
-    public class BoxCollider2D : Collider2D
-    {
-        public Vector2 size { get; set; } = Vector2.one;
-    }
-
-    public class Collision
-    {
-        public Collider collider { get; set; }
-        public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
-        public Transform transform { get { return collider != null ? collider.transform : null; } }
-        public Vector3 relativeVelocity { get; set; }
-    }
+    public class BoxCollider2D : Collider2D { }
 
     public class Rigidbody : Component
     {
@@ -331,7 +224,6 @@ namespace UnityEngine
 
     public static class Physics
     {
-        public const int IgnoreRaycastLayer = 4;
         public const int DefaultRaycastLayers = -5;
         public const int AllLayers = -1;
         const float Inf = float.PositiveInfinity;
@@ -339,7 +231,6 @@ namespace UnityEngine
         const QueryTriggerInteraction G = QueryTriggerInteraction.UseGlobal;
         static readonly HashSet<int> s_ignoredLayers = new HashSet<int>();
 
-        public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
         public static bool queriesHitTriggers { get; set; } = true;
 
         public static void IgnoreCollision(Collider collider1, Collider collider2, bool ignore = true) { }

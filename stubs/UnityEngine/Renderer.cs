@@ -7,11 +7,9 @@ namespace UnityEngine
     public enum MotionVectorGenerationMode { Camera = 0, Object = 1, ForceNoMotion = 2 }
     public enum SkinQuality { Auto = 0, Bone1 = 1, Bone2 = 2, Bone4 = 4 }
     public enum LineTextureMode { Stretch = 0, Tile = 1, DistributePerSegment = 2, RepeatPerSegment = 3 }
-    public enum LineAlignment { View = 0, Local = 1 }
     public enum ParticleSystemRenderMode { Billboard = 0, Stretch = 1, HorizontalBillboard = 2, VerticalBillboard = 3, Mesh = 4, None = 5 }
     public enum ParticleSystemSortMode { None = 0, Distance = 1, OldestInFront = 2, YoungestInFront = 3 }
     public enum ParticleSystemRenderSpace { View = 0, World = 1, Local = 2, Facing = 3 }
-    public enum ParticleSystemSimulationSpace { Local = 0, World = 1, Custom = 2 }
     public enum ParticleSystemVertexStreams
     {
         Position = 0, Normal, Tangent, Color, UV, UV2BlendAndUV3, UV2, UV3, UV4, Center, AnimBlend, Rotation, Size, Lifetime, Velocity,
@@ -64,9 +62,6 @@ namespace UnityEngine
             set { sharedMaterials = value; m_instanced = true; }
         }
         public Material material { get { Material[] m = materials; return m.Length > 0 ? m[0] : null; } set { sharedMaterial = value; m_instanced = true; } }
-        public void GetPropertyBlock(MaterialPropertyBlock dest) { dest.CopyFrom(m_block); }
-        public void SetPropertyBlock(MaterialPropertyBlock properties) { m_block = new MaterialPropertyBlock(); if (properties != null) m_block.CopyFrom(properties); }
-        MaterialPropertyBlock m_block = new MaterialPropertyBlock();
     }
 
     public class MeshRenderer : Renderer
@@ -99,14 +94,7 @@ namespace UnityEngine
         public void SetBlendShapeWeight(int index, float value) { m_weights[index] = value; }
     }
 
-    public class GradientColorKey { public Color color; public float time; public GradientColorKey() { } public GradientColorKey(Color col, float time) { color = col; this.time = time; } }
-    public class GradientAlphaKey { public float alpha; public float time; public GradientAlphaKey() { } public GradientAlphaKey(float alpha, float time) { this.alpha = alpha; this.time = time; } }
-    public class Gradient
-    {
-        public GradientColorKey[] colorKeys { get; set; } = new GradientColorKey[0];
-        public GradientAlphaKey[] alphaKeys { get; set; } = new GradientAlphaKey[0];
-        public void SetKeys(GradientColorKey[] colorKeys, GradientAlphaKey[] alphaKeys) { this.colorKeys = colorKeys; this.alphaKeys = alphaKeys; }
-    }
+    public class Gradient { }
 
     public class LineRenderer : Renderer
     {
@@ -121,11 +109,8 @@ namespace UnityEngine
         public int numCornerVertices { get; set; }
         public int numCapVertices { get; set; }
         public bool useWorldSpace { get; set; } = true;
-        public bool loop { get; set; }
         public LineTextureMode textureMode { get; set; }
-        public LineAlignment alignment { get; set; }
         public int numPositions { get { return m_positions.Length; } set { System.Array.Resize(ref m_positions, value); } }
-        public int positionCount { get { return numPositions; } set { numPositions = value; } }
         public void SetVertexCount(int count) { numPositions = count; }
         public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
         public void SetColors(Color start, Color end) { startColor = start; endColor = end; }
@@ -137,29 +122,7 @@ namespace UnityEngine
 
     public class ParticleRenderer : Renderer { }
 
-    public class TrailRenderer : Renderer
-    {
-        public float time { get; set; } = 5f;
-        public float startWidth { get; set; } = 1f;
-        public float endWidth { get; set; } = 1f;
-        public float widthMultiplier { get; set; } = 1f;
-        public Color startColor { get; set; } = Color.white;
-        public Color endColor { get; set; } = Color.white;
-        public bool autodestruct { get; set; }
-        public float minVertexDistance { get; set; } = 0.1f;
-        public void Clear() { }
-    }
-
-    public class Sprite : Object
-    {
-        public Rect rect { get; set; }
-        public Texture2D texture { get; set; }
-        public Vector2 pivot { get; set; }
-        public Bounds bounds { get; set; }
-        public float pixelsPerUnit { get; set; } = 100f;
-        public Vector4 border { get; set; }
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit = 100f) { return new Sprite { texture = texture, rect = rect, pivot = pivot, pixelsPerUnit = pixelsPerUnit }; }
-    }
+    public class Sprite : Object { }
 
     public class SpriteRenderer : Renderer
     {
@@ -198,55 +161,14 @@ namespace UnityEngine
 
     public class ParticleSystem : Component
     {
-        bool m_playing;
         public float startLifetime { get; set; } = 5f;
         public float startSize { get; set; } = 1f;
-        public float startSpeed { get; set; } = 5f;
-        public float startDelay { get; set; }
-        public float startRotation { get; set; }
-        public Color startColor { get; set; } = Color.white;
         public float gravityModifier { get; set; }
-        public float duration { get; set; } = 5f;
-        public bool loop { get; set; } = true;
-        public bool playOnAwake { get; set; } = true;
-        public float playbackSpeed { get; set; } = 1f;
-        public float emissionRate { get; set; } = 10f;
-        public float time { get; set; }
-        public int particleCount { get { return 0; } }
-        public int maxParticles { get; set; } = 1000;
-        public ParticleSystemSimulationSpace simulationSpace { get; set; }
-        public bool isPlaying { get { return m_playing; } }
-        public bool isStopped { get { return !m_playing; } }
-        public bool isPaused { get; private set; }
-        public void Play(bool withChildren = true) { m_playing = true; isPaused = false; }
-        public void Stop(bool withChildren = true) { m_playing = false; }
-        public void Pause(bool withChildren = true) { isPaused = true; }
-        public void Clear(bool withChildren = true) { }
-        public void Simulate(float t, bool withChildren = true, bool restart = true) { time = t; }
-        public void Emit(int count) { }
-        public bool IsAlive(bool withChildren = true) { return m_playing; }
     }
 
     public class MaterialPropertyBlock
     {
         readonly Dictionary<int, object> m_values = new Dictionary<int, object>();
-        public bool isEmpty { get { return m_values.Count == 0; } }
-        public void Clear() { m_values.Clear(); }
         internal void CopyFrom(MaterialPropertyBlock other) { m_values.Clear(); foreach (var kv in other.m_values) m_values[kv.Key] = kv.Value; }
-        public void SetFloat(string name, float value) { m_values[Shader.PropertyToID(name)] = value; }
-        public void SetFloat(int nameID, float value) { m_values[nameID] = value; }
-        public void SetColor(string name, Color value) { m_values[Shader.PropertyToID(name)] = value; }
-        public void SetColor(int nameID, Color value) { m_values[nameID] = value; }
-        public void SetVector(string name, Vector4 value) { m_values[Shader.PropertyToID(name)] = value; }
-        public void SetVector(int nameID, Vector4 value) { m_values[nameID] = value; }
-        public void SetTexture(string name, Texture value) { m_values[Shader.PropertyToID(name)] = value; }
-        public void SetTexture(int nameID, Texture value) { m_values[nameID] = value; }
-        public void SetMatrix(string name, Matrix4x4 value) { m_values[Shader.PropertyToID(name)] = value; }
-        T Get<T>(int id) { object v; return m_values.TryGetValue(id, out v) && v is T ? (T)v : default(T); }
-        public float GetFloat(string name) { return Get<float>(Shader.PropertyToID(name)); }
-        public float GetFloat(int nameID) { return Get<float>(nameID); }
-        public Color GetColor(string name) { return Get<Color>(Shader.PropertyToID(name)); }
-        public Vector4 GetVector(string name) { return Get<Vector4>(Shader.PropertyToID(name)); }
-        public Texture GetTexture(string name) { return Get<Texture>(Shader.PropertyToID(name)); }
     }
 }

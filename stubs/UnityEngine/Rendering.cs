@@ -24,31 +24,21 @@ namespace UnityEngine.Rendering
     public enum ReflectionProbeRefreshMode { OnAwake = 0, EveryFrame = 1, ViaScripting = 2 }
     public enum ReflectionProbeTimeSlicingMode { AllFacesAtOnce = 0, IndividualFaces = 1, NoTimeSlicing = 2 }
     public enum ReflectionProbeClearFlags { Skybox = 1, SolidColor = 2 }
-    public enum ReflectionProbeType { Cube = 0, Card = 1 }
     public enum AmbientMode { Skybox = 0, Trilight = 1, Flat = 3, Custom = 4 }
     public enum DefaultReflectionMode { Skybox = 0, Custom = 1 }
     public enum LightShadowResolution { FromQualitySettings = -1, Low = 0, Medium = 1, High = 2, VeryHigh = 3 }
     public enum TextureDimension { Unknown = -1, None = 0, Any = 1, Tex2D = 2, Tex3D = 3, Cube = 4, Tex2DArray = 5, CubeArray = 6 }
     public enum CopyTextureSupport { None = 0, Basic = 1, Copy3D = 2, DifferentTypes = 4, TextureToRT = 8, RTToTexture = 16 }
     public enum GraphicsDeviceType { OpenGL2 = 0, Direct3D9 = 1, Direct3D11 = 2, Null = 4, OpenGLES2 = 8, OpenGLES3 = 11, Metal = 16, OpenGLCore = 17, Direct3D12 = 18, Vulkan = 21 }
-    public enum BlendMode { Zero = 0, One = 1, DstColor = 2, SrcColor = 3, OneMinusDstColor = 4, SrcAlpha = 5, OneMinusSrcColor = 6, DstAlpha = 7, OneMinusDstAlpha = 8, SrcAlphaSaturate = 9, OneMinusSrcAlpha = 10 }
-    public enum CompareFunction { Disabled = 0, Never = 1, Less = 2, Equal = 3, LessEqual = 4, Greater = 5, NotEqual = 6, GreaterEqual = 7, Always = 8 }
-    public enum CullMode { Off = 0, Front = 1, Back = 2 }
-    public enum OpaqueSortMode { Default = 0, FrontToBack = 1, NoDistanceSort = 2 }
 
     public struct RenderTargetIdentifier
     {
         public BuiltinRenderTextureType type;
         public int nameID;
-        public Texture texture;
-        public RenderTargetIdentifier(BuiltinRenderTextureType type) { this.type = type; nameID = -1; texture = null; }
-        public RenderTargetIdentifier(int nameID) { type = BuiltinRenderTextureType.PropertyName; this.nameID = nameID; texture = null; }
-        public RenderTargetIdentifier(string name) : this(Shader.PropertyToID(name)) { }
-        public RenderTargetIdentifier(Texture tex) { type = BuiltinRenderTextureType.RenderTexture; nameID = -1; texture = tex; }
+        public RenderTargetIdentifier(BuiltinRenderTextureType type) { this.type = type; nameID = -1; }
+        public RenderTargetIdentifier(int nameID) { type = BuiltinRenderTextureType.PropertyName; this.nameID = nameID; }
         public static implicit operator RenderTargetIdentifier(BuiltinRenderTextureType type) { return new RenderTargetIdentifier(type); }
         public static implicit operator RenderTargetIdentifier(int nameID) { return new RenderTargetIdentifier(nameID); }
-        public static implicit operator RenderTargetIdentifier(string name) { return new RenderTargetIdentifier(name); }
-        public static implicit operator RenderTargetIdentifier(Texture tex) { return new RenderTargetIdentifier(tex); }
     }
 
     // Records the command names it is given (nothing executes them).
@@ -56,32 +46,18 @@ namespace UnityEngine.Rendering
     {
         public readonly List<string> commands = new List<string>();
         public string name { get; set; }
-        public int sizeInBytes { get { return commands.Count; } }
-        public void Clear() { commands.Clear(); }
         public void Release() { commands.Clear(); }
         public void Dispose() { Release(); }
         public void GetTemporaryRT(int nameID, int width, int height, int depthBuffer = 0, FilterMode filter = FilterMode.Point, RenderTextureFormat format = RenderTextureFormat.Default, RenderTextureReadWrite readWrite = RenderTextureReadWrite.Default, int antiAliasing = 1) { commands.Add("GetTemporaryRT"); }
         public void ReleaseTemporaryRT(int nameID) { commands.Add("ReleaseTemporaryRT"); }
         public void Blit(RenderTargetIdentifier source, RenderTargetIdentifier dest) { commands.Add("Blit"); }
-        public void Blit(RenderTargetIdentifier source, RenderTargetIdentifier dest, Material mat, int pass = -1) { commands.Add("Blit"); }
-        public void Blit(Texture source, RenderTargetIdentifier dest, Material mat = null, int pass = -1) { commands.Add("Blit"); }
         public void ClearRenderTarget(bool clearDepth, bool clearColor, Color backgroundColor, float depth = 1f) { commands.Add("ClearRenderTarget"); }
-        public void SetRenderTarget(RenderTargetIdentifier rt) { commands.Add("SetRenderTarget"); }
         public void SetRenderTarget(RenderTargetIdentifier color, RenderTargetIdentifier depth) { commands.Add("SetRenderTarget"); }
         public void DrawRenderer(Renderer renderer, Material material, int submeshIndex = 0, int shaderPass = -1) { commands.Add("DrawRenderer"); }
-        public void DrawMesh(Mesh mesh, Matrix4x4 matrix, Material material, int submeshIndex = 0, int shaderPass = -1) { commands.Add("DrawMesh"); }
         public void SetGlobalTexture(string name, RenderTargetIdentifier value) { commands.Add("SetGlobalTexture"); }
-        public void SetGlobalTexture(int nameID, RenderTargetIdentifier value) { commands.Add("SetGlobalTexture"); }
-        public void SetGlobalFloat(string name, float value) { commands.Add("SetGlobalFloat"); }
-        public void SetGlobalVector(string name, Vector4 value) { commands.Add("SetGlobalVector"); }
-        public void SetGlobalColor(string name, Color value) { commands.Add("SetGlobalColor"); }
     }
 
-    public struct ReflectionProbeBlendInfo
-    {
-        public ReflectionProbe probe;
-        public float weight;
-    }
+    public struct ReflectionProbeBlendInfo { }
 
     public struct SphericalHarmonicsL2
     {

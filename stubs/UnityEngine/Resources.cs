@@ -21,14 +21,8 @@ namespace UnityEngine
         public bool allowSceneActivation { get; set; } = true;
     }
 
-    public class ResourceRequest : AsyncOperation
-    {
-        public Object asset { get; internal set; }
-    }
-
     public class AssetBundleRequest : AsyncOperation
     {
-        public Object asset { get { return allAssets.Length > 0 ? allAssets[0] : null; } }
         public Object[] allAssets { get; internal set; } = new Object[0];
     }
 
@@ -194,24 +188,6 @@ namespace UnityEngine
             if (f == null) return null;
             return FromBytes(Path.GetFileName(f), File.ReadAllBytes(f), systemTypeInstance);
         }
-        public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
-        public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
-        public static ResourceRequest LoadAsync(string path, Type type) { return new ResourceRequest { asset = Load(path, type) }; }
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
-        public static Object[] LoadAll(string path, Type systemTypeInstance)
-        {
-            string dir = Path.Combine(Root, path);
-            List<Object> l = new List<Object>();
-            if (Directory.Exists(dir))
-                foreach (string f in Directory.GetFiles(dir))
-                {
-                    if (f.EndsWith(".meta")) continue;
-                    Object o = FromBytes(Path.GetFileName(f), File.ReadAllBytes(f), systemTypeInstance);
-                    if (o != null) l.Add(o);
-                }
-            return l.ToArray();
-        }
-        public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
         public static void UnloadAsset(Object assetToUnload) { }
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
     }
@@ -259,14 +235,9 @@ namespace UnityEngine
         }
 
         public static AssetBundle LoadFromFile(string path, uint crc = 0, ulong offset = 0) { return Open(path, null); }
-        public static AssetBundleCreateRequest LoadFromFileAsync(string path, uint crc = 0, ulong offset = 0) { return new AssetBundleCreateRequest { assetBundle = LoadFromFile(path) }; }
         public static AssetBundle LoadFromMemory(byte[] binary, uint crc = 0) { return binary == null ? null : Open(null, binary); }
         public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary, uint crc = 0) { return new AssetBundleCreateRequest { assetBundle = LoadFromMemory(binary) }; }
-        public static AssetBundle CreateFromFile(string path) { return LoadFromFile(path); }
-        public static AssetBundleCreateRequest CreateFromMemory(byte[] binary) { return LoadFromMemoryAsync(binary); }
-        public static AssetBundle CreateFromMemoryImmediate(byte[] binary) { return LoadFromMemory(binary); }
 
-        public bool Contains(string name) { return Key(name) != null; }
         public string[] GetAllAssetNames() { return new List<string>(m_files.Keys).ToArray(); }
         string Key(string name)
         {
@@ -281,11 +252,6 @@ namespace UnityEngine
             string k = Key(name);
             return k == null ? null : Resources.FromBytes(k, m_files[k], type);
         }
-        public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name, typeof(T)) as T; }
-        public Object Load(string name) { return LoadAsset(name); }
-        public Object Load(string name, Type type) { return LoadAsset(name, type); }
-        public AssetBundleRequest LoadAssetAsync(string name) { return LoadAssetAsync(name, typeof(Object)); }
-        public AssetBundleRequest LoadAssetAsync(string name, Type type) { Object o = LoadAsset(name, type); return new AssetBundleRequest { allAssets = o != null ? new[] { o } : new Object[0] }; }
         public Object[] LoadAllAssets() { return LoadAllAssets(typeof(Object)); }
         public Object[] LoadAllAssets(Type type)
         {

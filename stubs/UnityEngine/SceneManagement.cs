@@ -8,7 +8,6 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         internal int m_handle;
-        public int handle { get { return m_handle; } }
         public string name { get { return SceneManager.Name(m_handle); } set { } }
         public string path { get { return m_handle != 0 ? "Assets/" + name + ".unity" : null; } }
         public int buildIndex { get { return m_handle - 1; } }

@@ -6,27 +6,12 @@ namespace UnityEngine
 {
     [System.Flags] public enum TerrainRenderFlags { heightmap = 1, trees = 2, details = 4, all = 7 }
 
-    public struct TreeInstance
-    {
-        public Vector3 position;
-        public float widthScale;
-        public float heightScale;
-        public float rotation;
-        public Color32 color;
-        public Color32 lightmapColor;
-        public int prototypeIndex;
-    }
+    public struct TreeInstance { }
 
     public class TerrainData : Object
     {
         readonly List<TreeInstance> m_trees = new List<TreeInstance>();
-        public Vector3 size { get; set; } = new Vector3(1000f, 600f, 1000f);
-        public int heightmapResolution { get; set; } = 513;
-        public TreeInstance[] treeInstances { get { return m_trees.ToArray(); } set { m_trees.Clear(); m_trees.AddRange(value); } }
-        public int treeInstanceCount { get { return m_trees.Count; } }
         internal void AddTree(TreeInstance t) { m_trees.Add(t); }
-        public float GetHeight(int x, int y) { return 0f; }
-        public float GetInterpolatedHeight(float x, float y) { return 0f; }
     }
 
     public class Terrain : Behaviour

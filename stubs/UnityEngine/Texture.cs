@@ -32,10 +32,7 @@ namespace UnityEngine
         public int anisoLevel { get; set; } = 1;
         public float mipMapBias { get; set; }
         public virtual TextureDimension dimension { get; set; } = TextureDimension.Tex2D;
-        public Vector2 texelSize { get { return new Vector2(width > 0 ? 1f / width : 0f, height > 0 ? 1f / height : 0f); } }
-        public static int masterTextureLimit { get; set; }
         public static void SetGlobalAnisotropicFilteringLimits(int forcedMin, int globalMax) { }
-        public IntPtr GetNativeTexturePtr() { return IntPtr.Zero; }
     }
 
     public class Texture2D : Texture
@@ -50,10 +47,6 @@ namespace UnityEngine
             this.width = width; this.height = height; this.format = format; mipmapCount = mipmap ? 1 + (int)Math.Log(Math.Max(1, Math.Max(width, height)), 2) : 1;
             m_pixels = new Color[width * height];
         }
-
-        static Texture2D Filled(Color c) { Texture2D t = new Texture2D(4, 4); for (int i = 0; i < 16; i++) t.m_pixels[i] = c; return t; }
-        public static Texture2D whiteTexture { get { return Filled(Color.white); } }
-        public static Texture2D blackTexture { get { return Filled(new Color(0f, 0f, 0f, 0f)); } }
 
         public Color GetPixel(int x, int y)
         {
@@ -78,8 +71,6 @@ namespace UnityEngine
             for (int j = 0; j < blockHeight; j++)
                 Array.Copy(colors, j * blockWidth, m_pixels, (y + j) * width + x, blockWidth);
         }
-        public Color32[] GetPixels32(int miplevel = 0) { return Array.ConvertAll(m_pixels, c => (Color32)c); }
-        public void SetPixels32(Color32[] colors, int miplevel = 0) { SetPixels(Array.ConvertAll(colors, c => (Color)c), miplevel); }
         public void Apply(bool updateMipmaps = true, bool makeNoLongerReadable = false) { }
         public void Compress(bool highQuality) { }
         public bool Resize(int width, int height) { this.width = width; this.height = height; m_pixels = new Color[width * height]; return true; }
@@ -206,10 +197,7 @@ namespace UnityEngine
         }
     }
 
-    public class Cubemap : Texture
-    {
-        public Cubemap(int size, TextureFormat format, bool mipmap) { width = height = size; dimension = TextureDimension.Cube; }
-    }
+    public class Cubemap : Texture { }
 
     public struct RenderBuffer { }
 

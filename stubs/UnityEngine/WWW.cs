@@ -59,14 +59,12 @@ namespace UnityEngine
         readonly Task m_task;
         byte[] m_bytes = new byte[0];
         string m_error;
-        Dictionary<string, string> m_responseHeaders = new Dictionary<string, string>();
 
         public WWW(string url) : this(url, (byte[])null, null) { }
         public WWW(string url, WWWForm form) : this(url, form.data, form.headers) { }
         public WWW(string url, byte[] postData) : this(url, postData, null) { }
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
-            this.url = url;
             m_task = Task.Run(() => Fetch(url, postData, headers));
         }
 
@@ -91,11 +89,6 @@ namespace UnityEngine
                     }
                 using (HttpResponseMessage resp = await s_client.SendAsync(req).ConfigureAwait(false))
                 {
-                    Dictionary<string, string> rh = new Dictionary<string, string>();
-                    rh["STATUS"] = "HTTP/" + resp.Version + " " + (int)resp.StatusCode + " " + resp.ReasonPhrase;
-                    foreach (var h in resp.Headers) rh[h.Key.ToUpperInvariant()] = string.Join(", ", h.Value);
-                    foreach (var h in resp.Content.Headers) rh[h.Key.ToUpperInvariant()] = string.Join(", ", h.Value);
-                    m_responseHeaders = rh;
                     m_bytes = await resp.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
                     if (!resp.IsSuccessStatusCode) m_error = (int)resp.StatusCode + " " + resp.ReasonPhrase;
                 }
@@ -106,24 +99,13 @@ namespace UnityEngine
             }
         }
 
-        public string url { get; private set; }
         public bool isDone { get { return m_task.IsCompleted; } }
         public override bool keepWaiting { get { return !isDone; } }
-        public float progress { get { return isDone ? 1f : 0f; } }
-        public float uploadProgress { get { return isDone ? 1f : 0f; } }
-        public int bytesDownloaded { get { return isDone ? m_bytes.Length : 0; } }
         public string error { get { return isDone ? m_error : null; } }
         public byte[] bytes { get { return isDone ? m_bytes : new byte[0]; } }
         public string text { get { return isDone ? Encoding.UTF8.GetString(m_bytes) : ""; } }
-        public Dictionary<string, string> responseHeaders { get { return m_responseHeaders; } }
-        public ThreadPriority threadPriority { get; set; }
-        public Texture2D texture { get { Texture2D t = new Texture2D(2, 2); t.LoadImage(bytes); return t; } }
-        public AudioClip audioClip { get { return new AudioClip(); } }
-        public AssetBundle assetBundle { get { return AssetBundle.LoadFromMemory(bytes); } }
-        public void LoadImageIntoTexture(Texture2D tex) { tex.LoadImage(bytes); }
         public void Dispose() { }
 
-        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc = 0) { return new WWW(url); }
         public static string EscapeURL(string s) { return EscapeURL(s, Encoding.UTF8); }
         public static string EscapeURL(string s, Encoding e) { return s == null ? null : System.Web.HttpUtility.UrlEncode(s, e); }
         public static string UnEscapeURL(string s) { return UnEscapeURL(s, Encoding.UTF8); }

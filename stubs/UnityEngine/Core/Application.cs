@@ -52,11 +52,6 @@ namespace UnityEngine
 
         public static event LogCallback logMessageReceived;
         public static event LogCallback logMessageReceivedThreaded;
-        static LogCallback s_LegacyCallback;
-        static LogCallback s_LegacyCallbackThreaded;
-
-        public static void RegisterLogCallback(LogCallback handler) { s_LegacyCallback = handler; }
-        public static void RegisterLogCallbackThreaded(LogCallback handler) { s_LegacyCallbackThreaded = handler; }
 
         internal static void Emit(string condition, LogType type, string stackTrace = "")
         {
@@ -78,10 +73,6 @@ namespace UnityEngine
             if (h != null) h(condition, stackTrace, type);
             h = logMessageReceivedThreaded;
             if (h != null) h(condition, stackTrace, type);
-            h = main ? s_LegacyCallback : null;
-            if (h != null) h(condition, stackTrace, type);
-            h = s_LegacyCallbackThreaded;
-            if (h != null) h(condition, stackTrace, type);
         }
 
         static string BaseDir { get { return AppContext.BaseDirectory.TrimEnd('/', '\\'); } }
@@ -96,22 +87,14 @@ namespace UnityEngine
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
         public static bool isEditor { get; set; }
         public static bool isPlaying { get; set; } = true;
-        public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
         public static bool isWebPlayer { get { return false; } }
         public static bool isLoadingLevel { get { return false; } }
-        public static bool isFocused { get; set; } = true;
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
         public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
         public static int targetFrameRate { get; set; } = -1;
         public static bool runInBackground { get; set; }
         public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.BelowNormal;
-        public static string version { get; set; } = "1.0";
         public static string unityVersion { get { return "5.6.0f3"; } }
-        public static string identifier { get; set; } = "com.example.game";
-        public static string bundleIdentifier { get { return identifier; } set { identifier = value; } }
-        public static string productName { get; set; } = "Game";
-        public static string companyName { get; set; } = "";
-        public static string cloudProjectId { get { return ""; } }
         public static string absoluteURL { get { return ""; } }
         public static string srcValue { get { return ""; } }
         public static bool genuine { get { return true; } }
@@ -132,19 +115,12 @@ namespace UnityEngine
         public static bool HasUserAuthorization(UserAuthorization mode) { return false; }
         public static AsyncOperation RequestUserAuthorization(UserAuthorization mode) { return null; }
         public static bool CanStreamedLevelBeLoaded(string levelName) { return true; }
-        public static bool CanStreamedLevelBeLoaded(int levelIndex) { return true; }
         public static float GetStreamProgressForLevel(string levelName) { return 1f; }
-        public static float GetStreamProgressForLevel(int levelIndex) { return 1f; }
         public static void CaptureScreenshot(string filename) { }
-        public static void CaptureScreenshot(string filename, int superSize) { }
         public static void LoadLevel(string name) { loadedLevelName = name; }
-        public static void LoadLevel(int index) { loadedLevel = index; }
         public static void LoadLevelAdditive(string name) { }
-        public static void LoadLevelAdditive(int index) { }
         public static AsyncOperation LoadLevelAsync(string name) { loadedLevelName = name; return null; }
-        public static AsyncOperation LoadLevelAsync(int index) { loadedLevel = index; return null; }
         public static AsyncOperation LoadLevelAdditiveAsync(string name) { return null; }
-        public static AsyncOperation LoadLevelAdditiveAsync(int index) { return null; }
 
         internal static void Reset()
         {

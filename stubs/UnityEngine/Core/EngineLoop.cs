@@ -50,18 +50,16 @@ namespace UnityEngine
                 b.m_Started = true;
                 object r = Call(b, "Start");
                 IEnumerator e = r as IEnumerator;
-                if (e != null) StartCoroutine(b, e, "Start");
+                if (e != null) StartCoroutine(b, e);
             }
 
             bs = s_Behaviours.ToArray();
-            Time.inFixedTimeStep = true;
             while (Time.fixedTime + Time.fixedDeltaTime <= Time.time && Time.fixedDeltaTime > 0f)
             {
                 Time.fixedTime += Time.fixedDeltaTime;
                 foreach (MonoBehaviour b in bs)
                     if (Ticks(b)) Call(b, "FixedUpdate");
             }
-            Time.inFixedTimeStep = false;
 
             foreach (MonoBehaviour b in bs)
                 if (Ticks(b)) Call(b, "Update");
@@ -254,7 +252,7 @@ namespace UnityEngine
         }
 
         // ---- coroutines ----
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
             if (owner.m_GameObject != null && !owner.m_GameObject.activeInHierarchy)
             {
@@ -263,8 +261,6 @@ namespace UnityEngine
             }
             Coroutine c = new Coroutine();
             c.m_Owner = owner;
-            c.m_Root = routine;
-            c.m_MethodName = methodName;
             c.m_Stack.Push(routine);
             s_Coroutines.Add(c);
             Advance(c);
@@ -275,13 +271,6 @@ namespace UnityEngine
         {
             foreach (Coroutine c in s_Coroutines)
                 if (c.m_Owner == (object)owner && !c.m_Done && match(c)) c.m_Done = true;
-        }
-
-        internal static bool HasCoroutine(MonoBehaviour owner, Predicate<Coroutine> match)
-        {
-            foreach (Coroutine c in s_Coroutines)
-                if (c.m_Owner == (object)owner && !c.m_Done && match(c)) return true;
-            return false;
         }
 
         static bool Ready(Coroutine c)

@@ -41,7 +41,6 @@ namespace UnityEngine
                 return p == null || p.m_GameObject.activeInHierarchy;
             }
         }
-        [Obsolete] public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 
         public void SetActive(bool value)
         {
@@ -51,15 +50,13 @@ namespace UnityEngine
             bool now = activeInHierarchy;
             if (was != now) EngineLoop.ActivationChanged(this, now);
         }
-        [Obsolete] public void SetActiveRecursively(bool state) { SetActive(state); foreach (Transform c in transform.m_Children.ToArray()) c.m_GameObject.SetActiveRecursively(state); }
 
         // ---- components ----
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
         public Component AddComponent(Type componentType)
         {
             foreach (RequireComponent rc in componentType.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type req in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
-                    if (req != null && req != componentType && GetComponent(req) == null && !req.IsAbstract) AddComponent(req);
+                if (rc.m_Type0 != componentType && GetComponent(rc.m_Type0) == null && !rc.m_Type0.IsAbstract) AddComponent(rc.m_Type0);
 
             Component c = (Component)Activator.CreateInstance(componentType, true);
             c.m_GameObject = this;
@@ -70,11 +67,6 @@ namespace UnityEngine
             if (mb != null) EngineLoop.Register(mb);
             return c;
         }
-        public Component AddComponent(string className)
-        {
-            Type t = FindType(className);
-            return t == null ? null : AddComponent(t);
-        }
 
         internal static Type FindType(string typeName)
         {
@@ -83,7 +75,6 @@ namespace UnityEngine
         }
 
         static bool Matches(Component c, Type type) { return !c.m_Destroyed && type.IsInstanceOfType(c); }
-        static bool Matches(Component c, string typeName) { return !c.m_Destroyed && (c.GetType().Name == typeName || c.GetType().FullName == typeName); }
 
         public Component GetComponent(Type type)
         {
@@ -91,11 +82,6 @@ namespace UnityEngine
             return null;
         }
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in m_Components) if (Matches(c, type)) return c;
-            return null;
-        }
 
         public Component[] GetComponents(Type type)
         {
@@ -103,17 +89,7 @@ namespace UnityEngine
             foreach (Component c in m_Components) if (Matches(c, type)) r.Add(c);
             return r.ToArray();
         }
-        public void GetComponents(Type type, List<Component> results)
-        {
-            results.Clear();
-            foreach (Component c in m_Components) if (Matches(c, type)) results.Add(c);
-        }
         public T[] GetComponents<T>() { return Cast<T>(GetComponents(typeof(T))); }
-        public void GetComponents<T>(List<T> results)
-        {
-            results.Clear();
-            foreach (Component c in m_Components) if (Matches(c, typeof(T))) results.Add((T)(object)c);
-        }
 
         static T[] Cast<T>(Component[] cs)
         {
@@ -143,7 +119,6 @@ namespace UnityEngine
         }
         public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T), false); }
         public T GetComponentInChildren<T>(bool includeInactive) { return (T)(object)GetComponentInChildren(typeof(T), includeInactive); }
-        public Component[] GetComponentsInChildren(Type type) { return GetComponentsInChildren(type, false); }
         public Component[] GetComponentsInChildren(Type type, bool includeInactive)
         {
             List<Component> r = new List<Component>();
@@ -152,12 +127,6 @@ namespace UnityEngine
         }
         public T[] GetComponentsInChildren<T>() { return Cast<T>(GetComponentsInChildren(typeof(T), false)); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return Cast<T>(GetComponentsInChildren(typeof(T), includeInactive)); }
-        public void GetComponentsInChildren<T>(List<T> results) { GetComponentsInChildren(false, results); }
-        public void GetComponentsInChildren<T>(bool includeInactive, List<T> results)
-        {
-            results.Clear();
-            results.AddRange(GetComponentsInChildren<T>(includeInactive));
-        }
 
         public Component GetComponentInParent(Type type)
         {
@@ -170,7 +139,6 @@ namespace UnityEngine
             return null;
         }
         public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T)); }
-        public Component[] GetComponentsInParent(Type type) { return GetComponentsInParent(type, false); }
         public Component[] GetComponentsInParent(Type type, bool includeInactive)
         {
             List<Component> r = new List<Component>();
@@ -181,46 +149,13 @@ namespace UnityEngine
             }
             return r.ToArray();
         }
-        public T[] GetComponentsInParent<T>() { return Cast<T>(GetComponentsInParent(typeof(T), false)); }
-        public T[] GetComponentsInParent<T>(bool includeInactive) { return Cast<T>(GetComponentsInParent(typeof(T), includeInactive)); }
-        public void GetComponentsInParent<T>(bool includeInactive, List<T> results)
-        {
-            results.Clear();
-            results.AddRange(GetComponentsInParent<T>(includeInactive));
-        }
 
         // ---- messages ----
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             if (!Deliver(methodName, value) && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-        public void SendMessageUpwards(string methodName) { SendMessageUpwards(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void SendMessageUpwards(string methodName, object value) { SendMessageUpwards(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessageUpwards(string methodName, SendMessageOptions options) { SendMessageUpwards(methodName, null, options); }
-        public void SendMessageUpwards(string methodName, object value, SendMessageOptions options)
-        {
-            bool any = false;
-            for (Transform t = transform; t != null; t = t.m_Parent) any |= t.m_GameObject.Deliver(methodName, value);
-            if (!any && options == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-        public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void BroadcastMessage(string methodName, object parameter) { BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver); }
-        public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
-        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
-        {
-            if (!Broadcast(methodName, parameter) && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
-        }
-        bool Broadcast(string methodName, object parameter)
-        {
-            if (!activeInHierarchy) return false;
-            bool any = Deliver(methodName, parameter);
-            foreach (Transform c in transform.m_Children.ToArray()) any |= c.m_GameObject.Broadcast(methodName, parameter);
-            return any;
         }
 
         internal bool Deliver(string methodName, object value)

@@ -18,7 +18,6 @@ namespace UnityEngine
         public static float realtimeSinceStartup { get; internal set; }
         public static float timeSinceLevelLoad { get { return time; } }
         public static int captureFramerate { get; set; }
-        public static bool inFixedTimeStep { get; internal set; }
 
         internal static void Reset()
         {
