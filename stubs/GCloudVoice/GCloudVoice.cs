@@ -1,4 +1,4 @@
-// Stand-in for the GCloud voice SDK (gcloud_voice, not in the repository): no audio or network; each request is accepted and completes on a later Poll, the way the SDK calls back. Uploaded voice files are kept in memory under their file id.
+// Stand-in for the GCloud voice SDK (gcloud_voice, not in the repository): no audio or network; each request is accepted and completes on a later Poll, the way the SDK calls back. There is no microphone, so a recording is silence: StopRecording writes zero-valued raw PCM samples (8 kHz, 16-bit mono) for the game time since StartRecording to the recording's path. Uploaded voice files are kept in memory under their file id.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -98,6 +98,7 @@ namespace gcloud_voice
 		private string room = string.Empty;
 		private GCloudVoiceRole role;
 		private string recordingPath;
+		private float recordingStart;
 		private int nextFileID;
 		private readonly Dictionary<string, byte[]> files = new Dictionary<string, byte[]>();
 		private bool micOpen;
@@ -267,6 +268,7 @@ namespace gcloud_voice
 			if (string.IsNullOrEmpty(filePath))
 				return (int)GCloudVoiceErr.GCLOUD_VOICE_PARAM_NULL;
 			recordingPath = filePath;
+			recordingStart = UnityEngine.Time.time;
 			return 0;
 		}
 
@@ -274,7 +276,18 @@ namespace gcloud_voice
 		{
 			if (recordingPath == null)
 				return (int)GCloudVoiceErr.GCLOUD_VOICE_RECORDING_ERR;
+			string path = recordingPath;
 			recordingPath = null;
+			// Silence: 8000 samples a second, two bytes each, all zero.
+			int samples = (int)Math.Round((UnityEngine.Time.time - recordingStart) * 8000);
+			try
+			{
+				File.WriteAllBytes(path, new byte[samples * 2]);
+			}
+			catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+			{
+				return (int)GCloudVoiceErr.GCLOUD_VOICE_OPENFILE_ERR;
+			}
 			return 0;
 		}
 

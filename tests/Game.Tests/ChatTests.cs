@@ -197,15 +197,15 @@ public class ChatTests
         Assert.False(new ECSkillManager().Init());
     }
 
-    // A recorded voice file written by SpeechChat goes up through GVoice and comes down to another
+    // A voice message recorded through GVoice over some frames goes up and comes down to another
     // path with the same bytes; a file id that was never uploaded is refused.
     [Fact]
     public void VoiceMessage_UploadDownloadSameBytes_UnknownIdFails()
     {
         VoiceSetup();
         string dir = Path.Combine(Path.GetTempPath(), "voice_" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
         string recorded = Path.Combine(dir, "rec.pcm"), downloaded = Path.Combine(dir, "down.pcm");
-        byte[] pcm = { 1, 2, 3, 250, 0, 7 };
         string fileId = null, played = null;
         GVoice.SetApplyMsgKeyHandler(code => { });
         GVoice.SetUploadMsgHandler((code, path, id) => fileId = id);
@@ -213,9 +213,11 @@ public class ChatTests
         Assert.Equal(GVoice.GVOICE_RETURN_SUCC, GVoice.SetMode(GVoice.GVOICE_MODE.GVOICE_MESSAGES));
         Assert.Equal(0, GVoice.initMessageVoice(10000));
 
-        Assert.True(SpeechChat.WriteFile(pcm, recorded));
         Assert.Equal(0, GVoice.RecordMessageVoice(recorded));
+        Frames(30);
         Assert.Equal(0, GVoice.UpLoadMessageVoice());
+        byte[] pcm = SpeechChat.ReadFile(recorded);
+        Assert.NotEmpty(pcm);
         Frames(1);
         Assert.Equal(0, GVoice.PlayMessageVoice(fileId, downloaded));
         Frames(2);
