@@ -1,4 +1,4 @@
-// Stand-in for NGUI (project fork, not in the repository): UIScrollList, a recycled list: its child items show the entries from the first index on, each update reported through onUpdateItem.
+// Stand-in for NGUI (project fork, not in the repository): UIScrollList, a recycled list: its child items show the entries from the first index on, each update reported through onUpdateItem; a click, press or double-click sent to an item raises the list's onClick, onPress or onDoubleClick with that item.
 using UnityEngine;
 
 public class UIScrollList : MonoBehaviour
@@ -11,6 +11,26 @@ public class UIScrollList : MonoBehaviour
 	public class UIScrollListItem : MonoBehaviour
 	{
 		public int mItemIndex = -1;
+
+		UIScrollList list { get { return transform.parent != null ? transform.parent.GetComponent<UIScrollList>() : null; } }
+
+		void OnClick()
+		{
+			UIScrollList l = list;
+			if (l != null && l.onClick != null) l.onClick(gameObject);
+		}
+
+		void OnPress(bool state)
+		{
+			UIScrollList l = list;
+			if (l != null && l.onPress != null) l.onPress(gameObject, state);
+		}
+
+		void OnDoubleClick()
+		{
+			UIScrollList l = list;
+			if (l != null && l.onDoubleClick != null) l.onDoubleClick(gameObject);
+		}
 	}
 
 	public event onUpdateItemDelegate onUpdateItem;

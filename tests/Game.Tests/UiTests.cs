@@ -41,6 +41,21 @@ public class UiTests
             LuaDLL.lua_getglobal(L, "clicked");
             Assert.Same(button, Funcs.GetObj(L, -1));
             LuaDLL.lua_pop(L, 1);
+
+            // A scroll list row's click goes through the list's onClick and GUIScrollList.
+            GameObject listGo = new GameObject("list");
+            listGo.transform.parent = panel.transform;
+            UIScrollList list = listGo.AddComponent<UIScrollList>();
+            listGo.AddComponent<GUIScrollList>();
+            for (int i = 0; i < 3; ++i) NewSprite("row" + i, listGo.transform);
+            list.setCount(5);
+            GameObject row = list.getItem(1).gameObject;
+
+            UICamera.Notify(row, "OnClick", null);
+
+            LuaDLL.lua_getglobal(L, "clicked");
+            Assert.Same(row, Funcs.GetObj(L, -1));
+            LuaDLL.lua_pop(L, 1);
         }
     }
 
