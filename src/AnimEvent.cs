@@ -21,7 +21,7 @@ public class AnimEvent : MonoBehaviour
         if (wLua.L == null) return;
         IntPtr L = wLua.L.L;
         if (this.m_luaTableRef != -2) LuaDLL.luaL_unref(L, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaTableRef);
-        if (this.m_luaInstanceRef != -2) LuaDLL.luaL_unref(L, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaInstanceRef);
+        if (this.m_luaInstanceRef != this.m_luaTableRef && this.m_luaInstanceRef != -2) LuaDLL.luaL_unref(L, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaInstanceRef);
         this.m_luaTableRef = msgTableRef;
         this.m_luaInstanceRef = instanceRef;
     }
