@@ -934,6 +934,12 @@ namespace AssetUtility
                         Action onCusAssetDependsOK = delegate()
                         {
                             GameObject go = LoadAsset(assetBundle, path) as GameObject;
+                            if (go == null)
+                            {
+                                Debug.LogWarningFormat("failed to load custom asset holder bundle: {0}", path);
+                                onDependsOK(null);
+                                return;
+                            }
                             CustomAssetBase[] cusAssets = go.GetComponents<CustomAssetBase>();
                             for (int ind = 0; ind < assetDepends.deps.Length; ind ++ )
                             {
