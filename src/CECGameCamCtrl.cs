@@ -1157,7 +1157,7 @@ public class CECGameCamCtrl
         // Linear blend between the near and far aim heights. Example: with height 1.8 the near
         // height is 1.53 and the far height is 2.34; a distance of 5.5 in a 1..10 range gives 1.53
         // + 0.81*0.5 = 1.935.
-        float fHeightOffset = _TargetHeiOff_Near + (_TargetHeiOff_Far - _TargetHeiOff_Near) * (fCamDist - fMinDist) / (fMaxDist - fMinDist);
+        float fHeightOffset = _TargetHeiOff_Near + (_TargetHeiOff_Far - _TargetHeiOff_Near) * (fMaxDist > fMinDist ? (fCamDist - fMinDist) / (fMaxDist - fMinDist) : 0f);
         return fHeightOffset;
     }
 
@@ -1169,7 +1169,7 @@ public class CECGameCamCtrl
 
         // The follow pitch rises linearly from 0 at the minimum distance to the configured
         // maximum. Example: 25 * (8-1)/(10-1) ≈ 19.4 degrees at distance 8.
-        float fPitchDeg = GetMaxFollowPitchDeg() * (fCamDist - fMinDist) / (fMaxDist - fMinDist);
+        float fPitchDeg = GetMaxFollowPitchDeg() * (fMaxDist > fMinDist ? (fCamDist - fMinDist) / (fMaxDist - fMinDist) : 0f);
         return fPitchDeg;
     }
 
