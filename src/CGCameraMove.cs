@@ -60,6 +60,7 @@ public class CGCameraMove : MonoBehaviour {
             eventMove.Finish();
         }
         eventMove = null;
+        isPlaying = false;
         this.currentPath = string.Empty;
     }
 
