@@ -44,6 +44,7 @@ public class CGLuaEventShake : CGLuaEvent
         if (null != m_shakeGo)
         {
             m_originPosition = m_shakeGo.transform.localPosition;
+            m_targetPosition = m_originPosition;
             // The first target uses the curve values at time 0.
             RefreshNextTargetDelta(0);
             m_nextRefreshTime = m_refreshInterval;
