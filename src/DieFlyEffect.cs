@@ -43,6 +43,7 @@ public class DieFlyEffect : MonoBehaviour
 		if (mCurDistance < 0.05f)
 		{  
 			mTransform.position = mTargetPos; 
+			mTempSpeed = 0;
 		}
 		else
 		{  
