@@ -148,6 +148,7 @@ public class ECGameSession
             NetMan.Disconnect(false);
         }
 
+        IsExitConnect               = false;
         m_connectThread             = new Thread(ConnectThread);
         m_connectThread.IsBackground = true;
         m_connectThread.Priority     = System.Threading.ThreadPriority.BelowNormal;
@@ -288,8 +289,6 @@ public class ECGameSession
         ECGameSession sess  = ECGameSession.gamesession;
 
         sess.NetMan.Connect(IP, Port);
-
-        sess.IsExitConnect   = false;
 
         e_OT eOtType     = e_OT.OT_Invalid;
         float fTTL       = 0.0f;
