@@ -41,11 +41,15 @@ public class ECHPArcMoveBehavior : ECHPBehavior
 			vO.y = 0;
 			vDest.y = 0;
 		}
-		float angle = Vector3.Angle(matstartpos - vO, vDest - vO) * Mathf.Deg2Rad;
+		Vector3 vStartDir = matstartpos - vO;
+		vStartDir.y = 0;
+		Vector3 vDestDir = vDest - vO;
+		vDestDir.y = 0;
+		float angle = Vector3.Angle(vStartDir, vDestDir) * Mathf.Deg2Rad;
 		// Time is angle times radius over speed. Example: 90 degrees (1.571 rad) at radius 4 and
 		// speed 2 gives about 3.14 s, with angular velocity 0.5 rad/s.
-		m_ftime = angle * (matstartpos - vO).magnitude / s;
-        m_fAngularVelocity = ((v.y > 0 ? 1 : -1) * s) / (matstartpos - vO).magnitude;
+		m_ftime = angle * vStartDir.magnitude / s;
+        m_fAngularVelocity = ((v.y > 0 ? 1 : -1) * s) / vStartDir.magnitude;
 
 		SyncPushMoveToServer(false);
 		m_bSync = false;
