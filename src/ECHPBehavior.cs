@@ -741,7 +741,7 @@ public class ECHPBehavior : ECBehavior
         ECUtility.a_Clamp(ref m_GlideInfo.m_fCurPitch, -lean_max_ang, lean_max_ang);
 
         float changelean = m_GlideInfo.m_fCurPitch - curlean;
-        if (changelean > -0.0001f && changelean < 0.0001f)
+        if (changelean < -0.0001f || changelean > 0.0001f)
         {
             m_Trans.Rotate(newdir, changelean, Space.World);
         }
