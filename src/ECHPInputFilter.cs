@@ -245,10 +245,10 @@ public class ECHPInputFilter : ECInputFilter
                     Vector3 dir1v3 = Vector3.zero; dir1v3.x = dir1.x; dir1v3.y = dir1.y; dir1v3.z = 0;
                     Vector3 dir3v3 = Vector3.zero; dir3v3.x = dir3.x; dir3v3.y = dir3.y; dir3v3.z = 0;
                     Vector3 cross = Vector3.Cross(dir1v3, dir3v3);
-                    // The sign of the cross product between finger 0's motion and the line to
-                    // finger 1 picks the yaw direction. The amount is finger 0's movement in
-                    // pixels.
-                    float dir = cross.z > 0 ? 1 : -1;
+                    // The cross product between finger 0's motion and the line to finger 1 picks
+                    // the yaw direction. The amount is finger 0's movement in pixels across that
+                    // line.
+                    float dir = cross.z;
                     cam.OnGestureYawPitch(GESTURE_STATE.CHANGE, dir * (Touch0.ThisTouch.position - Touch0.LastTouch.position).magnitude, 0.0f);
                 }
             }
@@ -276,7 +276,8 @@ public class ECHPInputFilter : ECInputFilter
     private void UpdateKeyboardInput()
     {
         // The else-if chain sends at most one command per frame; earlier keys win. While PageUp or
-        // PageDown is held, every later key is ignored.
+        // PageDown is held, every later key in the chain is ignored. Movement key releases the
+        // chain did not send are sent after it.
         int type = -1;
         if (Input.GetKey(KeyCode.PageUp))
         {
@@ -368,6 +369,24 @@ public class ECHPInputFilter : ECInputFilter
         {
             LuaInterface.LuaDLL.lua_getglobal(wLua.L.L, "OnKeyboard");
             LuaInterface.LuaDLL.lua_pushinteger(wLua.L.L, type);
+            wLua.L.Call(1);
+        }
+
+        if (Application.platform == RuntimePlatform.WindowsPlayer || Application.platform == RuntimePlatform.WindowsEditor)
+        {
+            SendKeyUpEnd(KeyCode.W, (int)Cmd_Keyboard.Cmd_MoveUpEnd, type);
+            SendKeyUpEnd(KeyCode.A, (int)Cmd_Keyboard.Cmd_MoveLeftEnd, type);
+            SendKeyUpEnd(KeyCode.D, (int)Cmd_Keyboard.Cmd_MoveRightEnd, type);
+            SendKeyUpEnd(KeyCode.S, (int)Cmd_Keyboard.Cmd_MoveDownEnd, type);
+        }
+    }
+
+    private void SendKeyUpEnd(KeyCode key, int endType, int sentType)
+    {
+        if (endType != sentType && Input.GetKeyUp(key))
+        {
+            LuaInterface.LuaDLL.lua_getglobal(wLua.L.L, "OnKeyboard");
+            LuaInterface.LuaDLL.lua_pushinteger(wLua.L.L, endType);
             wLua.L.Call(1);
         }
     }
