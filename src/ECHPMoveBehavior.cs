@@ -214,7 +214,7 @@ public class ECHPMoveBehavior : ECHPBehavior
 			// level target plus up gives a climb of about 45 degrees.
 			Vector3 vUpDown = ((m_eFlyUpDown == FlyUpDown.Up) ? Vector3.up : Vector3.down);
 			Vector3 vDir = Vector3.zero;
-			if (m_vDest != v3Pos)
+			if (m_bHasDestPos && m_vDest != v3Pos)
 			{
 				vDir = m_vDest - v3Pos;
 				vDir.Normalize();
