@@ -312,6 +312,7 @@ public class ECTimerList
             }
             else
             {
+                m_List[i] = t;
                 i++;
             }
         }
