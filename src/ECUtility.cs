@@ -120,9 +120,9 @@ public class ECUtility
 	{
 		//uncompress
 		float a = 0.017453292f * dir0 * (360.0f / 65536);
-		// The polar angle multiplies dir0 by dir1, unlike the cx/cz/cy formula above, which uses
+		// The polar angle uses dir1, matching the cx/cz/cy formula above, which uses
 		// dir0 for the azimuth and dir1 for the polar angle.
-		float b = 0.017453292f * dir0 * dir1 * (360.0f / 65536);
+		float b = 0.017453292f * dir1 * (360.0f / 65536);
 
 		Vector3 vDir;
 		float sin_b = Mathf.Sin(b);
@@ -145,7 +145,7 @@ public class ECUtility
 		}
 
 		//atan2可以直接返回两个方向值[-180, 180]
-		return (byte)(Mathf.Atan2(z, x) * RAD2DEG(1) * (256/360.0f));
+		return (byte)(int)(Mathf.Atan2(z, x) * RAD2DEG(1) * (256/360.0f));
 	}
 
 	public static Vector3 DecompressDirH(byte byDir)
@@ -495,10 +495,10 @@ public class ECUtility
 		float fLastHei = vCurPos.y;
 		for (int i = 1; i < nLoopCount; i++)
 		{
-			// Samples step by hVec*i, one unit each time, not by fSplitDistH, so they cover only
-			// the first nLoopCount-1 units of the path. Each probe starts from the previous height
+			// Samples step by fSplitDistH along hVec, so they cover the path up to the last whole
+			// split before the end. Each probe starts from the previous height
 			// so the path follows slopes.
-			Vector3 vd = vCurPos + hVec * i;
+			Vector3 vd = vCurPos + hVec * (fSplitDistH * i);
 			vd.y = fLastHei;
 
 			float fHei;
@@ -565,7 +565,7 @@ public class ECUtility
 		// Angle step of 1/r radians is about one unit of arc length per sample.
 		float angle = 1 / r;
 
-		float arcAngle = Vector3.Angle(vStart, vEnd) * 3.1415926f / 180;
+		float arcAngle = Vector3.Angle(vStart - vAxis, vEnd - vAxis) * 3.1415926f / 180;
 		float nCount = Mathf.Ceil(arcAngle / angle);
 
 		Vector3 vOldPos = vStart;
