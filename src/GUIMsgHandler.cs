@@ -161,7 +161,7 @@ public class GUIMsgHandler : MonoBehaviour
 		{
 			LuaDLL.luaL_unref(l, -10000, this.m_luaTableRef);
 		}
-		if (this.m_luaInstanceRef != -2)
+		if (this.m_luaInstanceRef != this.m_luaTableRef && this.m_luaInstanceRef != -2)
 		{
 			LuaDLL.luaL_unref(l, -10000, this.m_luaInstanceRef);
 		}
