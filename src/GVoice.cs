@@ -586,6 +586,7 @@ public static class GVoice
                 TryDoNextAction();
                 if (m_JoinHandler == null)
                 {
+                    m_quitAfterJoin = false;
                     m_joinParam.Reset();
                     // Returning here skips the quit result and the Poll for this frame, so the
                     // engine is not polled on the frame a join result is delivered without a
@@ -594,8 +595,8 @@ public static class GVoice
                 }
                 else
                 {
-                    // A queued quit is cleared only when a join handler exists. With no handler,
-                    // m_quitAfterJoin stays set. The earlier TryDoNextAction has already acted on
+                    // A queued quit is cleared once the join result is applied, with or without a
+                    // handler. The earlier TryDoNextAction has already acted on
                     // it if the join succeeded.
                     m_quitAfterJoin = false;
                     m_JoinHandler(m_joinParam.code, m_joinParam.roomName, m_joinParam.memberId);
@@ -813,12 +814,18 @@ public static class GVoice
 
     static void GVoiceUploadMsgFileHandler(gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode code, string filepath, string fileid)
     {
-        m_UploadMsgHandler((int)code, filepath,fileid);
+        if (m_UploadMsgHandler != null)
+        {
+            m_UploadMsgHandler((int)code, filepath,fileid);
+        }
     }
 
     static void GVoiceApplyMsgKeyHandler(gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode code)
     {
-        m_ApplyMsgHandler((int)code);
+        if (m_ApplyMsgHandler != null)
+        {
+            m_ApplyMsgHandler((int)code);
+        }
     }
 
 
