@@ -587,11 +587,15 @@ public partial class GameLuaInterface
             {
                 string bn = LuaDLL.lua_tostring(L, -1);
                 Transform t0;
-                // Names with no matching child are dropped, so the bones array can be shorter than
-                // the name list. The remaining bones keep the list order.
+                // Names with no matching child get a null entry, so the bones array keeps the
+                // length and order of the name list.
                 if (s_child_transmap.TryGetValue(bn, out t0))
                 {
                     s_bone_list.Add(t0);
+                }
+                else
+                {
+                    s_bone_list.Add(null);
                 }
             }
 
