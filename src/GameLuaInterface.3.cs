@@ -791,7 +791,9 @@ public partial class GameLuaInterface
         {
             // GetDirectoryName drops the file name, so "a/b/c.txt" creates "a/b"; existing folders
             // are not an error.
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            string dir = Path.GetDirectoryName(path);
+            if (!string.IsNullOrEmpty(dir))
+                Directory.CreateDirectory(dir);
         }
         catch (IOException ) 
         {
