@@ -132,9 +132,6 @@ public partial class GameLuaInterface
         var hasError = !string.IsNullOrEmpty(www.error);
         // Success needs the request to be done and to have an empty error string.
         var flag = www.isDone && !hasError;
-        LuaInterface.LuaDLL.lua_pushboolean(L, flag);		//传 成功/失败
-		LuaInterface.LuaDLL.lua_pushstring(L, url);			//传 URL
-        LuaInterface.LuaDLL.lua_pushstring(L, filename);	//传 filename(保存路径 or 错误字符串)
 
         if (flag)
         {
@@ -177,6 +174,10 @@ public partial class GameLuaInterface
 				flag = false;
 			}
 
+			LuaInterface.LuaDLL.lua_pushboolean(L, flag);		//传 成功/失败
+			LuaInterface.LuaDLL.lua_pushstring(L, url);			//传 URL
+			LuaInterface.LuaDLL.lua_pushstring(L, filename);	//传 filename(保存路径 or 错误字符串)
+
 			//传 数据
 			ByteArray bytes = new ByteArray(www.bytes);
 			LuaInterface.LuaStatic.AddGameObject2Lua(L, bytes);
@@ -184,6 +185,9 @@ public partial class GameLuaInterface
 		else
 		{
 			Debug.Log(url + "  download error:" + www.isDone + "  " + www.error);
+			LuaInterface.LuaDLL.lua_pushboolean(L, flag);		//传 成功/失败
+			LuaInterface.LuaDLL.lua_pushstring(L, url);			//传 URL
+			LuaInterface.LuaDLL.lua_pushstring(L, filename);	//传 filename(保存路径 or 错误字符串)
 			LuaInterface.LuaDLL.lua_pushnil(L);
 		}
 
