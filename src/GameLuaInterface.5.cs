@@ -82,7 +82,7 @@ public partial class GameLuaInterface
     {
         // lua_tostring gives null when argument 1 is neither a string nor a number.
         string path = LuaDLL.lua_tostring(L, 1);
-        bool skip = LuaDLL.lua_toboolean(L, 1);
+        bool skip = LuaDLL.lua_toboolean(L, 2);
         EntryPoint.Instance.PlayFullScreenMovie(path, skip);
         return 0;
 
