@@ -179,9 +179,11 @@ public class HUDText2 : MonoBehaviour
 			ent.label.depth = NGUITools.CalculateNextDepth(gameObject);
 			NGUITools.SetActive(ent.label.gameObject, true);
 
-			// Precondition: the pooled label has a UIFont component, as labels created by this
-			// overload do.
+			// A pooled label created by the font-name overload has no UIFont component yet, so one
+			// is added here.
 			UIFont comFont = ent.label.gameObject.GetComponent<UIFont>();
+			if (comFont == null)
+				comFont = ent.label.gameObject.AddComponent<UIFont>();
 
 			//change spirit
 			if (comFont.atlas != atlas || comFont.spriteName != spritrName)
