@@ -233,11 +233,11 @@ public class InteractiveGrass : MonoBehaviour
 
 	/// <summary>
 	/// Samples a step×step grid over a square of side influencedSize centred on localPos. Example:
-	/// 2.5 with size 1 gives step 3 and spacing ≈0.83. Zero skips the range check.
+	/// 2.5 with size 1 gives step 3 and spacing ≈0.83. Zero samples localPos alone.
 	/// </summary>
 	int[] GetIDsByLocalPos(Vector3 localPos, float influencedSize = 1f)
 	{
-		if(influencedSize == 0) return new int[]{GetIDByLocalPos(localPos)};
+		if(influencedSize == 0) return IsLocalPosInRange(localPos) ? new int[]{GetIDByLocalPos(localPos)} : new int[0];
 
 		int step = (int)(influencedSize/size) + 1;
 
