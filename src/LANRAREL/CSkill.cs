@@ -541,7 +541,7 @@ public class ECSkillManager
                         skill.PerformCount = skill.PerformList.Count;
 
 						string strForce = eRecord.Attribute("Force");
-						if (strForce.Length > 1)
+						if (strForce != null && strForce.Length > 1)
 							skill.ForceParams.Add(strForce);
                         
                         skill.TTL += perform.TTL;
