@@ -120,7 +120,8 @@ namespace LANRAREL
                 		return;
 
             		this.session = session;
-            		if (m_callback != null && m_state == (int)STATE.STATE_CONNECTING && this.session == session)
+            		m_state = (int)STATE.STATE_KEEPING;
+            		if (m_callback != null && m_state == (int)STATE.STATE_KEEPING && this.session == session)
             			m_callback(null, session, (int)(LANRAREL.EVENT.EVENT_ADDSESSION));
 
             		System.Console.WriteLine("GameClient::OnAddSession");
@@ -154,8 +155,9 @@ namespace LANRAREL
             		if (this.session != session)
                 		return;
 
-            		if (m_callback != null && m_state == (int)GameClient.STATE.STATE_CONNECTING)
+            		if (m_callback != null && m_state == (int)GameClient.STATE.STATE_KEEPING)
             		{
+                		m_state = (int)GameClient.STATE.STATE_CLOSED;
                 		m_callback(null, session, (int)(LANRAREL.EVENT.EVENT_ABORTSESSION));
             		}
 
