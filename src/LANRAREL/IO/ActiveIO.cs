@@ -38,6 +38,7 @@ public class ActiveIO
                 Connect( isa, session );
             } catch(Exception e) {
                 UnityEngine.Debug.LogException(e);
+                session.OnAbort();
             }
     }).Start();
 
