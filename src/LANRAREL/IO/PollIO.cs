@@ -141,7 +141,9 @@ namespace LANRAREL.IO
 				}
 				// Only sockets that asked for an event land in channelset, and only those get
 				// TriggerEvent after Select.
-				channelset.Add (io.channel);
+				if (et.EVENT) {
+					channelset.Add (io.channel);
+				}
 			}
         }
 
@@ -213,7 +215,6 @@ namespace LANRAREL.IO
                     }
 					ionew.Clear ();
 				}
-			}
 
 			channelset.Clear ();
 
@@ -244,6 +245,7 @@ namespace LANRAREL.IO
 				elist.Clear ();
 			} else {
 				Thread.Sleep (20);
+			}
 			}
 		}
 
