@@ -476,13 +476,20 @@ public class LuaFileStream
 	            LuaInterface.LuaDLL.lua_error(L);
 	            return 1;
             }
-            // The buffer here is always null, and the stack index for the offset is 2, not 3 as it
-            // is in Write.
+            // The buffer is chosen the same way as in Write, with offset at index 3 and count at 4.
             byte[] array = null;
+            if(LuaInterface.LuaDLL.lua_isuserdata(L, 2)) 
+            {
+                array = ((ByteArray)LuaInterface.Funcs.GetObj(L, 2)).bytes;
+            }
+            else if (LuaInterface.LuaDLL.lua_isstring(L, 2)) 
+            {
+                array = LuaInterface.LuaDLL.lua_tolstring(L, 2);
+            }
             int offset;
-            offset = LuaInterface.LuaDLL.lua_tointeger(L, 2);
+            offset = LuaInterface.LuaDLL.lua_tointeger(L, 3);
             int count;
-            count = LuaInterface.LuaDLL.lua_tointeger(L, 3);
+            count = LuaInterface.LuaDLL.lua_tointeger(L, 4);
             int result = objBeCalled.Read(array,offset,count);
             LuaInterface.LuaDLL.lua_pushinteger(L, result);
             return 1;
