@@ -260,6 +260,7 @@ public class LuaStreamReader
             int count;
             count = 0;
             count = LuaInterface.LuaDLL.lua_tointeger(L, 3);
+            index = new char[index2 + count];
             int o;
             // Only the int count is pushed. No characters are returned to Lua through this
             // binding.
