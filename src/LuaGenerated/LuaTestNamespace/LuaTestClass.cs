@@ -200,6 +200,16 @@ namespace LuaGenerated.LuaTestNamespace
             try
             {
                 System.Collections.ArrayList arg0 = null;
+                System.Collections.ArrayList listarg0 = new System.Collections.ArrayList();
+                int counttable0 = LuaDLL.lua_objlen(L, 1);
+                for (int i = 0; (i < counttable0); i = (i + 1))
+                {
+                    LuaDLL.lua_pushinteger(L, (i + 1));
+                    LuaDLL.lua_gettable(L, 1);
+                    listarg0.Add(Funcs.GetObj(L, -1));
+                    LuaDLL.lua_pop(L, 1);
+                }
+                arg0 = listarg0;
                 string arg1 = null;
                 arg1 = LuaDLL.lua_tostring(L, 2);
                 System.Collections.ArrayList o = TestNamespace.TestClass.TestArrayList(arg0, arg1);
