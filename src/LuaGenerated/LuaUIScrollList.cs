@@ -381,7 +381,7 @@ namespace LuaGenerated
                 // The Unity bool conversion also treats a destroyed Transform as false.
                 if ((bool)ret)
                 {
-                    LuaInterface.LuaStatic.AddGameObject2Lua(wLua.L.L, ret.gameObject);
+                    LuaInterface.LuaStatic.AddGameObject2Lua(L, ret.gameObject);
                     return 1;
                 }
                 else
@@ -399,9 +399,9 @@ namespace LuaGenerated
                     UIScrollList.UIScrollListItem scrollObj = NGUITools.FindInParents<UIScrollList.UIScrollListItem>(clickobj);
                     if ((bool)scrollObj)
                     {
-                        LuaInterface.LuaStatic.AddGameObject2Lua(wLua.L.L, scrollObj.gameObject);
+                        LuaInterface.LuaStatic.AddGameObject2Lua(L, scrollObj.gameObject);
 						//全部-1回到lua習慣管網
-						LuaDLL.lua_pushinteger(wLua.L.L, scrollObj.mItemIndex + 1);
+						LuaDLL.lua_pushinteger(L, scrollObj.mItemIndex + 1);
                         // Two results, the item object and its index. For example, mItemIndex 0
                         // comes back as 1.
                         return 2;
@@ -424,7 +424,7 @@ namespace LuaGenerated
 			//全部-1回到lua習慣管網
 			int idx = obj.getFirstIndex();
 			// Example: internal first index 0 is returned to Lua as 1.
-			LuaDLL.lua_pushinteger(wLua.L.L, idx + 1);
+			LuaDLL.lua_pushinteger(L, idx + 1);
 			return 1;
 		}
 		[MonoPInvokeCallbackAttribute(typeof(lua_CFunction))]
