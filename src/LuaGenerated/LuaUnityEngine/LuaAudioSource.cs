@@ -636,9 +636,15 @@ namespace LuaGenerated.LuaUnityEngine
                 // The channel index at stack index 3. A missing argument reads as 0, the first
                 // channel.
                 arg1 = (int)LuaInterface.LuaDLL.lua_tointeger(L, 3);
-                // The engine writes into the array built here, which is a separate buffer from the
-                // script's table.
+                // The engine writes into the array built here, a separate buffer from the script's
+                // table, so the samples are copied back into the table after the call.
                 self.GetOutputData(samples, arg1);
+                for (int i = 0; i < samples.Length; i++)
+                {
+                    LuaInterface.LuaDLL.lua_pushinteger(L, i + 1);
+                    LuaInterface.LuaDLL.lua_pushnumber(L, samples[i]);
+                    LuaInterface.LuaDLL.lua_settable(L, 2);
+                }
                 return 0;
             }
             catch (Exception e)
@@ -678,6 +684,12 @@ namespace LuaGenerated.LuaUnityEngine
                 // FFTWindow.
                 arg2 = (UnityEngine.FFTWindow)LuaInterface.LuaDLL.lua_tointeger(L, 4);
                 self.GetSpectrumData(samples, arg1, arg2);
+                for (int i = 0; i < samples.Length; i++)
+                {
+                    LuaInterface.LuaDLL.lua_pushinteger(L, i + 1);
+                    LuaInterface.LuaDLL.lua_pushnumber(L, samples[i]);
+                    LuaInterface.LuaDLL.lua_settable(L, 2);
+                }
                 return 0;
             }
             catch (Exception e)
@@ -747,8 +759,9 @@ namespace LuaGenerated.LuaUnityEngine
                 if (!LuaInterface.LuaDLL.lua_isnoneornil(L, 2)) { arg0 = (UnityEngine.AudioClip)LuaInterface.Funcs.GetObj(L, 2); }
                 else { arg0 = null; }
                 float arg1 = 0;
-                // The volume scale is read from index 3. If a script omits it, it reads as 0
-                // instead of taking the engine's default for the one-argument overload.
+                // The volume scale is read from index 3. If a script omits it, the one-argument
+                // overload is used so the engine's default applies.
+                if (LuaInterface.LuaDLL.lua_isnoneornil(L, 3)) { self.PlayOneShot(arg0); return 0; }
                 arg1 = (float)LuaInterface.LuaDLL.lua_tonumber(L, 3);
                 self.PlayOneShot(arg0, arg1);
                 return 0;
