@@ -846,9 +846,20 @@ namespace LuaGenerated.LuaUnityEngine
                 }
 
                 positions=__positions__.ToArray();
+                if (positions.Length == 0)
+                {
+                    positions = new UnityEngine.Vector3[self.numPositions];
+                }
                 int temp = self.GetPositions(positions);
                 LuaDLL.lua_pushinteger(L, temp);
-                return 1;
+                LuaDLL.lua_newtable(L);
+                for (int i = 0; i < temp; i++)
+                {
+                    LuaDLL.lua_pushinteger(L, i + 1);
+                    LuaStatic.WriteVector3ToLua(L, positions[i]);
+                    LuaDLL.lua_settable(L, -3);
+                }
+                return 2;
             }
             catch(Exception e)
             {
