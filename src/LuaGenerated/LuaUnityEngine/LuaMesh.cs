@@ -1298,8 +1298,8 @@ namespace LuaGenerated.LuaUnityEngine
 
         /// <summary>
         /// Arguments 4, 5 and 6 are each read as Vector3 sequences, converted to arrays, and passed
-        /// to GetBlendShapeFrameVertices. Nothing is pushed back, and the call returns no values to
-        /// Lua.
+        /// to GetBlendShapeFrameVertices. The filled arrays are then written back into the same
+        /// tables, and the call returns no values to Lua.
         /// </summary>
         [MonoPInvokeCallback(typeof(lua_CFunction))]
         public static int GetBlendShapeFrameVertices(IntPtr L)
@@ -1355,12 +1355,25 @@ namespace LuaGenerated.LuaUnityEngine
                 }
                 arg4 = list5.ToArray();
                 self.GetBlendShapeFrameVertices(arg0,arg1,arg2,arg3,arg4);
+                CopyVector3sToTable(L, 4, arg2);
+                CopyVector3sToTable(L, 5, arg3);
+                CopyVector3sToTable(L, 6, arg4);
 
                 return 0;
             }
             catch (Exception e)
             {
                 return LuaDLL.wlua_error(L, e, null);
+            }
+        }
+
+        private static void CopyVector3sToTable(IntPtr L, int index, UnityEngine.Vector3[] values)
+        {
+            for (int i = 0; i < values.Length; i++)
+            {
+                LuaDLL.lua_pushinteger(L, i + 1);
+                LuaStatic.WriteVector3ToLua(L, values[i]);
+                LuaDLL.lua_settable(L, index);
             }
         }
 
@@ -1767,7 +1780,7 @@ namespace LuaGenerated.LuaUnityEngine
 
         /// <summary>
         /// The list is first filled from the Lua table in slot 2, then passed to Mesh.GetVertices.
-        /// Nothing is pushed, and the call returns no values to Lua.
+        /// The filled list is then returned to Lua as a new 1-based table.
         /// </summary>
         [MonoPInvokeCallback(typeof(lua_CFunction))]
         public static int GetVertices(IntPtr L)
@@ -1790,8 +1803,18 @@ namespace LuaGenerated.LuaUnityEngine
                     arg0.Add(item);
                 }
                 self.GetVertices(arg0);
+                count = 0;
+                LuaDLL.lua_newtable(L);
+                foreach (UnityEngine.Vector3 arg in arg0)
+                {
+                    LuaStatic.WriteVector3ToLua(L, arg);
+                    count++;
+                    LuaDLL.lua_pushnumber(L, count);
+                    LuaDLL.lua_insert(L, -2);
+                    LuaDLL.lua_settable(L, -3);
+                }
 
-                return 0;
+                return 1;
             }
             catch (Exception e)
             {
@@ -1850,8 +1873,18 @@ namespace LuaGenerated.LuaUnityEngine
                     arg0.Add(item);
                 }
                 self.GetNormals(arg0);
+                count = 0;
+                LuaDLL.lua_newtable(L);
+                foreach (UnityEngine.Vector3 arg in arg0)
+                {
+                    LuaStatic.WriteVector3ToLua(L, arg);
+                    count++;
+                    LuaDLL.lua_pushnumber(L, count);
+                    LuaDLL.lua_insert(L, -2);
+                    LuaDLL.lua_settable(L, -3);
+                }
 
-                return 0;
+                return 1;
             }
             catch (Exception e)
             {
@@ -1910,8 +1943,18 @@ namespace LuaGenerated.LuaUnityEngine
                     arg0.Add(item);
                 }
                 self.GetTangents(arg0);
+                count = 0;
+                LuaDLL.lua_newtable(L);
+                foreach (UnityEngine.Vector4 arg in arg0)
+                {
+                    LuaStatic.WriteVector4ToLua(L, arg);
+                    count++;
+                    LuaDLL.lua_pushnumber(L, count);
+                    LuaDLL.lua_insert(L, -2);
+                    LuaDLL.lua_settable(L, -3);
+                }
 
-                return 0;
+                return 1;
             }
             catch (Exception e)
             {
@@ -2225,8 +2268,18 @@ namespace LuaGenerated.LuaUnityEngine
                     arg1.Add(item);
                 }
                 self.GetUVs(arg0,arg1);
+                count = 0;
+                LuaDLL.lua_newtable(L);
+                foreach (UnityEngine.Vector2 arg in arg1)
+                {
+                    LuaStatic.WriteVector2ToLua(L, arg);
+                    count++;
+                    LuaDLL.lua_pushnumber(L, count);
+                    LuaDLL.lua_insert(L, -2);
+                    LuaDLL.lua_settable(L, -3);
+                }
 
-                return 0;
+                return 1;
             }
             catch (Exception e)
             {
@@ -2257,8 +2310,18 @@ namespace LuaGenerated.LuaUnityEngine
                     arg1.Add(item);
                 }
                 self.GetUVs(arg0,arg1);
+                count = 0;
+                LuaDLL.lua_newtable(L);
+                foreach (UnityEngine.Vector3 arg in arg1)
+                {
+                    LuaStatic.WriteVector3ToLua(L, arg);
+                    count++;
+                    LuaDLL.lua_pushnumber(L, count);
+                    LuaDLL.lua_insert(L, -2);
+                    LuaDLL.lua_settable(L, -3);
+                }
 
-                return 0;
+                return 1;
             }
             catch (Exception e)
             {
@@ -2289,8 +2352,18 @@ namespace LuaGenerated.LuaUnityEngine
                     arg1.Add(item);
                 }
                 self.GetUVs(arg0,arg1);
+                count = 0;
+                LuaDLL.lua_newtable(L);
+                foreach (UnityEngine.Vector4 arg in arg1)
+                {
+                    LuaStatic.WriteVector4ToLua(L, arg);
+                    count++;
+                    LuaDLL.lua_pushnumber(L, count);
+                    LuaDLL.lua_insert(L, -2);
+                    LuaDLL.lua_settable(L, -3);
+                }
 
-                return 0;
+                return 1;
             }
             catch (Exception e)
             {
@@ -2353,8 +2426,18 @@ namespace LuaGenerated.LuaUnityEngine
                 System.Int32 arg1 = 0;
                 arg1 = (System.Int32)LuaDLL.lua_tointeger(L, 3);
                 self.GetTriangles(arg0,arg1);
+                count = 0;
+                LuaDLL.lua_newtable(L);
+                foreach (System.Int32 arg in arg0)
+                {
+                    LuaDLL.lua_pushinteger(L, arg);
+                    count++;
+                    LuaDLL.lua_pushnumber(L, count);
+                    LuaDLL.lua_insert(L, -2);
+                    LuaDLL.lua_settable(L, -3);
+                }
 
-                return 0;
+                return 1;
             }
             catch (Exception e)
             {
@@ -2452,8 +2535,18 @@ namespace LuaGenerated.LuaUnityEngine
                     arg0.Add(item);
                 }
                 self.GetBindposes(arg0);
+                count = 0;
+                LuaDLL.lua_newtable(L);
+                foreach (UnityEngine.Matrix4x4 arg in arg0)
+                {
+                    LuaStatic.AddGameObject2Lua(L, arg);
+                    count++;
+                    LuaDLL.lua_pushnumber(L, count);
+                    LuaDLL.lua_insert(L, -2);
+                    LuaDLL.lua_settable(L, -3);
+                }
 
-                return 0;
+                return 1;
             }
             catch (Exception e)
             {
