@@ -48,11 +48,16 @@ namespace LuaGenerated.LuaUnityEngine {
                     LuaInterface.LuaDLL.lua_pop(L, 1);
                     listresults.Add(result);
                 }
-                // Any values the table held are overwritten by Unity for the slots it fills. Only
-                // the count below is passed back to Lua.
+                // Any values the table held are overwritten by Unity for the slots it fills. Those
+                // filled slots are copied back into the table after the call.
                 results = listresults.ToArray();
                 int ret = UnityEngine.Physics.BoxCastNonAlloc(center, halfExtents, direction, results);
-                // Lua receives the hit count only, a number from 0 up to the table length.
+                for (int i = 0; i < ret; i++) {
+                    LuaInterface.LuaDLL.lua_pushinteger(L, (i + 1));
+                    LuaInterface.LuaStatic.AddGameObject2Lua(L, results[i]);
+                    LuaInterface.LuaDLL.lua_settable(L, 4);
+                }
+                // Lua receives the hit count as the return value, a number from 0 up to the table length.
                 LuaInterface.LuaDLL.lua_pushinteger(L, ret);
                 return 1;
             } catch (System.Exception e) {
