@@ -397,6 +397,11 @@ namespace LuaGenerated.LuaUnityEngine {
                 
                 
                 obj.GetLocalCorners( arg0 );
+                for(int i=0;i<arg0.Length;++i) {
+                    LuaDLL.lua_pushinteger(L, (i+1));
+                    LuaStatic.WriteVector3ToLua(L, arg0[i]);
+                    LuaDLL.lua_settable(L, 2);
+                }
                 
                 return 0;
             }
@@ -434,6 +439,11 @@ namespace LuaGenerated.LuaUnityEngine {
                 
                 
                 obj.GetWorldCorners( arg0 );
+                for(int i=0;i<arg0.Length;++i) {
+                    LuaDLL.lua_pushinteger(L, (i+1));
+                    LuaStatic.WriteVector3ToLua(L, arg0[i]);
+                    LuaDLL.lua_settable(L, 2);
+                }
                 
                 return 0;
             }
