@@ -141,9 +141,22 @@ namespace LuaGenerated.LuaUnityEngine.LuaSceneManagement {
                     roots.Add(root);
                 }
                 self.GetRootGameObjects(roots);
+                // Without a table in argument 2 the roots go into a new one.
+                if (!LuaDLL.lua_istable(L, 2)) { LuaDLL.lua_settop(L, 1); LuaDLL.lua_newtable(L); }
+                for (int _i = 0; _i < roots.Count; _i++) {
+                    LuaDLL.lua_pushinteger(L, _i + 1);
+                    LuaStatic.AddGameObject2Lua(L, roots[_i]);
+                    LuaDLL.lua_settable(L, 2);
+                }
+                for (int _i = roots.Count; _i < _list_cnt; _i++) {
+                    LuaDLL.lua_pushinteger(L, _i + 1);
+                    LuaDLL.lua_pushnil(L);
+                    LuaDLL.lua_settable(L, 2);
+                }
                 Funcs.ModifyValue(L, 1, self);
-                // Returns no values to Lua.
-                return 0;
+                // Returns the filled table in argument 2 to Lua.
+                LuaDLL.lua_pushvalue(L, 2);
+                return 1;
             } catch (Exception e) {
                 return LuaDLL.wlua_error(L, e);
             }
