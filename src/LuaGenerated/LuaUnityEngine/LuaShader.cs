@@ -1183,12 +1183,21 @@ namespace LuaGenerated.LuaUnityEngine
                     arg1.Add(temp);
                 }
 
-                // The list is filled from the Lua table and passed to the engine, but nothing is
-                // pushed back and 0 results are returned, so the script receives no values from
-                // this call.
+                // The list is filled from the Lua table and passed to the engine, which fills it
+                // with the property's values; they are returned to the script as a new 1-based
+                // table.
                 Shader.GetGlobalFloatArray(arg0, arg1);
+                LuaDLL.lua_newtable(L);
 
-                return 0;
+                for (int k = 0; k < arg1.Count; k++)
+                {
+                    LuaDLL.lua_pushnumber(L, arg1[k]);
+                    LuaDLL.lua_pushnumber(L, k + 1);
+                    LuaDLL.lua_insert(L, -2);
+                    LuaDLL.lua_settable(L, -3);
+                }
+
+                return 1;
             }
 
             catch (Exception e)
@@ -1218,8 +1227,17 @@ namespace LuaGenerated.LuaUnityEngine
                 }
 
                 Shader.GetGlobalFloatArray(arg0, arg1);
+                LuaDLL.lua_newtable(L);
 
-                return 0;
+                for (int k = 0; k < arg1.Count; k++)
+                {
+                    LuaDLL.lua_pushnumber(L, arg1[k]);
+                    LuaDLL.lua_pushnumber(L, k + 1);
+                    LuaDLL.lua_insert(L, -2);
+                    LuaDLL.lua_settable(L, -3);
+                }
+
+                return 1;
             }
 
             catch (Exception e)
