@@ -1295,7 +1295,8 @@ namespace LuaGenerated.LuaUnityEngine
 
         /// <summary>
         /// Builds a List&lt;ReflectionProbeBlendInfo&gt; from the Lua array in argument 2 and
-        /// passes it to Terrain.GetClosestReflectionProbes. Returns no values to Lua.
+        /// passes it to Terrain.GetClosestReflectionProbes. Returns the filled list to Lua as a new
+        /// array table.
         /// </summary>
         [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.lua_CFunction))]
         public static int GetClosestReflectionProbes(System.IntPtr L)
@@ -1341,7 +1342,15 @@ namespace LuaGenerated.LuaUnityEngine
                     reflectionProbes.Add(item);
                 }
                 obj.GetClosestReflectionProbes(reflectionProbes);
-                return 0;
+                LuaInterface.LuaDLL.lua_newtable(L);
+                for (int k = 0; k < reflectionProbes.Count; k++)
+                {
+                    LuaInterface.LuaStatic.AddGameObject2Lua(L, reflectionProbes[k]);
+                    LuaInterface.LuaDLL.lua_pushnumber(L, k + 1);
+                    LuaInterface.LuaDLL.lua_insert(L, -2);
+                    LuaInterface.LuaDLL.lua_settable(L, -3);
+                }
+                return 1;
             }
             catch (System.Exception e)
             {
