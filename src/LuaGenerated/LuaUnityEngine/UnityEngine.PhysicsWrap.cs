@@ -552,8 +552,8 @@ namespace LuaGenerated.LuaUnityEngine
                     LuaDLL.lua_pop(L, 1);
                     a1.Add(v);
                 }
-                // ToArray makes a new C# array. The engine writes into that array, not into the
-                // Lua table, and the only thing returned to the script is the integer count.
+                // ToArray makes a new C# array. The engine writes into that array, and the stored
+                // hits are copied back into the Lua table after the cast.
                 arg1=a1.ToArray();
                 
                 System.Single arg2=0;
@@ -565,6 +565,12 @@ namespace LuaGenerated.LuaUnityEngine
                 int n;
                 // n is the number of hits the engine stored, never more than the buffer length.
                 n=UnityEngine.Physics.RaycastNonAlloc(arg0,arg1,arg2,arg3);
+                for(int j=0;j<n;j++)
+                {
+                    LuaDLL.lua_pushinteger(L, j+1);
+                    LuaStatic.AddGameObject2Lua(L, arg1[j]);
+                    LuaDLL.lua_settable(L, 2);
+                }
                 LuaDLL.lua_pushinteger(L, n);
                 return 1;
             }
@@ -619,6 +625,12 @@ namespace LuaGenerated.LuaUnityEngine
                 arg2=(float)LuaDLL.lua_tonumber(L, 3);
                 int n;
                 n=UnityEngine.Physics.RaycastNonAlloc(arg0,arg1,arg2);
+                for(int j=0;j<n;j++)
+                {
+                    LuaDLL.lua_pushinteger(L, j+1);
+                    LuaStatic.AddGameObject2Lua(L, arg1[j]);
+                    LuaDLL.lua_settable(L, 2);
+                }
                 LuaDLL.lua_pushinteger(L, n);
                 return 1;
             }
@@ -668,6 +680,12 @@ namespace LuaGenerated.LuaUnityEngine
                 arg1=a1.ToArray();
                 int n;
                 n=UnityEngine.Physics.RaycastNonAlloc(arg0,arg1);
+                for(int j=0;j<n;j++)
+                {
+                    LuaDLL.lua_pushinteger(L, j+1);
+                    LuaStatic.AddGameObject2Lua(L, arg1[j]);
+                    LuaDLL.lua_settable(L, 2);
+                }
                 LuaDLL.lua_pushinteger(L, n);
                 return 1;
             }
@@ -727,6 +745,12 @@ namespace LuaGenerated.LuaUnityEngine
                 arg4=(UnityEngine.QueryTriggerInteraction)LuaDLL.lua_tointeger(L, 5);
                 int n;
                 n=UnityEngine.Physics.RaycastNonAlloc(arg0,arg1,arg2,arg3,arg4);
+                for(int j=0;j<n;j++)
+                {
+                    LuaDLL.lua_pushinteger(L, j+1);
+                    LuaStatic.AddGameObject2Lua(L, arg1[j]);
+                    LuaDLL.lua_settable(L, 2);
+                }
                 LuaDLL.lua_pushinteger(L, n);
                 return 1;
             }
@@ -789,6 +813,12 @@ namespace LuaGenerated.LuaUnityEngine
                 arg5=(UnityEngine.QueryTriggerInteraction)LuaDLL.lua_tointeger(L, 6);
                 int n;
                 n=UnityEngine.Physics.RaycastNonAlloc(arg0,arg1,arg2,arg3,arg4,arg5);
+                for(int j=0;j<n;j++)
+                {
+                    LuaDLL.lua_pushinteger(L, j+1);
+                    LuaStatic.AddGameObject2Lua(L, arg2[j]);
+                    LuaDLL.lua_settable(L, 3);
+                }
                 LuaDLL.lua_pushinteger(L, n);
                 return 1;
             }
@@ -845,6 +875,12 @@ namespace LuaGenerated.LuaUnityEngine
                 arg4=LuaDLL.lua_tointeger(L, 5);
                 int n;
                 n=UnityEngine.Physics.RaycastNonAlloc(arg0,arg1,arg2,arg3,arg4);
+                for(int j=0;j<n;j++)
+                {
+                    LuaDLL.lua_pushinteger(L, j+1);
+                    LuaStatic.AddGameObject2Lua(L, arg2[j]);
+                    LuaDLL.lua_settable(L, 3);
+                }
                 LuaDLL.lua_pushinteger(L, n);
                 return 1;
             }
@@ -898,6 +934,12 @@ namespace LuaGenerated.LuaUnityEngine
                 arg3=(float)LuaDLL.lua_tonumber(L, 4);
                 int n;
                 n=UnityEngine.Physics.RaycastNonAlloc(arg0,arg1,arg2,arg3);
+                for(int j=0;j<n;j++)
+                {
+                    LuaDLL.lua_pushinteger(L, j+1);
+                    LuaStatic.AddGameObject2Lua(L, arg2[j]);
+                    LuaDLL.lua_settable(L, 3);
+                }
                 LuaDLL.lua_pushinteger(L, n);
                 return 1;
             }
