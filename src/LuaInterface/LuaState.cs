@@ -162,6 +162,7 @@ require 'Types.Rect'
         public void Dispose()
         {
             Dispose(true);
+            Close();
             // Forces finalizers to run so that objects bound to Lua are released right away.
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -295,7 +296,7 @@ require 'Types.Rect'
             int top = LuaDLL.lua_gettop(L);
             // Copies the function before PCall consumes it, so its info can be read even when the
             // call succeeds.
-            LuaDLL.lua_pushvalue(L, top - nArgs - 1);
+            LuaDLL.lua_pushvalue(L, top - nArgs);
             string info = GetFunctionInfo();
             bool ret = PCall(nArgs, nResults);
             if (ret)
