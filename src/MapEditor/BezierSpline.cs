@@ -285,9 +285,8 @@ namespace MapEditor
         public Vector3 CalculateBezierDirection(float t, int curveIndex)
         {
             int index = curveIndex * 3;
-            // The derivative is a direction, yet it is passed through TransformPoint, so the
-            // transform's position is added to it.
-            return this.transform.TransformPoint(Bezier.GetFirstDerivative(points[index], points[index + 1], points[index + 2], points[index + 3], t));
+            // The derivative is a vector, so it is transformed without the transform's position.
+            return this.transform.TransformVector(Bezier.GetFirstDerivative(points[index], points[index + 1], points[index + 2], points[index + 3], t));
         }
 
         /// <summary>
