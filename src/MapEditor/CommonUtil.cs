@@ -19,7 +19,7 @@ namespace MapEditor
 			{
 				result.AddRange(GetAllChildComponent<T>(child));
 				T component = child.GetComponent<T>();
-				if (component != null)
+				if ((component as UnityEngine.Object) != null)
 				{
                     result.Add(component);
                 }
