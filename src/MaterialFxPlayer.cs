@@ -177,7 +177,7 @@ public class MaterialFxPlayer : MonoBehaviour {
     }
     void SetPropertyBack(string propertyName, bool isColor)
     {
-        for (int i = 0; i < oriMaterials.Length; i++)
+        for (int i = 0; oriMaterials != null && i < oriMaterials.Length; i++)
         {
             // A property is restored only where both the snapshot and the live material have it.
             if (oriMaterials[i].HasProperty(propertyName) && mats[i].HasProperty(propertyName))
@@ -225,12 +225,12 @@ public class MaterialFxPlayer : MonoBehaviour {
     void GetMats()
     {
         Transform parent = this.transform.parent;
+        mats = new List<Material>();
         if (!parent)
         {
             return;
         }
         Renderer[] renderers = parent.GetComponentsInChildren<Renderer>();
-        mats = new List<Material>();
         foreach (var r in renderers)
         {
             // Particle renderers are never animated.
