@@ -184,9 +184,9 @@ namespace MaterialLayer
         public int GetCellIndex(Vector2 positionXZ)
         {
             // Positions past either edge land on the edge cell. Example with width 256: x = 0.2
-            // gives CeilToInt(128.2) = 129, and x = -300 gives column 0.
-            int column = Mathf.Clamp(Mathf.CeilToInt(positionXZ.x + halfWidth), 0, mapWidth - 1);
-            int row = Mathf.Clamp(Mathf.CeilToInt(positionXZ.y + halfLength), 0, mapLength - 1);
+            // gives FloorToInt(128.2) = 128, and x = -300 gives column 0.
+            int column = Mathf.Clamp(Mathf.FloorToInt(positionXZ.x + halfWidth), 0, mapWidth - 1);
+            int row = Mathf.Clamp(Mathf.FloorToInt(positionXZ.y + halfLength), 0, mapLength - 1);
 
             int cellIndex = Mathf.Clamp(column + row * mapWidth, 0, cellMaterialIndexs.Count);
             return cellIndex;
