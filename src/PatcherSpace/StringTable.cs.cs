@@ -36,9 +36,11 @@ namespace PatcherSpace
                 {
                     foreach (SecurityElement element3 in element2.Children)
                     {
-                        // A child with no attributes at all has null Attributes. This throws
-                        // NullReferenceException, so the load returns false and keeps the entries
-                        // added before it.
+                        // A child with no attributes at all has null Attributes and is skipped.
+                        if (element3.Attributes == null)
+                        {
+                            continue;
+                        }
                         object attribute = element3.Attributes["origin"];
                         object obj3 = element3.Attributes["translation"];
                         if ((attribute != null) && (obj3 != null))
