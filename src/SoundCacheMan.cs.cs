@@ -182,7 +182,7 @@ public class SoundCacheMan : MonoBehaviour
         soundOne.transform.parent = stoo.transform;
         soundOne.SetLoadedCB(cbLoadedRef);
         if (m_amgs != null)
-            soundOne.GetComponent<AudioSource>().outputAudioMixerGroup = (0 < audioMixerGroupIndex && audioMixerGroupIndex < m_amgs.Length) ? m_amgs[audioMixerGroupIndex] : null;
+            soundOne.GetComponent<AudioSource>().outputAudioMixerGroup = (0 <= audioMixerGroupIndex && audioMixerGroupIndex < m_amgs.Length) ? m_amgs[audioMixerGroupIndex] : null;
         // A rejected sound goes straight back to the idle pool.
         if (soundClip.Touch(soundOne) == false)
         {
