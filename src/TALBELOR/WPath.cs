@@ -223,9 +223,12 @@ namespace TALBELOR
             mChange2NextSpeedTimes.Insert(0, 0);
             mPointFovData.Insert(0, fov);
             CalcData();
-            float time = GetPointPercents()[1] / GetSpeedAtPoints()[2].y;
-            mTimes[0] = time;
-            CalcData();
+            if (GetSpeedAtPoints().Length > 2)
+            {
+                float time = GetPointPercents()[1] / GetSpeedAtPoints()[2].y;
+                mTimes[1] = time;
+                CalcData();
+            }
         }
     }
 }
