@@ -418,6 +418,8 @@ namespace UnityStandardAssets.CinematicEffects
 			//For Debug
 			if (debugPass == true && stopIndex != bufferIndex)
 			{
+				Graphics.Blit(rt, destination);
+				RenderTexture.ReleaseTemporary(rt);
 				return;
 			}
 
