@@ -229,6 +229,8 @@ public static class ECChatUtility
                     return str;
                 }
             }
+            else
+                LuaDLL.lua_pop(l, 1);
         }
         return null;
     }
@@ -357,6 +359,8 @@ public static class ECChatUtility
                 LuaDLL.lua_pop(l, 2);
                 return result;
             }
+            else
+                LuaDLL.lua_pop(l, 1);
         }
         return null;
     }
@@ -396,6 +400,8 @@ public static class ECChatUtility
                 LuaDLL.lua_pop(wLua.L.L, 2);
                 return str ?? String.Empty;
             }
+            else
+                LuaDLL.lua_pop(wLua.L.L, 1);
         }
         // Visible fallback when the script is unavailable or fails, e.g. "(None:item,12,Sword)".
         return "(None:" + itemType + "," + param + "," + plainText + ")";
@@ -426,6 +432,8 @@ public static class ECChatUtility
                 LuaDLL.lua_pop(wLua.L.L, 2);
                 return str ?? String.Empty;
             }
+            else
+                LuaDLL.lua_pop(wLua.L.L, 1);
         }
         return strType;
     }
@@ -567,7 +575,7 @@ public static class ECChatUtility
         // here until the next call releases them.
         if (m_luaTableRef != LuaInterface.LuaDLL.LUA_NOREF)
             LuaInterface.LuaDLL.luaL_unref(l, LuaInterface.LuaIndexes.LUA_REGISTRYINDEX, m_luaTableRef);
-        if (m_luaInstanceRef != LuaInterface.LuaDLL.LUA_NOREF)
+        if (m_luaInstanceRef != m_luaTableRef && m_luaInstanceRef != LuaInterface.LuaDLL.LUA_NOREF)
             LuaInterface.LuaDLL.luaL_unref(l, LuaInterface.LuaIndexes.LUA_REGISTRYINDEX, m_luaInstanceRef);
         m_luaTableRef = msgTableRef;
         m_luaInstanceRef = instanceRef;
