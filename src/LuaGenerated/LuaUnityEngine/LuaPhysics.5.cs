@@ -318,7 +318,8 @@ namespace LuaGenerated.LuaUnityEngine
 
         /// <summary>
         /// Stack slots: 1 center, 2 halfExtents, 3 direction, 4 a Lua table used as the hit buffer,
-        /// 5 orientation, 6 distance, 7 mask, 8 trigger handling. Only the hit count is returned.
+        /// 5 orientation, 6 distance, 7 mask, 8 trigger handling. The hits are written back into the
+        /// table and the hit count is returned.
         /// </summary>
         [MonoPInvokeCallback(typeof(lua_CFunction))]
         public static int BoxCastNonAlloc(IntPtr L)
@@ -355,10 +356,10 @@ UnityEngine.RaycastHit[] arg4 = null;
         arg4 = rets4.ToArray();
         
   // Missing numeric slots read as 0: a distance of 0, a mask matching no layers, and UseGlobal
-  // trigger handling. Unity fills arg4, the C# copy, and the count it returns is at most
-  // arg4.Length.
+  // trigger handling. Unity fills arg4, the C# copy, whose hits are then copied back into the
+  // table, and the count it returns is at most arg4.Length.
   UnityEngine.Quaternion arg5; if (!LuaDLL.lua_isnoneornil(L,5)) 
-  arg5 = (UnityEngine.Quaternion)Funcs.GetObj(L,5); else arg5 = default(UnityEngine.Quaternion);float arg6 = 0.0F; arg6 = (float)LuaDLL.lua_tonumber(L, 6);int arg7 = 0; arg7 = LuaDLL.lua_tointeger(L,7);  UnityEngine.QueryTriggerInteraction arg8 = (UnityEngine.QueryTriggerInteraction)0; arg8 = (UnityEngine.QueryTriggerInteraction)LuaDLL.lua_tointeger(L,8);   int ret = UnityEngine.Physics.BoxCastNonAlloc(center,halfExtents,direction,arg4,arg5,arg6,arg7,arg8);    LuaDLL.lua_pushinteger(L, ret);     return 1;            }
+  arg5 = (UnityEngine.Quaternion)Funcs.GetObj(L,5); else arg5 = default(UnityEngine.Quaternion);float arg6 = 0.0F; arg6 = (float)LuaDLL.lua_tonumber(L, 6);int arg7 = 0; arg7 = LuaDLL.lua_tointeger(L,7);  UnityEngine.QueryTriggerInteraction arg8 = (UnityEngine.QueryTriggerInteraction)0; arg8 = (UnityEngine.QueryTriggerInteraction)LuaDLL.lua_tointeger(L,8);   int ret = UnityEngine.Physics.BoxCastNonAlloc(center,halfExtents,direction,arg4,arg5,arg6,arg7,arg8);    for (int i = 0; i < ret; i++) { LuaDLL.lua_pushinteger(L, i+1); LuaStatic.AddGameObject2Lua(L, arg4[i]); LuaDLL.lua_settable(L, 4); }    LuaDLL.lua_pushinteger(L, ret);     return 1;            }
             catch (Exception e)
             {
                 return LuaDLL.wlua_error(L, e, null);
@@ -400,7 +401,7 @@ UnityEngine.RaycastHit[] arg4 = null;
         arg4 = rets4.ToArray();
         
   UnityEngine.Quaternion arg5; if (!LuaDLL.lua_isnoneornil(L,5)) 
-  arg5 = (UnityEngine.Quaternion)Funcs.GetObj(L,5); else arg5 = default(UnityEngine.Quaternion);float arg6 = 0.0F; arg6 = (float)LuaDLL.lua_tonumber(L, 6);int arg7 = 0; arg7 = LuaDLL.lua_tointeger(L,7);    int ret = UnityEngine.Physics.BoxCastNonAlloc(center,halfExtents,direction,arg4,arg5,arg6,arg7);    LuaDLL.lua_pushinteger(L, ret);     return 1;            }
+  arg5 = (UnityEngine.Quaternion)Funcs.GetObj(L,5); else arg5 = default(UnityEngine.Quaternion);float arg6 = 0.0F; arg6 = (float)LuaDLL.lua_tonumber(L, 6);int arg7 = 0; arg7 = LuaDLL.lua_tointeger(L,7);    int ret = UnityEngine.Physics.BoxCastNonAlloc(center,halfExtents,direction,arg4,arg5,arg6,arg7);    for (int i = 0; i < ret; i++) { LuaDLL.lua_pushinteger(L, i+1); LuaStatic.AddGameObject2Lua(L, arg4[i]); LuaDLL.lua_settable(L, 4); }    LuaDLL.lua_pushinteger(L, ret);     return 1;            }
             catch (Exception e)
             {
                 return LuaDLL.wlua_error(L, e, null);
@@ -443,7 +444,7 @@ UnityEngine.RaycastHit[] arg4 = null;
         arg4 = rets4.ToArray();
         
   UnityEngine.Quaternion arg5; if (!LuaDLL.lua_isnoneornil(L,5)) 
-  arg5 = (UnityEngine.Quaternion)Funcs.GetObj(L,5); else arg5 = default(UnityEngine.Quaternion);float arg6 = 0.0F; arg6 = (float)LuaDLL.lua_tonumber(L, 6);   int ret = UnityEngine.Physics.BoxCastNonAlloc(center,halfExtents,direction,arg4,arg5,arg6);    LuaDLL.lua_pushinteger(L, ret);     return 1;            }
+  arg5 = (UnityEngine.Quaternion)Funcs.GetObj(L,5); else arg5 = default(UnityEngine.Quaternion);float arg6 = 0.0F; arg6 = (float)LuaDLL.lua_tonumber(L, 6);   int ret = UnityEngine.Physics.BoxCastNonAlloc(center,halfExtents,direction,arg4,arg5,arg6);    for (int i = 0; i < ret; i++) { LuaDLL.lua_pushinteger(L, i+1); LuaStatic.AddGameObject2Lua(L, arg4[i]); LuaDLL.lua_settable(L, 4); }    LuaDLL.lua_pushinteger(L, ret);     return 1;            }
             catch (Exception e)
             {
                 return LuaDLL.wlua_error(L, e, null);
@@ -486,7 +487,7 @@ UnityEngine.RaycastHit[] arg4 = null;
         arg4 = rets4.ToArray();
         
   UnityEngine.Quaternion arg5; if (!LuaDLL.lua_isnoneornil(L,5)) 
-  arg5 = (UnityEngine.Quaternion)Funcs.GetObj(L,5); else arg5 = default(UnityEngine.Quaternion);    int ret = UnityEngine.Physics.BoxCastNonAlloc(center,halfExtents,direction,arg4,arg5);    LuaDLL.lua_pushinteger(L, ret);     return 1;            }
+  arg5 = (UnityEngine.Quaternion)Funcs.GetObj(L,5); else arg5 = default(UnityEngine.Quaternion);    int ret = UnityEngine.Physics.BoxCastNonAlloc(center,halfExtents,direction,arg4,arg5);    for (int i = 0; i < ret; i++) { LuaDLL.lua_pushinteger(L, i+1); LuaStatic.AddGameObject2Lua(L, arg4[i]); LuaDLL.lua_settable(L, 4); }    LuaDLL.lua_pushinteger(L, ret);     return 1;            }
             catch (Exception e)
             {
                 return LuaDLL.wlua_error(L, e, null);
