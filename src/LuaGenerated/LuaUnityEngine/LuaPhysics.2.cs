@@ -9,7 +9,8 @@ namespace LuaGenerated.LuaUnityEngine {
         /// <summary>
         /// Called from native Lua code, so the attribute is needed for ahead-of-time builds to
         /// produce a native entry point. Lua arguments are origin (1), direction (2) and a table
-        /// (3) that sets the hit buffer's size. Returns one value, the hit count.
+        /// (3) that sets the hit buffer's size and receives the hits. Returns one value, the hit
+        /// count.
         /// </summary>
         [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.lua_CFunction))]
         public static int RaycastNonAlloc_8(System.IntPtr L) {
@@ -24,8 +25,8 @@ namespace LuaGenerated.LuaUnityEngine {
                 global::UnityEngine.Vector3 temp_arg1_temp = new global::UnityEngine.Vector3();
                 temp_arg1_temp = LuaInterface.LuaStatic.ReadVector3FromLua(L, 2);
                 temp_arg1 = temp_arg1_temp;
-                // The buffer is a new managed array built from the Lua table. Lua receives only
-                // the count, never the RaycastHit values written into this array.
+                // The buffer is a new managed array built from the Lua table. The RaycastHit
+                // values written into this array are copied back into the table after the call.
                 UnityEngine.RaycastHit[] temp_arg2 = null;
                 // The list grows one entry per table slot, so the buffer length always equals the
                 // table length.
@@ -61,6 +62,11 @@ namespace LuaGenerated.LuaUnityEngine {
                 // Unity writes at most buffer-length hits. The return value is how many were
                 // written, from 0 up to the table length.
                 int o = UnityEngine.Physics.RaycastNonAlloc(temp_arg0, temp_arg1, temp_arg2);
+                for (int i = 0; (i < o); i = (i + 1)) {
+                    LuaInterface.LuaDLL.lua_pushinteger(L, (i + 1));
+                    LuaInterface.LuaStatic.AddGameObject2Lua(L, temp_arg2[i]);
+                    LuaInterface.LuaDLL.lua_settable(L, 3);
+                }
                 LuaInterface.LuaDLL.lua_pushinteger(L, o);
                 return 1;
             }
