@@ -76,6 +76,12 @@ public class GameUtilTests : IDisposable
         m_lua.Run("GameUtil.RemoveGlobalTimer(rep)");
         Frames(30);
         Assert.Equal("1|2", m_lua.Run("return #once .. '|' .. reps"));
+
+        // A timer that has run longer than the maximum duration is removed, not delayed.
+        int id = int.Parse(m_lua.Run("return GameUtil.AddGlobalTimer(5, true, function() end)"));
+        Frames(12);   // 0.4 s
+        ECTimerList timers = (ECTimerList)typeof(EntryPoint).GetField("m_TimerList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m_ep);
+        Assert.Equal(-2, timers.DelayTimer(id, 1f, 0.3f));
     }
 
     [Fact]

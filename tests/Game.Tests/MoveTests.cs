@@ -32,6 +32,15 @@ public class MoveTests
         Assert.Equal(new[] { BehaviorFinishState.Success }, states);
         Assert.Equal(new Vector3(3, 0, 4), obj.transform.position);
         Assert.Null(obj.GetBehavior(BehaviorType.Move));
+
+        // A flying arc about a centre below the host turns by the horizontal angle: a quarter turn.
+        obj = NewObject(new Vector3(4, 3, 0));
+        states.Clear();
+        obj.AddHPArcMoveBehavior(false, BehaviorSubType.Flying, new Vector3(0, 3, 4), Vector3.zero, 2f, s => states.Add(s));
+        EngineLoop.Run(120);
+        Assert.Equal(new[] { BehaviorFinishState.Success }, states);
+        Assert.Equal(0f, obj.transform.position.x, 1);
+        Assert.Equal(4f, obj.transform.position.z, 1);
     }
 
     [Fact]
@@ -158,6 +167,18 @@ public class MoveTests
         Input.SetKey(KeyCode.KeypadMinus, false);
         Assert.Equal((int)Cmd_Keyboard.Cmd_Enable, LuaGlobal("key"));
         Assert.Equal(1, LuaGlobal("taps"));
+
+        // On Windows, W walks; releasing it while PageUp zooms still ends the walk.
+        RuntimePlatform platform = Application.platform;
+        Application.platform = RuntimePlatform.WindowsPlayer;
+        Input.SetKey(KeyCode.W, true);
+        Frame();
+        Input.SetKey(KeyCode.PageUp, true);
+        Input.SetKey(KeyCode.W, false);
+        Frame();
+        Input.SetKey(KeyCode.PageUp, false);
+        Application.platform = platform;
+        Assert.Equal((int)Cmd_Keyboard.Cmd_MoveUpEnd, LuaGlobal("key"));
     }
 
     [Fact]
