@@ -12,7 +12,7 @@ public class LuaRuntimeTests
 {
     static TestLua NewState()
     {
-        return new TestLua(LuaGenerated.LuaSystem.LuaObject.Initialize, LuaFile.Initialize, LuaFileInfo.Initialize, (L, pass) => LuaEnum.Register(L));
+        return new TestLua(LuaGenerated.LuaSystem.LuaObject.Initialize, LuaFile.Initialize, LuaFileInfo.Initialize, LuaFileStream.Initialize, LuaStreamReader.Initialize, (L, pass) => LuaEnum.Register(L));
     }
 
     static string TempFile()
@@ -31,6 +31,16 @@ public class LuaRuntimeTests
             "return File.ReadAllText(p) .. '|' .. fi.Length .. '|' .. tostring(fi.Exists)");
         Assert.Equal("hello|5|true", r);
         Assert.Equal("hello", File.ReadAllText(p));
+        string q = TempFile();
+        r = lua.Run("local p, q = '" + p + "', '" + q + "'\n" +
+            "File.WriteAllText(q, '.....')\n" +
+            "local buf, fs = File.ReadAllBytes(q), FileStream.FileStream(p, 3)\n" +
+            "local n = fs:Read(buf, 0, 5); fs:Close(); File.WriteAllBytes(q, buf)\n" +
+            "local sr = StreamReader.StreamReader(FileStream.FileStream(p, 3))\n" +
+            "local m = sr:Read_2(0, 2); local rest = sr:ReadLine(); sr:Close()\n" +
+            "return n .. '|' .. File.ReadAllText(q) .. '|' .. m .. '|' .. rest");
+        Assert.Equal("5|hello|2|llo", r);
+        File.Delete(q);
         File.Delete(p);
     }
 
