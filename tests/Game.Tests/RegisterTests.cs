@@ -43,6 +43,24 @@ public class RegisterTests
             "end\n" +
             "return table.concat(miss, ',')");
         Assert.Equal("", missing);
+
+        // Calls that hand the engine a table to fill give Lua what the engine wrote.
+        GameObject box = new GameObject("box");
+        box.transform.position = new Vector3(0, 0, 5);
+        box.AddComponent<BoxCollider>();
+        LineRenderer line = box.AddComponent<LineRenderer>();
+        line.SetPositions(new[] { Vector3.zero, new Vector3(4, 5, 6) });
+        Mesh mesh = new Mesh();
+        mesh.vertices = new[] { Vector3.one, Vector3.up };
+        lua.SetGlobal("line", line);
+        lua.SetGlobal("mesh", mesh);
+        lua.SetGlobal("hit", new RaycastHit());
+        Assert.Equal("1 4.5|2 1|2 5", lua.Run(
+            "local hits = {hit, hit}\n" +
+            "local n = Physics.RaycastNonAlloc_7({x = 0, y = 0, z = 0}, {x = 0, y = 0, z = 1}, hits, 100)\n" +
+            "local v = Mesh.GetVertices(mesh, {})\n" +
+            "local count, points = LineRenderer.GetPositions(line, {})\n" +
+            "return n .. ' ' .. RaycastHit.get_distance(hits[1]) .. '|' .. #v .. ' ' .. v[2].y .. '|' .. count .. ' ' .. points[2].y"));
     }
 
     [Fact]
