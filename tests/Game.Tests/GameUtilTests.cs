@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Threading;
 using LANRAREL;
 using LANRAREL.Common;
 using LuaInterface;
@@ -129,6 +131,33 @@ public class GameUtilTests : IDisposable
             "return tostring(e) .. '|' .. #s .. '|' .. table.concat({s:byte(1, -1)}, ' ') .. '|' .. t .. '|' .. tostring(d) .. '|' ..\n" +
             "  tostring(GameUtil.IsFileExist('a/b.txt')) .. '|' .. tostring(GameUtil.ReadFileAllContent('a/b.txt')) .. '|' ..\n" +
             "  tostring(GameUtil.DeleteFile('a/b.txt'))"));
+        // a plain file name has no folder to create
+        Assert.Equal("ok", m_lua.Run("GameUtil.CreateDirectoryForFile('plain.txt') return 'ok'"));
+    }
+
+    [Fact]
+    public void DownLoadUrl_FileThatCannotBeSaved_CallbackHearsFailure()
+    {
+        File.WriteAllBytes(Path.Combine(m_dir, "src.bin"), new byte[] { 1, 2 });
+        Directory.CreateDirectory(Path.Combine(m_dir, "taken"));
+        string dir = m_dir.Replace('\\', '/');
+        m_lua.Run("GameUtil.downLoadUrl('file://" + dir + "/src.bin', '" + dir + "/taken', function(ok) saved = ok end)");
+        for (int i = 0; i < 100 && m_lua.Run("return tostring(saved)") == "nil"; i++) { Thread.Sleep(10); EngineLoop.Step(); }
+        Assert.Equal("false", m_lua.Run("return tostring(saved)"));
+    }
+
+    [Fact]
+    public void SetSkinRenderBones_NameWithoutBone_KeepsLaterBonesAtTheirIndex()
+    {
+        GameObject go = new GameObject("body"), root = new GameObject("root");
+        root.transform.SetParent(go.transform);
+        new GameObject("a").transform.SetParent(root.transform);
+        new GameObject("b").transform.SetParent(root.transform);
+        SkinnedMeshRenderer smr = go.AddComponent<SkinnedMeshRenderer>();
+        m_lua.SetGlobal("smr", smr);
+        m_lua.SetGlobal("go", go);
+        m_lua.Run("GameUtil.SetSkinRenderBones(smr, go, 'root', {'a', 'gone', 'b'}) return 0");
+        Assert.Equal(new[] { "a", null, "b" }, smr.bones.Select(t => t == null ? null : t.name));
     }
 
     [Fact]
