@@ -245,5 +245,11 @@ public class MoveTests
         Assert.Equal(20f, lookAt.x, 3);
         Assert.Equal(30f, lookAt.z, 3);
         Assert.Equal(2f, (rig.transform.position - lookAt).magnitude, 2);
+
+        // Equal minimum and maximum are allowed and fix the zoom.
+        MainCamera.SetMinMaxDist(2f, 2f);
+        for (int i = 0; i < 10; ++i)
+            ECGameInst.Instance.LateTick(EngineLoop.FrameTime);
+        Assert.Equal(2f, (rig.transform.position - cam.CamLookAt).magnitude, 2);
     }
 }
