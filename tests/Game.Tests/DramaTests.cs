@@ -166,6 +166,22 @@ public class DramaTests
             EngineLoop.Run(40);
             AssertNear(new Vector3(0, 0, 20), cam.transform.position);
             Assert.Equal("campath", lua.Run("return tostring(done)"));
+
+            // Setting the object while a move plays ends the move without errors.
+            string thrown = "";
+            Application.LogCallback onLog = (msg, stack, type) => { if (stack.Contains("CGCameraMove")) thrown += msg; };
+            Application.logMessageReceived += onLog;
+            lua.Run("mover:MoveOnPath('campath'); mover:SetGameObject(cg)");
+            EngineLoop.Run(2);
+            Application.logMessageReceived -= onLog;
+            Assert.Equal("", thrown);
+
+            // The camera's point goes before a one-point path too; before a longer path it is
+            // reached at the speed of the path's first stretch.
+            NewPath("one", null, Vector3.zero).GetComponent<CGPath>().AddInitPoint(new Vector3(0, 0, -10), Vector3.forward, Vector3.up, 60);
+            CGPath path = cg.transform.Find("campath").GetComponent<CGPath>();
+            path.AddInitPoint(new Vector3(0, 0, -20), Vector3.forward, Vector3.up, 60);
+            Assert.Equal(path.GetSpeedAtPoints()[2].y, path.GetSpeedAtPoints()[1].y, 3);
         }
     }
 
