@@ -156,6 +156,7 @@ public class NetworkTests
             Assert.Equal(42, LuaNumber("pushed_value"));
             Assert.True(logged("Response user=tester userid=0 algo=0 password=secret"));
             Assert.True(logged("KeyExchange nonce="));
+            Assert.Equal((int)GameClient.STATE.STATE_KEEPING, ECGameSession.Instance().NetMan.State);
 
             // a game command as ECHPBehavior.SyncPushMoveToServer builds it
             player_move cmd = new player_move();
@@ -182,10 +183,22 @@ public class NetworkTests
             // the server goes away: OnDisConnect(1) well within the keep-alive period (300 frames = 10 s)
             server.Kill();
             Assert.True(Pump(() => LuaNumber("disconnected") == 1, 300));
+            Assert.Equal((int)GameClient.STATE.STATE_CLOSED, ECGameSession.Instance().NetMan.State);
 
             // nothing listens: the 5 s connect overtime ends in OnDisConnect(2)
             Assert.True(wLua.L.DoString($"disconnected = nil sess:ConnectToServer('127.0.0.1', {FreePort()}, 'tester', 'secret')"));
             Assert.True(Pump(() => LuaNumber("disconnected") == 2, 300));
+
+            // closing at once, while the connect thread has only just started, returns
+            int deadPort = FreePort();
+            Assert.True(System.Threading.Tasks.Task.Run(() =>
+            {
+                for (int i = 0; i < 20; i++)
+                {
+                    ECGameSession.Instance().ConnectToServer("127.0.0.1", deadPort, "tester", "secret");
+                    ECGameSession.Instance().Close();
+                }
+            }).Wait(10000));
         }
         finally
         {
