@@ -107,6 +107,17 @@ public class ChatTests
         Frames(5);
         Assert.Equal(GVoice.QUIT_ROOM_SUCCESS, voiceQuit);
         Assert.Equal(GVoice.JOIN_ROOM_NAMEERR, GVoice.QuitRoom());
+
+        // a quit during a join with no join handler quits that room only
+        GVoice.SetJoinRoomHandler(null);
+        Assert.Equal(GVoice.GVOICE_RETURN_SUCC, GVoice.JoinTeamRoom("team1"));
+        Assert.Equal(GVoice.QUIT_ROOM_JOING_DELAY_QUIT, GVoice.QuitRoom());
+        Frames(10);
+        Assert.Equal(GVoice.GVOICE_RETURN_SUCC, GVoice.JoinTeamRoom("team2"));
+        Frames(10);
+        Assert.Equal(GVoice.JOIN_ROOM_ALREADY_IN, GVoice.JoinTeamRoom("team2"));
+        Assert.Equal(GVoice.GVOICE_RETURN_SUCC, GVoice.QuitRoom());
+        Frames(5);
     }
 
     [Fact]
@@ -195,6 +206,9 @@ public class ChatTests
 
         SkillConfig(Skill(10, 100), Skill(10, 300));
         Assert.False(new ECSkillManager().Init());
+
+        SkillConfig(Skill(10, 100).Replace(" Force=\"\"", ""), Skill(20, 200));
+        Assert.True(new ECSkillManager().Init());
     }
 
     // A voice message recorded through GVoice over some frames goes up and comes down to another
@@ -237,6 +251,11 @@ public class ChatTests
             LuaChatItemUtility.Register(lua.L);
             lua.Run("ECChatUtility.SetMsgTable({ HtmlEscape = function(self, ch) return ({ ['<'] = '&lt;', ['&'] = '&amp;' })[ch] or ch end }, {})");
             Assert.Equal("<font color=#ff0000>a&lt;b &amp;</font> a&lt;b", ECChatUtility.GenerateRichText("[ff0000]a<b &[-] a<b"));
+
+            lua.Run("ECChatUtility.SetMsgTable({ HtmlEscape = function(self, ch) error('no escape') end }, {})");
+            int top = LuaDLL.lua_gettop(lua.L);
+            Assert.Equal("a<b", ECChatUtility.GenerateRichText("a<b"));
+            Assert.Equal(top, LuaDLL.lua_gettop(lua.L));
         }
         finally { ECChatUtility.SetMsgTable(LuaDLL.LUA_NOREF, LuaDLL.LUA_NOREF); }
     }
