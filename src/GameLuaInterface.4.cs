@@ -68,7 +68,7 @@ public partial class GameLuaInterface
 		// The hasher is created on first use and reused after that.
 		if (m_md5 == null)
 		{
-			m_md5 = FlowGroup.Crypto.MD5.Create();
+			m_md5 = System.Security.Cryptography.MD5.Create();
 		}
 		
 		// The 16-byte digest becomes 32 uppercase hex characters with the dashes removed.

@@ -34,7 +34,7 @@ public partial class GameLuaInterface
     //资源缓存销毁的延迟时间
     static float m_resDelay = 0;
     static bool m_resDelayOnCache = false;
-    static ObveTec.Crypto.MD5 m_md5 = null;
+    static System.Security.Cryptography.MD5 m_md5 = null;
     static bool m_bProtoStaticEnable = false;
     //protocol 统计
     static Dictionary<int, int> protocols = new Dictionary<int, int>();

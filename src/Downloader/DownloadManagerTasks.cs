@@ -167,7 +167,7 @@ namespace Downloader
 		{
 			using (var fs = File.OpenRead(path))
 			{
-				return BitConverter.ToString(FlowGroup.Crypto.MD5.Create().ComputeHash(fs)).Replace("-", string.Empty);
+				return BitConverter.ToString(System.Security.Cryptography.MD5.Create().ComputeHash(fs)).Replace("-", string.Empty);
 			}
 		}
 	}

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Threading;
 using Downloader;
-using FlowGroup.Crypto;
+using System.Security.Cryptography;
 
 namespace PatcherSpace
 {

@@ -9,7 +9,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using AOT;
 using Downloader;
-using FlowGroup.Crypto;
+using System.Security.Cryptography;
 using Debug = UnityEngine.Debug;
 
 namespace PatcherSpace {
