@@ -159,17 +159,17 @@ public class GUIMsgHandler : MonoBehaviour
 		IntPtr l = wLua.L.L;
 		if (this.m_luaTableRef != -2)
 		{
-			LuaDLL.luaL_unref(l, -10000, this.m_luaTableRef);
+			LuaDLL.luaL_unref(l, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaTableRef);
 		}
 		if (this.m_luaInstanceRef != this.m_luaTableRef && this.m_luaInstanceRef != -2)
 		{
-			LuaDLL.luaL_unref(l, -10000, this.m_luaInstanceRef);
+			LuaDLL.luaL_unref(l, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaInstanceRef);
 		}
 		this.m_luaTableRef = msgTableRef;
 		this.m_luaInstanceRef = instanceRef;
 		this.m_funcmask = 2147483647;
 		// Pushes the table and its tick field; the pop of two below restores the stack.
-		LuaDLL.lua_rawgeti(l, -10000, this.m_luaTableRef);
+		LuaDLL.lua_rawgeti(l, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaTableRef);
 		LuaDLL.lua_getfield(l, -1, "tick");
 		if (!LuaDLL.lua_isfunction(l, -1))
 		{
@@ -356,12 +356,12 @@ public class GUIMsgHandler : MonoBehaviour
 		IntPtr l = wLua.L.L;
 		if (this.m_luaTableRef != -2)
 		{
-			LuaDLL.luaL_unref(l, -10000, this.m_luaTableRef);
+			LuaDLL.luaL_unref(l, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaTableRef);
 		}
 		// One shared reference is released only once.
 		if (this.m_luaInstanceRef != this.m_luaTableRef && this.m_luaInstanceRef != -2)
 		{
-			LuaDLL.luaL_unref(l, -10000, this.m_luaInstanceRef);
+			LuaDLL.luaL_unref(l, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaInstanceRef);
 		}
 		this.m_luaInstanceRef = (this.m_luaTableRef = -2);
 	}
@@ -384,7 +384,7 @@ public class GUIMsgHandler : MonoBehaviour
 		IntPtr l = wLua.L.L;
 		bool flag = checkObjFunc;
 		int num = LuaDLL.lua_gettop(l);
-		LuaDLL.lua_rawgeti(l, -10000, this.m_luaTableRef);
+		LuaDLL.lua_rawgeti(l, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaTableRef);
 		// With checkObjFunc, a name ending in "Obj" is tried first and gets the GameObject itself;
 		// otherwise the plain name gets only go.name.
 		LuaDLL.lua_getfield(l, -1, (!checkObjFunc) ? luafunc : (luafunc + "Obj"));
@@ -405,7 +405,7 @@ public class GUIMsgHandler : MonoBehaviour
 				return false;
 			}
 		}
-		LuaDLL.lua_rawgeti(l, -10000, this.m_luaInstanceRef);
+		LuaDLL.lua_rawgeti(l, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaInstanceRef);
 		if (!flag)
 		{
 			LuaDLL.lua_pushstring(l, go.name);

@@ -18,7 +18,7 @@ public class GUIScrollList : MonoBehaviour
 	{
 		if (item && this.mUpdateFuncRef != -2)
 		{
-			LuaDLL.lua_rawgeti(wLua.L.L, -10000, this.mUpdateFuncRef);
+			LuaDLL.lua_rawgeti(wLua.L.L, LuaIndexes.LUA_REGISTRYINDEX, this.mUpdateFuncRef);
 			LuaStatic.AddGameObject2Lua(wLua.L.L, item.gameObject);
 			// Shifted by one so that script indexes begin at 1; item 0 becomes 1.
 			LuaDLL.lua_pushinteger(wLua.L.L, idx + 1);
@@ -30,7 +30,7 @@ public class GUIScrollList : MonoBehaviour
 	{
 		if (wLua.L != null)
 		{
-			LuaDLL.luaL_unref(wLua.L.L, -10000, this.mUpdateFuncRef);
+			LuaDLL.luaL_unref(wLua.L.L, LuaIndexes.LUA_REGISTRYINDEX, this.mUpdateFuncRef);
 		}
 	}
 

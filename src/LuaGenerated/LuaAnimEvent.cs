@@ -137,12 +137,11 @@ namespace LuaGenerated
 				}
 
 				LuaDLL.lua_pushvalue(L, 2);
-				// -10000 is the registry pseudo-index. The references keep both tables alive until
-				// they are released with luaL_unref. Calling this again makes new references and
-				// does not free the old ones.
-				int objectReference1 = LuaDLL.luaL_ref(L, -10000);
+				// The references keep both tables alive until they are released with luaL_unref.
+				// Calling this again makes new references and does not free the old ones.
+				int objectReference1 = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
 				LuaDLL.lua_pushvalue(L, 3);
-				int objectReference2 = LuaDLL.luaL_ref(L, -10000);
+				int objectReference2 = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
 
 				obj.SetMsgTable(objectReference1, objectReference2);
 				return 0;

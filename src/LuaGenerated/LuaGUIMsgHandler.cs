@@ -173,12 +173,11 @@ namespace LuaGenerated {
                 }
 
                 LuaDLL.lua_pushvalue(L, 2);
-                // -10000 is the registry pseudo-index used here; luaL_ref pops the copy and keeps
-                // the table alive until the ref is released, which this code never does, so
-                // ownership passes to the handler.
-                int arg0 = LuaDLL.luaL_ref(L, -10000);
+                // luaL_ref pops the copy and keeps the table alive until the ref is released, which
+                // this code never does, so ownership passes to the handler.
+                int arg0 = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
                 LuaDLL.lua_pushvalue(L, 3);
-                int arg1 = LuaDLL.luaL_ref(L, -10000);
+                int arg1 = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
                 obj.SetMsgTable(arg0, arg1);
                 return 0;
             }

@@ -150,9 +150,9 @@ namespace LuaGenerated
             }
             // The callback is copied to the top first, because luaL_ref pops the value it stores.
             LuaDLL.lua_pushvalue(L, 7);
-            // -10000 is the registry pseudo-index used here, and the returned integer keeps the
-            // function alive until it is unreferenced. Nothing in this method releases it.
-            int onCome = LuaDLL.luaL_ref(L, -10000);
+            // The returned integer keeps the function alive until it is unreferenced. Nothing in
+            // this method releases it.
+            int onCome = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
             if (!isStaticTarget)
             obj.Fly(endPos, dynamicTarget.transform, s, a, inner, onCome);
             else

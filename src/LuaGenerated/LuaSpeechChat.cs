@@ -433,10 +433,9 @@ namespace LuaGenerated {
                     return 1;
                 }
                 LuaDLL.lua_pushvalue(L, 2);
-                // -10000 is used as the registry pseudo-index, so the callback table stays
-                // referenced until it is released; each call makes a new reference and none is
-                // freed here.
-                int entryIndex = LuaDLL.luaL_ref(L, -10000);
+                // The callback table stays referenced until it is released; each call makes a new
+                // reference and none is freed here.
+                int entryIndex = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
                 obj.SetLuaCallback(entryIndex);
                 return 0;
             }

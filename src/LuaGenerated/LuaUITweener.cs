@@ -813,10 +813,10 @@ namespace LuaGenerated
 			// A copy of argument 2 is pushed because luaL_ref pops the value it stores, and the
 			// original argument is left in place.
 			LuaDLL.lua_pushvalue(L, 2);
-			// -10000 is the Lua 5.1 registry pseudo-index. The returned id keeps the function
-			// alive in the registry until it is released with luaL_unref. If argument 2 is nil or
-			// missing, luaL_ref returns LUA_REFNIL instead of a new reference.
-			int refid = LuaDLL.luaL_ref(L, -10000);
+			// The returned id keeps the function alive in the registry until it is released with
+			// luaL_unref. If argument 2 is nil or missing, luaL_ref returns LUA_REFNIL instead of a
+			// new reference.
+			int refid = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
 			self.AddLuaCallBack(refid);
 			
 			return 0;
