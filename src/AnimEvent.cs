@@ -8,11 +8,8 @@ using LuaInterface;
 /// </summary>
 public class AnimEvent : MonoBehaviour
 {
-    /// <summary>
-    /// -2 means no registry reference is held.
-    /// </summary>
-    int m_luaTableRef = -2;
-    int m_luaInstanceRef = -2;
+    int m_luaTableRef = LuaDLL.LUA_NOREF;
+    int m_luaInstanceRef = LuaDLL.LUA_NOREF;
     /// <summary>
     /// Takes ownership of both registry references and releases any held before.
     /// </summary>
@@ -20,8 +17,8 @@ public class AnimEvent : MonoBehaviour
     {
         if (wLua.L == null) return;
         IntPtr L = wLua.L.L;
-        if (this.m_luaTableRef != -2) LuaDLL.luaL_unref(L, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaTableRef);
-        if (this.m_luaInstanceRef != this.m_luaTableRef && this.m_luaInstanceRef != -2) LuaDLL.luaL_unref(L, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaInstanceRef);
+        if (this.m_luaTableRef != LuaDLL.LUA_NOREF) LuaDLL.luaL_unref(L, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaTableRef);
+        if (this.m_luaInstanceRef != this.m_luaTableRef && this.m_luaInstanceRef != LuaDLL.LUA_NOREF) LuaDLL.luaL_unref(L, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaInstanceRef);
         this.m_luaTableRef = msgTableRef;
         this.m_luaInstanceRef = instanceRef;
     }
@@ -44,7 +41,7 @@ public class AnimEvent : MonoBehaviour
     private void CallLua(string luafunc, object param)
     {
         if (wLua.L == null) return;
-        if (this.m_luaTableRef == -2 || this.m_luaInstanceRef == -2)
+        if (this.m_luaTableRef == LuaDLL.LUA_NOREF || this.m_luaInstanceRef == LuaDLL.LUA_NOREF)
             return;
         IntPtr L = wLua.L.L;
         int top = LuaDLL.lua_gettop(L);
@@ -68,10 +65,10 @@ public class AnimEvent : MonoBehaviour
     {
         if (wLua.L == null) return;
         IntPtr L = wLua.L.L;
-        if (this.m_luaTableRef != -2) LuaDLL.luaL_unref(L, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaTableRef);
+        if (this.m_luaTableRef != LuaDLL.LUA_NOREF) LuaDLL.luaL_unref(L, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaTableRef);
         // If both fields hold the same reference, it is released only once.
-        if (this.m_luaInstanceRef != this.m_luaTableRef && this.m_luaInstanceRef != -2) LuaDLL.luaL_unref(L, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaInstanceRef);
-        this.m_luaTableRef = this.m_luaInstanceRef = -2;
+        if (this.m_luaInstanceRef != this.m_luaTableRef && this.m_luaInstanceRef != LuaDLL.LUA_NOREF) LuaDLL.luaL_unref(L, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaInstanceRef);
+        this.m_luaTableRef = this.m_luaInstanceRef = LuaDLL.LUA_NOREF;
 
     } 
 }

@@ -9,7 +9,7 @@ using LuaInterface;
 /// </summary>
 public abstract class CGLuaEvent : WEvent
 {
-    protected int mLuaDataTable = -2;
+    protected int mLuaDataTable = LuaDLL.LUA_NOREF;
 
     protected abstract void PushDataToLua(System.IntPtr L);
 
@@ -48,9 +48,9 @@ public abstract class CGLuaEvent : WEvent
     public override void ReleaseResource()
     {
         base.ReleaseResource();
-        // -2 means no table is held: the event never started or was already released, so release
-        // runs once.
-        if (this.mLuaDataTable == -2) return;
+        // LUA_NOREF means no table is held: the event never started or was already released, so
+        // release runs once.
+        if (this.mLuaDataTable == LuaDLL.LUA_NOREF) return;
         IntPtr L = wLua.L.L;
         LuaDLL.lua_rawgeti(L, LuaIndexes.LUA_REGISTRYINDEX, this.mLuaDataTable);
         LuaDLL.lua_getglobal(L, "DramaEvent_Release");
@@ -62,6 +62,6 @@ public abstract class CGLuaEvent : WEvent
         // Pops the data table pushed by rawgeti before its reference is dropped.
         LuaDLL.lua_pop(L, 1); 
         LuaDLL.luaL_unref(L, LuaIndexes.LUA_REGISTRYINDEX, this.mLuaDataTable);
-        this.mLuaDataTable = -2;
+        this.mLuaDataTable = LuaDLL.LUA_NOREF;
     }
 }

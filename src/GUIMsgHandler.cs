@@ -23,12 +23,9 @@ public class GUIMsgHandler : MonoBehaviour
 
 	private static Dictionary<string, int> jt;
 
-	/// <summary>
-	/// Minus two is the "no reference" sentinel for every stored registry reference in this class.
-	/// </summary>
-	private int m_luaTableRef = -2;
+	private int m_luaTableRef = LuaDLL.LUA_NOREF;
 
-	private int m_luaInstanceRef = -2;
+	private int m_luaInstanceRef = LuaDLL.LUA_NOREF;
 
 	/// <summary>
 	/// Minus one makes Update run tick only when frameCount is a multiple of minus one, which is
@@ -157,11 +154,11 @@ public class GUIMsgHandler : MonoBehaviour
 			return;
 		}
 		IntPtr l = wLua.L.L;
-		if (this.m_luaTableRef != -2)
+		if (this.m_luaTableRef != LuaDLL.LUA_NOREF)
 		{
 			LuaDLL.luaL_unref(l, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaTableRef);
 		}
-		if (this.m_luaInstanceRef != this.m_luaTableRef && this.m_luaInstanceRef != -2)
+		if (this.m_luaInstanceRef != this.m_luaTableRef && this.m_luaInstanceRef != LuaDLL.LUA_NOREF)
 		{
 			LuaDLL.luaL_unref(l, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaInstanceRef);
 		}
@@ -354,16 +351,16 @@ public class GUIMsgHandler : MonoBehaviour
 			return;
 		}
 		IntPtr l = wLua.L.L;
-		if (this.m_luaTableRef != -2)
+		if (this.m_luaTableRef != LuaDLL.LUA_NOREF)
 		{
 			LuaDLL.luaL_unref(l, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaTableRef);
 		}
 		// One shared reference is released only once.
-		if (this.m_luaInstanceRef != this.m_luaTableRef && this.m_luaInstanceRef != -2)
+		if (this.m_luaInstanceRef != this.m_luaTableRef && this.m_luaInstanceRef != LuaDLL.LUA_NOREF)
 		{
 			LuaDLL.luaL_unref(l, LuaIndexes.LUA_REGISTRYINDEX, this.m_luaInstanceRef);
 		}
-		this.m_luaInstanceRef = (this.m_luaTableRef = -2);
+		this.m_luaInstanceRef = (this.m_luaTableRef = LuaDLL.LUA_NOREF);
 	}
 
 	/// <summary>
@@ -377,7 +374,7 @@ public class GUIMsgHandler : MonoBehaviour
 		{
 			return false;
 		}
-		if (this.m_luaTableRef == -2 || this.m_luaInstanceRef == -2)
+		if (this.m_luaTableRef == LuaDLL.LUA_NOREF || this.m_luaInstanceRef == LuaDLL.LUA_NOREF)
 		{
 			return false;
 		}

@@ -12,11 +12,11 @@ public class GUIScrollList : MonoBehaviour
 	/// <summary>
 	/// Registry reference to the script update function; this component releases it in OnDestroy.
 	/// </summary>
-	public int mUpdateFuncRef = -2;
+	public int mUpdateFuncRef = LuaDLL.LUA_NOREF;
 
 	private void onUpdateItem(Transform item, int idx)
 	{
-		if (item && this.mUpdateFuncRef != -2)
+		if (item && this.mUpdateFuncRef != LuaDLL.LUA_NOREF)
 		{
 			LuaDLL.lua_rawgeti(wLua.L.L, LuaIndexes.LUA_REGISTRYINDEX, this.mUpdateFuncRef);
 			LuaStatic.AddGameObject2Lua(wLua.L.L, item.gameObject);
