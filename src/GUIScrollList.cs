@@ -12,13 +12,13 @@ public class GUIScrollList : MonoBehaviour
 	/// <summary>
 	/// Registry reference to the script update function; this component releases it in OnDestroy.
 	/// </summary>
-	public int mUpdateFuncRef = -2;
+	public int mUpdateFuncRef = LuaDLL.LUA_NOREF;
 
 	private void onUpdateItem(Transform item, int idx)
 	{
-		if (item && this.mUpdateFuncRef != -2)
+		if (item && this.mUpdateFuncRef != LuaDLL.LUA_NOREF)
 		{
-			LuaDLL.lua_rawgeti(wLua.L.L, -10000, this.mUpdateFuncRef);
+			LuaDLL.lua_rawgeti(wLua.L.L, LuaIndexes.LUA_REGISTRYINDEX, this.mUpdateFuncRef);
 			LuaStatic.AddGameObject2Lua(wLua.L.L, item.gameObject);
 			// Shifted by one so that script indexes begin at 1; item 0 becomes 1.
 			LuaDLL.lua_pushinteger(wLua.L.L, idx + 1);
@@ -30,7 +30,7 @@ public class GUIScrollList : MonoBehaviour
 	{
 		if (wLua.L != null)
 		{
-			LuaDLL.luaL_unref(wLua.L.L, -10000, this.mUpdateFuncRef);
+			LuaDLL.luaL_unref(wLua.L.L, LuaIndexes.LUA_REGISTRYINDEX, this.mUpdateFuncRef);
 		}
 	}
 
