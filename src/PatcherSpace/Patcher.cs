@@ -875,14 +875,14 @@ public sealed class Patcher
         return CalcFileMd5AndSize(filePath, out tmpInt64);
     }
 
-    private enum RownloadFileResumableOnceRet : int
+    private enum DownloadFileResumableOnceRet : int
     {
         OK,
         Fail,
         Retry
     }
 
-    private static RownloadFileResumableOnceRet downloadFileResumableOnce(
+    private static DownloadFileResumableOnceRet downloadFileResumableOnce(
         string url,
         string localPath,
         IntPtr callbackParam,
@@ -928,7 +928,7 @@ public sealed class Patcher
 
             // A cancel requested through the progress callback makes Download return normally, so
             // the bCanceled flag is what turns that into Fail instead of OK.
-            return bCanceled ? RownloadFileResumableOnceRet.Fail : RownloadFileResumableOnceRet.OK;
+            return bCanceled ? DownloadFileResumableOnceRet.Fail : DownloadFileResumableOnceRet.OK;
         }
         catch (System.Net.WebException ec)
         {
@@ -944,11 +944,11 @@ public sealed class Patcher
             if (GameUpdateManager.Instance.IsProcessJustResumed())
             {
                 UnityEngine.Debug.Log("downloadFileResumable retry because IsProcessJustResumed");
-                return RownloadFileResumableOnceRet.Retry;
+                return DownloadFileResumableOnceRet.Retry;
             }
             if (callback.OnNetError != IntPtr.Zero) DownloadFileCallback.Patcher_downloadFile_callOnNetError
                     (callback.OnNetError, callbackParam, status, internalErrCode);
-            return RownloadFileResumableOnceRet.Retry;
+            return DownloadFileResumableOnceRet.Retry;
         }
         catch (UnauthorizedAccessException ete)
         {
@@ -956,7 +956,7 @@ public sealed class Patcher
             if (callback.OnRetError != IntPtr.Zero)
                 DownloadFileCallback.Patcher_downloadFile_callOnRetError(
                     callback.OnRetError, callbackParam, (int)DownloadFileCallback.Error_code.ERR_CREATE_FILE);
-            return RownloadFileResumableOnceRet.Retry;
+            return DownloadFileResumableOnceRet.Retry;
         }
         catch (System.ArgumentException ae)
         {
@@ -964,14 +964,14 @@ public sealed class Patcher
             if (callback.OnRetError != IntPtr.Zero)
                 DownloadFileCallback.Patcher_downloadFile_callOnRetError(
                     callback.OnRetError, callbackParam, (int)DownloadFileCallback.Error_code.ERR_CREATE_FILE);
-            return RownloadFileResumableOnceRet.Retry;
+            return DownloadFileResumableOnceRet.Retry;
         }
         catch (Exception ex)
         {
             UnityEngine.Debug.LogWarning("Exception occurs when downloading " + url + ": " + ex);
             if (callback.OnRetError != IntPtr.Zero) DownloadFileCallback.Patcher_downloadFile_callOnRetError(
                     callback.OnRetError, callbackParam, (int)DownloadFileCallback.Error_code.ERR_UNKNOWN);
-            return RownloadFileResumableOnceRet.Retry;
+            return DownloadFileResumableOnceRet.Retry;
         }
     }
 
@@ -1030,7 +1030,7 @@ public sealed class Patcher
             retry--;
             UnityEngine.Debug.Log("download url: " + url + "    retry:" + retry);
             var ret = downloadFileResumableOnce(url, localPath, callbackParam, callback);
-            if (ret == RownloadFileResumableOnceRet.OK)
+            if (ret == DownloadFileResumableOnceRet.OK)
             {
                 // The MD5 check runs only after a complete download. On a mismatch the file is
                 // deleted and the result is final, with no further retry.
@@ -1063,7 +1063,7 @@ public sealed class Patcher
                 }
                 break;
             }
-            else if (ret == RownloadFileResumableOnceRet.Retry && retry > 0)
+            else if (ret == DownloadFileResumableOnceRet.Retry && retry > 0)
             {
                 continue;
             }
