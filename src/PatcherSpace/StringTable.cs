@@ -27,25 +27,24 @@ namespace PatcherSpace
             try
             {
                 SecurityElement element = SecurityXml.FromString(content);
-                SecurityElement element2 = element;
-                if (element2 == null)
+                if (element == null)
                 {
                     return false;
                 }
-                if (element2.Children != null)
+                if (element.Children != null)
                 {
-                    foreach (SecurityElement element3 in element2.Children)
+                    foreach (SecurityElement child in element.Children)
                     {
                         // A child with no attributes at all has null Attributes and is skipped.
-                        if (element3.Attributes == null)
+                        if (child.Attributes == null)
                         {
                             continue;
                         }
-                        object attribute = element3.Attributes["origin"];
-                        object obj3 = element3.Attributes["translation"];
-                        if ((attribute != null) && (obj3 != null))
+                        object origin = child.Attributes["origin"];
+                        object translation = child.Attributes["translation"];
+                        if ((origin != null) && (translation != null))
                         {
-                            this.m_stringMap[attribute.ToString()] = obj3.ToString();
+                            this.m_stringMap[origin.ToString()] = translation.ToString();
                         }
                     }
                 }
@@ -65,11 +64,11 @@ namespace PatcherSpace
         {
             get
             {
-                string str;
+                string translation;
                 // Before LoadText has run, every lookup returns origin unchanged.
-                if ((this.m_stringMap != null) && this.m_stringMap.TryGetValue(origin, out str))
+                if ((this.m_stringMap != null) && this.m_stringMap.TryGetValue(origin, out translation))
                 {
-                    return str;
+                    return translation;
                 }
                 return origin;
             }
