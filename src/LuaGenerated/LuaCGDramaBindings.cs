@@ -63,11 +63,12 @@ namespace LuaGenerated {
             LuaDLL.lua_pushcfunction(L, LuaStatic.GameObjectGC);
             LuaDLL.wlua_setcfuncfield(L, -2, "__gc");
 
-            // Public table that scripts see under the type name.
+            // Third table; createcstable fills it and it becomes the instance metatable's
+            // metatable.
             LuaDLL.lua_newtable(L);
             LuaDLL.lua_getglobal(L, "createcstable");
-            // Pushes the value at -4 three times as the three arguments; each push moves the same
-            // slot to the new -4.
+            // Pushes the value at -4 three times as the three arguments; each push moves the next
+            // slot to -4, so the class table, instance metatable and third table are passed.
             for (int i = 0; i < 3; i++)
             {
                 LuaDLL.lua_pushvalue(L, -4);
@@ -79,7 +80,7 @@ namespace LuaGenerated {
 
             LuaDLL.lua_getglobal(L, "package");
             LuaDLL.lua_getfield(L, -1, "loaded");
-            // -3 is the public table, under package and package.loaded.
+            // -3 is the instance metatable, under package and package.loaded.
             LuaDLL.lua_pushvalue(L, -3);
             LuaDLL.lua_setfield(L, -2, name);
             // Only names the mapper accepts also become Lua globals; others are reachable through
@@ -90,9 +91,8 @@ namespace LuaGenerated {
                 LuaDLL.lua_setglobal(L, name);
             }
 
-            // Stack now holds class table, instance metatable, public table, package, loaded and
-            // the pushed copy; registering consumes the copy and the final pop clears the five
-            // left.
+            // Stack now holds class table, instance metatable, package, loaded and the pushed copy;
+            // registering leaves them and the final pop clears the five.
             LuaDLL.lua_pushvalue(L, -3);
             LuaStatic.RegisterUserdataMetatable(L, type);
             LuaDLL.lua_pop(L, 5);

@@ -1361,8 +1361,8 @@ namespace LuaGenerated
             LuaDLL.lua_setmetatable(L, -2);
             LuaDLL.lua_getglobal(L, "package");
             LuaDLL.lua_getfield(L, -1, "loaded");
-            // After the three tables the stack holds package and loaded, so -3 here is the third
-            // table built above.
+            // After the class table and the metatable the stack holds package and loaded, so -3
+            // here is the metatable built above.
             LuaDLL.lua_pushvalue(L, -3);
             LuaDLL.lua_setfield(L, -2, "ECSkill");
             // The global is set only when the short name is not ambiguous among registered types.
@@ -1372,7 +1372,7 @@ namespace LuaGenerated
                 LuaDLL.lua_pushvalue(L, -3);
                 LuaDLL.lua_setglobal(L, "ECSkill");
             }
-            // Another copy is pushed so RegisterUserdataMetatable can consume it.
+            // Another copy is pushed for RegisterUserdataMetatable, which leaves it for the pop.
             LuaDLL.lua_pushvalue(L, -3);
             LuaStatic.RegisterUserdataMetatable(L, typeof(ECSkill));
             LuaDLL.lua_pop(L, 5);
