@@ -357,7 +357,8 @@ namespace LuaGenerated
 
 			LuaDLL.lua_getglobal(L, "package");
 			LuaDLL.lua_getfield(L, -1, "loaded");
-			// Exposes the proxy through package.loaded so require("MaterialFx") finds it.
+			// Exposes the instance metatable through package.loaded so require("MaterialFx") finds
+			// it.
 			LuaDLL.lua_pushvalue(L, -3);
 			LuaDLL.lua_setfield(L, -2, "MaterialFx");
 
@@ -370,7 +371,7 @@ namespace LuaGenerated
 			LuaDLL.lua_pushvalue(L, -3);
 			LuaStatic.RegisterUserdataMetatable(L, typeof(MaterialFx));
 
-			// Five values remain: class table, metatable, proxy, package, package.loaded.
+			// Five values remain: class table, metatable, package, package.loaded and the copy.
 			LuaDLL.lua_pop(L, 5);
 		}
 

@@ -204,7 +204,8 @@ namespace LuaGenerated
 			LuaDLL.lua_getglobal(L, "package");
 			LuaDLL.lua_getfield(L, -1, "loaded");
 			LuaDLL.lua_pushvalue (L, -3);
-			// Makes require("UIResizedSnap") return the class table without running a loader.
+			// Makes require("UIResizedSnap") return the userdata metatable without running a
+			// loader.
 			LuaDLL.lua_setfield (L, -2, "UIResizedSnap"); 
 			
 			if (LuaStringToTypeMapper.Instance.IsValidTypeShortName ("UIResizedSnap"))
@@ -215,9 +216,9 @@ namespace LuaGenerated
 			
 			LuaDLL.lua_pushvalue (L, -3);
 			LuaStatic.RegisterUserdataMetatable(L, typeof(UIResizedSnap));
-			// Five values remain: class table, metatable, new table, package and package.loaded.
-			// The copy pushed for RegisterUserdataMetatable is expected to be consumed by that
-			// call.
+			// Five values remain: class table, metatable, package, package.loaded and the copy
+			// pushed for RegisterUserdataMetatable, which that call is expected to leave on the
+			// stack.
 			LuaDLL.lua_pop(L, 5);
 		}
 

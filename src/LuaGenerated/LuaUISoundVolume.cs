@@ -81,8 +81,8 @@ namespace LuaGenerated
 
 			LuaInterface.LuaDLL.lua_pushvalue(L, -3);
 			LuaInterface.LuaStatic.RegisterUserdataMetatable(L, typeof(UISoundVolume));
-			// Leaves the stack at its depth on entry, provided RegisterUserdataMetatable consumes
-			// the copy pushed for it.
+			// Leaves the stack at its depth on entry, provided RegisterUserdataMetatable leaves the
+			// copy pushed for it on the stack.
 			LuaInterface.LuaDLL.lua_pop(L, 5);
 		}
 	}

@@ -1224,8 +1224,8 @@ namespace LuaGenerated.LuaUnityEngine
                 LuaInterface.LuaDLL.lua_pushvalue(L, -4);
                 LuaInterface.LuaDLL.lua_pushvalue(L, -4);
                 LuaInterface.LuaDLL.lua_pushvalue(L, -4);
-                // Three arguments and zero results, so pcall removes the function and its
-                // arguments whether or not it succeeds. This leaves class table, M, N.
+                // Three arguments and zero results, so pcall removes the function and its arguments
+                // whether or not it succeeds. On success this leaves class table, M, N.
                 LuaInterface.LuaDLL.lua_pcall(L, 3, 0, 0);
                 // Pops N and makes it the metatable of M (at -2). The stack is back to class
                 // table, M.
