@@ -5,8 +5,8 @@ namespace LuaGenerated.LuaLANRAREL {
     using LuaInterface;
 
     /// <summary>
-    /// Lua bindings for LANRAREL.CommonData (added: GetProtocols hands Lua CommonData objects, and
-    /// Lua needs their body stream for OnPrtc_Challenge/OnPrtc_KeyExchange and its own parsing).
+    /// Lua bindings for LANRAREL.CommonData. GetProtocols hands Lua CommonData objects, and Lua
+    /// needs their body stream for OnPrtc_Challenge/OnPrtc_KeyExchange and its own parsing.
     /// </summary>
     public class LuaCommonData {
 
