@@ -118,9 +118,9 @@ public abstract class UITweener : MonoBehaviour
 		System.IntPtr L = wLua.L.L;
 		foreach (int r in mLuaCallbacks)
 		{
-			LuaDLL.lua_rawgeti(L, -10000, r);
+			LuaDLL.lua_rawgeti(L, LuaIndexes.LUA_REGISTRYINDEX, r);
 			LuaDLL.lua_pcall(L, 0, 0, 0);
-			LuaDLL.luaL_unref(L, -10000, r);
+			LuaDLL.luaL_unref(L, LuaIndexes.LUA_REGISTRYINDEX, r);
 		}
 		mLuaCallbacks = null;
 	}

@@ -25,9 +25,9 @@ public class UiTests
             IntPtr L = lua.L;
             lua.Run("clicked = nil; msg = { onClickObj = function(self, go) clicked = go end }; inst = {}");
             LuaDLL.lua_getglobal(L, "msg");
-            int msgRef = LuaDLL.luaL_ref(L, -10000);
+            int msgRef = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
             LuaDLL.lua_getglobal(L, "inst");
-            int instRef = LuaDLL.luaL_ref(L, -10000);
+            int instRef = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
 
             GameObject panel = new GameObject("panel");
             GUIMsgHandler handler = panel.AddComponent<GUIMsgHandler>();
