@@ -229,8 +229,6 @@ public static class ECChatUtility
                     return str;
                 }
             }
-            else
-                LuaDLL.lua_pop(l, 1);
         }
         return null;
     }
@@ -359,8 +357,6 @@ public static class ECChatUtility
                 LuaDLL.lua_pop(l, 2);
                 return result;
             }
-            else
-                LuaDLL.lua_pop(l, 1);
         }
         return null;
     }
@@ -400,8 +396,6 @@ public static class ECChatUtility
                 LuaDLL.lua_pop(wLua.L.L, 2);
                 return str ?? String.Empty;
             }
-            else
-                LuaDLL.lua_pop(wLua.L.L, 1);
         }
         // Visible fallback when the script is unavailable or fails, e.g. "(None:item,12,Sword)".
         return "(None:" + itemType + "," + param + "," + plainText + ")";
@@ -432,8 +426,6 @@ public static class ECChatUtility
                 LuaDLL.lua_pop(wLua.L.L, 2);
                 return str ?? String.Empty;
             }
-            else
-                LuaDLL.lua_pop(wLua.L.L, 1);
         }
         return strType;
     }
@@ -516,10 +508,9 @@ public static class ECChatUtility
             IntPtr l = wLua.L.L;
             LuaStatic.AddGameObject2Lua(l, nguiLink.gameObject);
             LuaDLL.lua_pushstring(l, paramStr);
-            // No results are expected; the pop removes the msg table whether or not the call
-            // succeeded.
-            CallLuaEnd(2);
-            LuaDLL.lua_pop(l, 1);
+            // No results are expected; the pop removes the msg table.
+            if (CallLuaEnd(2))
+                LuaDLL.lua_pop(l, 1);
         }
     }
 
@@ -607,7 +598,7 @@ public static class ECChatUtility
 
     /// <summary>
     /// The argument count includes the instance pushed by CallLuaBegin, hence 1 + exteraParamCount.
-    /// On failure only the error message is popped and logged.
+    /// On failure the error message is logged and popped together with the msg table.
     /// </summary>
     private static bool CallLuaEnd(int exteraParamCount, int nResturn = 0)
     {
@@ -615,7 +606,7 @@ public static class ECChatUtility
         if (LuaDLL.lua_pcall(l, 1 + exteraParamCount, nResturn, 0) != 0)
         {
             string error = LuaDLL.lua_tostring(l, -1);
-            LuaDLL.lua_pop(l, 1);
+            LuaDLL.lua_pop(l, 2);
             UnityEngine.Debug.LogError(error);
             return false;
         }
