@@ -121,7 +121,7 @@ namespace LANRAREL
 
             		this.session = session;
             		m_state = (int)STATE.STATE_KEEPING;
-            		if (m_callback != null && m_state == (int)STATE.STATE_KEEPING && this.session == session)
+            		if (m_callback != null && this.session == session)
             			m_callback(null, session, (int)(LANRAREL.EVENT.EVENT_ADDSESSION));
 
             		System.Console.WriteLine("GameClient::OnAddSession");
