@@ -146,11 +146,11 @@ public static class ECChatUtility
             else if (state.sourceType == ChatItemPatternState.SourceType.Server)
                 sourceType = 2;
             String replacedString = String.Empty;
-            // Only items whose type equals clearType are removed; all others are copied verbatim
-            // and the script is never called.
-            if (state.destType == ChatItemPatternState.DestType.ClearByType)
+            // Clear removes every item and ClearByType only items whose type equals clearType;
+            // other items are copied verbatim, and the script is never called.
+            if (state.destType == ChatItemPatternState.DestType.Clear || state.destType == ChatItemPatternState.DestType.ClearByType)
             {
-                if (param0 == state.clearType)
+                if (state.destType == ChatItemPatternState.DestType.Clear || param0 == state.clearType)
                     replacedString = string.Empty;
                 else
                     replacedString = captorState.Capture.Value;
@@ -171,8 +171,8 @@ public static class ECChatUtility
                 if (param3 == null)
                     param3 = String.Empty;
                 Octets itemData = null;
-                // Every dest type other than ClearByType takes this path; only whether the source
-                // is input reaches the script.
+                // Client and Text take this path; only whether the source is input reaches the
+                // script.
                 replacedString = ChatItemFormatter(captorState.Capture.Value, param0, param1, param2, param3, 
                     (sourceType == 1), ref itemData);
                 // Called before the null check, so a payload is collected even when the script

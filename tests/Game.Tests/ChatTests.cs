@@ -70,6 +70,7 @@ public class ChatTests
         Assert.Equal(" [bad \\[item,1]  [ab12]", ECChatUtility.ClearItemByType("[item, 5] [bad \\[item,1] [item:9] [ab12]", "item"));
         Assert.Equal("[ab12]", ECChatUtility.ClearItemByType("[ab12]", "abc"));
         Assert.Equal("", ECChatUtility.ClearItemByType("[ab12]", "ab"));
+        Assert.Equal(" [bad \\[item,1]  ", ECChatUtility.ClearItem("[item, 5] [bad \\[item,1] [item:9] [ab12]"));
         Assert.Equal("[ff0000]x [00ff00]Sword[-] y[-]z", ECChatUtility.GeneratePlainText("[ff0000]x [00ff00]{item:1:Sword}[-] y[-][tip]z"));
     }
 
