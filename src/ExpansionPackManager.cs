@@ -465,16 +465,19 @@ public class ExpansionPackManager
 	public bool ClearInstalledExpansionPack()
 	{
 		List<string> keyList = new List<string>();
-		foreach(var p in m_packRecordMap)
+		lock (m_lock)
 		{
-			if(p.Value.state == ExpansionPackRecordState.Installed)
+			foreach(var p in m_packRecordMap)
 			{
-				keyList.Add(p.Key);
+				if(p.Value.state == ExpansionPackRecordState.Installed)
+				{
+					keyList.Add(p.Key);
+				}
 			}
-		}
-		foreach(var k in keyList)
-		{
-			m_packRecordMap.Remove(k);
+			foreach(var k in keyList)
+			{
+				m_packRecordMap.Remove(k);
+			}
 		}
 		if(!SaveRecord())
 		{

@@ -236,7 +236,8 @@ public class UpdateTests : IDisposable
         }
     }
 
-    // A configured pack that is neither downloaded nor installed downloads, passes its MD5 check and lands in expack/pack.
+    // A configured pack that is neither downloaded nor installed downloads, passes its MD5 check and lands in expack/pack;
+    // once installed, clearing installed packs forgets it.
     [Fact]
     public void ExpansionPack_ConfiguredPackDownloads()
     {
@@ -258,6 +259,21 @@ public class UpdateTests : IDisposable
             Assert.Equal("p1 True", ended);
             Assert.Equal(ExpansionPackStateType.Downloaded, manager.GetPackStateType("p1"));
             Assert.Equal(pack, File.ReadAllBytes(manager.MakePackFilePath("p1")));
+
+            // Clearing installed packs waits while another thread (the downloader's) holds the manager's lock.
+            manager.OnInstallSucceeded("p1");
+            object packLock = typeof(ExpansionPackManager).GetField("m_lock", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(manager);
+            bool cleared = false;
+            var clearer = new Thread(() => cleared = manager.ClearInstalledExpansionPack());
+            lock (packLock)
+            {
+                clearer.Start();
+                for (int i = 0; i < 1000 && (clearer.ThreadState & System.Threading.ThreadState.WaitSleepJoin) == 0; i++) Thread.Sleep(5);
+                Assert.Equal(ExpansionPackStateType.Installed, manager.GetPackStateType("p1"));
+            }
+            Assert.True(clearer.Join(5000));
+            Assert.True(cleared);
+            Assert.Equal(ExpansionPackStateType.None, manager.GetPackStateType("p1"));
         }
     }
 }
