@@ -122,7 +122,8 @@ namespace Downloader
 			{
 				lock (m_tasks)
 				{
-					if (task.status == DownloadTaskStatus.Paused)
+					// A task started again after a pause has a new downloader and a run of its own.
+					if (task.status == DownloadTaskStatus.Paused || task.downloader != downloader)
 						return;
 					task.status = DownloadTaskStatus.Downloading;
 				}
@@ -142,7 +143,7 @@ namespace Downloader
 				}
 				lock (m_tasks)
 				{
-					if (task.status == DownloadTaskStatus.Paused)
+					if (task.status == DownloadTaskStatus.Paused || task.downloader != downloader)
 						return;
 				}
 				if (string.Equals(CalcFileMd5(task.localPath), task.md5, StringComparison.OrdinalIgnoreCase))
@@ -156,6 +157,8 @@ namespace Downloader
 			DownloadTaskInfo info;
 			lock (m_tasks)
 			{
+				if (task.downloader != downloader)
+					return;
 				task.status = error.errorCode == DownloadTaskErrorCode.Success ? DownloadTaskStatus.Finished : DownloadTaskStatus.Failed;
 				info = task.Info();
 			}

@@ -41,11 +41,13 @@ public class UpdateTests : IDisposable
     static string Md5(byte[] data) { return Convert.ToHexString(System.Security.Cryptography.MD5.HashData(data)); }
 
     // HTTP server on 127.0.0.1 serving files; honours Range only when asked to. Records each request's Range header.
+    // With Hold set, the first whole-file request sends half the file, then the rest once Hold is set, serving others meanwhile.
     class FileServer : IDisposable
     {
         public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
         public readonly List<string> Requests = new List<string>();
         public bool HonorRange = true;
+        public ManualResetEventSlim Hold;
         public readonly string Url;
         readonly HttpListener m_listener = new HttpListener();
 
@@ -72,6 +74,26 @@ public class UpdateTests : IDisposable
                     lock (Requests) Requests.Add(ctx.Request.Url.AbsolutePath + " " + range);
                     byte[] data;
                     if (!Files.TryGetValue(ctx.Request.Url.AbsolutePath, out data)) { ctx.Response.StatusCode = 404; ctx.Response.Close(); continue; }
+                    if (Hold != null && range == null)
+                    {
+                        var held = ctx.Response;
+                        var hold = Hold;
+                        Hold = null;
+                        new Thread(() =>
+                        {
+                            try
+                            {
+                                held.ContentLength64 = data.Length;
+                                held.OutputStream.Write(data, 0, data.Length / 2);
+                                held.OutputStream.Flush();
+                                hold.Wait();
+                                held.OutputStream.Write(data, data.Length / 2, data.Length - data.Length / 2);
+                                held.Close();
+                            }
+                            catch (Exception) { }
+                        }) { IsBackground = true }.Start();
+                        continue;
+                    }
                     int from = 0;
                     if (HonorRange && range != null)
                     {
@@ -233,6 +255,38 @@ public class UpdateTests : IDisposable
             Assert.Equal(data, File.ReadAllBytes(path));
             Assert.False(FileDownloader.IsFileInProgress(path));
             Assert.True(honorRange ? firstReported > 50000 : firstReported <= 65536);
+        }
+    }
+
+    // A task paused and started again while its first run still waits on the network ends once, by the new run.
+    [Fact]
+    public void DownloadManager_TaskResumedBeforeItsPausedRunReturnsEndsOnce()
+    {
+        using (var hold = new ManualResetEventSlim())
+        using (var server = new FileServer { Hold = hold })
+        {
+            byte[] data = new byte[100000];
+            new System.Random(2).NextBytes(data);
+            server.Files["/pack.bin"] = data;
+            string md5 = Md5(data);
+            var manager = new DownloadManager(m_dir);
+            int ends = 0;
+            manager.TaskEndEvent += (s, e) => Interlocked.Increment(ref ends);
+            manager.AddTask(md5, server.Url + "/pack.bin");
+            DownloadTaskInfo info;
+
+            Assert.True(manager.StartTask(md5));
+            for (int i = 0; i < 1000 && manager.FindTask(md5, out info) && info.finishedSize == 0; i++) Thread.Sleep(5);
+            Assert.True(manager.PauseTask(md5));
+            Assert.True(manager.StartTask(md5));
+            for (int i = 0; i < 1000 && ends == 0; i++) Thread.Sleep(5);
+            hold.Set();
+            Thread.Sleep(500);
+
+            Assert.Equal(1, ends);
+            Assert.True(manager.FindTask(md5, out info));
+            Assert.Equal(DownloadTaskStatus.Finished, info.status);
+            Assert.Equal(data, File.ReadAllBytes(Path.Combine(m_dir, md5)));
         }
     }
 
