@@ -720,6 +720,7 @@ public sealed class Patcher
     private class WebClientWithTimeout : System.Net.WebClient
     {
         private int m_timeout = 100000;
+        private volatile System.Net.WebResponse m_response = null;
 
         public WebClientWithTimeout() : base() {}
 
@@ -735,11 +736,30 @@ public sealed class Patcher
             objWebRequest.Timeout = Timeout;
             return objWebRequest;
         }
+
+        protected override System.Net.WebResponse GetWebResponse(System.Net.WebRequest request, IAsyncResult result)
+        {
+            m_response = base.GetWebResponse(request, result);
+            return m_response;
+        }
+
+        /// <summary>
+        /// CancelAsync alone does not end a read of the body that waits on the server, so the
+        /// response is closed too.
+        /// </summary>
+        public void Abort()
+        {
+            CancelAsync();
+            var response = m_response;
+            if (response != null) response.Close();
+        }
     }
 
     private class DownloadFileState {
         public volatile Exception exception = null;
         public volatile bool done = false;
+        public volatile bool timedOut = false;
+        public volatile int lastProgressTick = Environment.TickCount;
     }
 
     [MonoPInvokeCallback(typeof(Delegate_downloadFile))]
@@ -759,6 +779,7 @@ public sealed class Patcher
 
         webClient.DownloadProgressChanged += (object sender, System.Net.DownloadProgressChangedEventArgs arg) =>
         {
+            state.lastProgressTick = Environment.TickCount;
             // OnFileStart is sent once, on the first progress event, because that is the first
             // point where the total size is known.
             if (!bHasStart)
@@ -785,7 +806,8 @@ public sealed class Patcher
             // Cancellation and errors are recorded here and rethrown on the waiting thread, so
             // they map onto the catch blocks below.
             if (arg.Cancelled)
-                state.exception = new DownloadCancelException();
+                state.exception = state.timedOut ? (Exception)new System.Net.WebException(
+                    "The operation has timed out.", System.Net.WebExceptionStatus.Timeout) : new DownloadCancelException();
             else if (arg.Error != null)
                 state.exception = arg.Error;
             else
@@ -799,9 +821,17 @@ public sealed class Patcher
             webClient.DownloadFileAsync(new Uri(url), localPath);
 
             // The native caller expects a synchronous result, so this blocks the calling thread
-            // and polls the async download's completion flag every 20 ms.
+            // and polls the async download's completion flag every 20 ms. The request timeout
+            // covers only the wait for the response, not the reads of the body, so a download
+            // with no progress for timeout ms is cancelled here and reported as timed out.
             while (!state.done)
             {
+                if (timeout != System.Threading.Timeout.Infinite &&
+                    Environment.TickCount - state.lastProgressTick > timeout)
+                {
+                    state.timedOut = true;
+                    webClient.Abort();
+                }
                 System.Threading.Thread.Sleep(20);
             }
 

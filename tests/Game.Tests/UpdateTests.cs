@@ -236,6 +236,48 @@ public class UpdateTests : IDisposable
         }
     }
 
+    delegate void NetErrorFn(IntPtr param, int status, int internalErrCode);
+
+    // Patcher's plain download from a server that sends the headers and then stalls gives up after its timeout, as a network timeout.
+    [Fact]
+    public void Patcher_DownloadFileTimesOutWhenTheServerStalls()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var accepted = new List<TcpClient>();
+        listener.BeginAcceptTcpClient(ar =>
+        {
+            try
+            {
+                var client = listener.EndAcceptTcpClient(ar);
+                lock (accepted) accepted.Add(client);
+                byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 1000\r\n\r\nabc");
+                client.GetStream().Write(head, 0, head.Length);
+            }
+            catch (Exception) { }
+        }, null);
+        int netError = -1;
+        NetErrorFn onNetError = (param, status, internalErrCode) => netError = status;
+        try
+        {
+            string url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/file.bin";
+            MethodInfo download = typeof(Patcher).GetMethod("downloadFile", BindingFlags.NonPublic | BindingFlags.Static);
+            object callback = Activator.CreateInstance(download.GetParameters()[4].ParameterType);
+            callback.GetType().GetField("OnNetError").SetValue(callback, System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(onNetError));
+            var call = System.Threading.Tasks.Task.Run(() => (bool)download.Invoke(null, new object[] { url, Path.Combine(m_dir, "file.bin"), 300, IntPtr.Zero, callback }));
+
+            Assert.True(call.Wait(10000));
+            Assert.False(call.Result);
+            Assert.Equal((int)WebExceptionStatus.Timeout, netError);
+        }
+        finally
+        {
+            listener.Stop();
+            lock (accepted) foreach (var c in accepted) c.Dispose();
+            GC.KeepAlive(onNetError);
+        }
+    }
+
     // A configured pack that is neither downloaded nor installed downloads, passes its MD5 check and lands in expack/pack.
     [Fact]
     public void ExpansionPack_ConfiguredPackDownloads()
