@@ -759,6 +759,7 @@ public sealed class Patcher
         public volatile Exception exception = null;
         public volatile bool done = false;
         public volatile bool timedOut = false;
+        public volatile bool cancelled = false;
         public volatile int lastProgressTick = Environment.TickCount;
     }
 
@@ -793,11 +794,12 @@ public sealed class Patcher
             {
                 var cont = DownloadFileCallback.Patcher_downloadFile_callOnProgressChange(
                     callback.OnProgressChange, callbackParam, arg.BytesReceived);
-                // A false return from native progress means abort. CancelAsync makes completion
-                // report Cancelled, and the call then returns false.
+                // A false return from native progress means abort. Abort makes completion report
+                // Cancelled, and the call then returns false.
                 if (!cont)
                 {
-                    webClient.CancelAsync();
+                    state.cancelled = true;
+                    webClient.Abort();
                 }
             }
         };
@@ -826,7 +828,7 @@ public sealed class Patcher
             // with no progress for timeout ms is cancelled here and reported as timed out.
             while (!state.done)
             {
-                if (timeout != System.Threading.Timeout.Infinite &&
+                if (!state.cancelled && timeout != System.Threading.Timeout.Infinite &&
                     Environment.TickCount - state.lastProgressTick > timeout)
                 {
                     state.timedOut = true;
