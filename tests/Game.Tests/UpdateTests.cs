@@ -293,51 +293,33 @@ public class UpdateTests : IDisposable
     delegate void NetErrorFn(IntPtr param, int status, int internalErrCode);
     delegate byte ProgressFn(IntPtr param, long finishedSize);
 
-    // Patcher's plain download, from a server that sends the headers and then stalls or only trickles, returns false soon:
+    // Patcher's plain download, from a server that sends half the file and then stalls, returns false soon:
     // after its timeout as a network timeout, or when the native progress asks to abort, with no network error.
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
     public void Patcher_DownloadFileEndsWhenTheServerStallsOrProgressAborts(bool abort)
     {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        var accepted = new List<TcpClient>();
-        listener.BeginAcceptTcpClient(ar =>
-        {
-            try
-            {
-                var client = listener.EndAcceptTcpClient(ar);
-                lock (accepted) accepted.Add(client);
-                byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 200000\r\n\r\nabc");
-                client.GetStream().Write(head, 0, head.Length);
-                for (int i = 0; abort && i < 399; i++) { client.GetStream().Write(new byte[500], 0, 500); Thread.Sleep(50); }
-            }
-            catch (Exception) { }
-        }, null);
         int netError = -1;
         NetErrorFn onNetError = (param, status, internalErrCode) => netError = status;
         ProgressFn onProgress = (param, finishedSize) => (byte)(abort ? 0 : 1);
-        try
+        using (var hold = new ManualResetEventSlim())
+        using (var server = new FileServer { Hold = hold })
         {
-            string url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/file.bin";
+            server.Files["/file.bin"] = new byte[200000];
             MethodInfo download = typeof(Patcher).GetMethod("downloadFile", BindingFlags.NonPublic | BindingFlags.Static);
             object callback = Activator.CreateInstance(download.GetParameters()[4].ParameterType);
             callback.GetType().GetField("OnNetError").SetValue(callback, System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(onNetError));
             callback.GetType().GetField("OnProgressChange").SetValue(callback, System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(onProgress));
-            var call = System.Threading.Tasks.Task.Run(() => (bool)download.Invoke(null, new object[] { url, Path.Combine(m_dir, "file.bin"), 300, IntPtr.Zero, callback }));
+            var call = System.Threading.Tasks.Task.Run(() => (bool)download.Invoke(null, new object[] { server.Url + "/file.bin", Path.Combine(m_dir, "file.bin"), 300, IntPtr.Zero, callback }));
 
             Assert.True(call.Wait(10000));
+            hold.Set();
             Assert.False(call.Result);
             Assert.Equal(abort ? -1 : (int)WebExceptionStatus.Timeout, netError);
         }
-        finally
-        {
-            listener.Stop();
-            lock (accepted) foreach (var c in accepted) c.Dispose();
-            GC.KeepAlive(onNetError);
-            GC.KeepAlive(onProgress);
-        }
+        GC.KeepAlive(onNetError);
+        GC.KeepAlive(onProgress);
     }
 
     // A configured pack that is neither downloaded nor installed downloads, passes its MD5 check and lands in expack/pack;
