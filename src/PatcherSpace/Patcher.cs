@@ -828,7 +828,7 @@ public sealed class Patcher
             // with no progress for timeout ms is cancelled here and reported as timed out.
             while (!state.done)
             {
-                if (!state.cancelled && timeout != System.Threading.Timeout.Infinite &&
+                if (!state.cancelled && !state.timedOut && timeout != System.Threading.Timeout.Infinite &&
                     Environment.TickCount - state.lastProgressTick > timeout)
                 {
                     state.timedOut = true;
